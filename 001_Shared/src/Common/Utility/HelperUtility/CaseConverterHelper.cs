@@ -1,0 +1,11 @@
+using Shared.Common.Extension;
+
+namespace Shared.Common.Utility.HelperUtility
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class CaseConverterHelper
+    {
+    }
+}
