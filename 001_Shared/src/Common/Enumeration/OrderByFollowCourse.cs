@@ -11,5 +11,7 @@ namespace Shared.Common.Enumeration
         Class,
         [Description("Cours")]
         Course,
+        [Description("Niveau")]
+        Level,
     }
 }

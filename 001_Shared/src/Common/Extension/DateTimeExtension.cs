@@ -3,6 +3,7 @@ using System.Globalization;
 
 using Shared.Common.Extension;
 using Shared.Common.Enumeration;
+using Shared.Common.Utility;
 
 namespace Shared.Common.Extension
 {

@@ -1,4 +1,4 @@
-using Shared.Common.Utility.HelperUtility;
+using static Shared.Common.Utility.HelperUtility;
 
 namespace Shared.Common.Extension
 {

@@ -44,7 +44,7 @@ namespace Shared.Common.Extension
         /// <typeparam name="TEnum">The type of the enum.</typeparam>
         /// <param name="dbValue">The database value of the enum.</param>
         /// <returns>The enum value that corresponds to the database value.</returns>
-        public static TEnum FromDbValue<TEnum>(string dbValue) where TEnum : Enum
+        public static TEnum FromDbValue<TEnum>(this string dbValue) where TEnum : Enum
         {
             // Fields are searched in declaration order and the first match wins. If two members
             // share a database value, the later one can never be returned.

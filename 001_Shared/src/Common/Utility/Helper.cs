@@ -4,7 +4,6 @@ using Shared.Common.Utility.Item;
 using Shared.DataAccess.Entity;
 using Shared.DataAccess.Manager;
 using Shared.DataAccess.ToolClass;
-using Shared.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

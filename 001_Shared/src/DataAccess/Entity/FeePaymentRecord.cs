@@ -1,5 +1,5 @@
 using Shared.Common.Extension;
-using Shared.Common.Utility.HelperUtility;
+using static Shared.Common.Utility.HelperUtility;
 using System;
 
 namespace Shared.DataAccess.Entity

@@ -1,4 +1,3 @@
-using Shared.DataAccess.Repository;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;

@@ -1,5 +1,5 @@
 using Shared.Common;
-using System.Data.SqlClient;
+using Npgsql;
 
 namespace Shared.DataAccess.Utility
 {
@@ -23,7 +23,7 @@ namespace Shared.DataAccess.Utility
         {
             try
             {
-                using (SqlConnection sqlConnection = new SqlConnection(ConnectionString))
+                using (NpgsqlConnection sqlConnection = new NpgsqlConnection(ConnectionString))
                 {
                     sqlConnection.Open();
                 }
@@ -59,11 +59,11 @@ namespace Shared.DataAccess.Utility
         {
             if (authMode == "Windows")
             {
-                return $"Data Source=" + server + ";Initial Catalog=" + db + ";Integrated Security=True";
+                return $"Host=" + server + ";Database=" + db + ";Integrated Security=True";
             }
             else
             {
-                return $"Data Source=" + server + ";Initial Catalog=" + db + ";User ID=" + login + ";Password=" + password;
+                return $"Host=" + server + ";Database=" + db + ";Username=" + login + ";Password=" + password;
             }
         }
 
@@ -75,11 +75,11 @@ namespace Shared.DataAccess.Utility
         {
             if (authMode == "Windows")
             {
-                return $"metadata=res://*/;provider=System.Data.SqlClient;provider connection string=\"Data Source=" + server + ";Initial Catalog=" + db + ";Integrated Security=True;\"";
+                return $"metadata=res://*/;provider=Npgsql;provider connection string=\"Host=" + server + ";Database=" + db + ";Integrated Security=True;\"";
             }
             else
             {
-                return $"metadata=res://*/;provider=System.Data.SqlClient;provider connection string=\"Data Source=" + server + ";Initial Catalog=" + db + ";User ID=" + login + ";Password=" + password + ";\"";
+                return $"metadata=res://*/;provider=Npgsql;provider connection string=\"Host=" + server + ";Database=" + db + ";Username=" + login + ";Password=" + password + ";\"";
             }
         }
     }

@@ -14,9 +14,6 @@ namespace Shared.Common.Utility.Excel
         /// </summary>
         public void GenerateTemplate(ITableDefinition tableDef, string filePath)
         {
-            // 🔹 Définir le contexte de licence
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
-
             using (var package = new ExcelPackage())
             {
                 var worksheet = package.Workbook.Worksheets.Add(tableDef.TableName);

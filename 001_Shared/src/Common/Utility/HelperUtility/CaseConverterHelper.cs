@@ -1,11 +1,14 @@
 using Shared.Common.Extension;
 
-namespace Shared.Common.Utility.HelperUtility
+namespace Shared.Common.Utility
 {
+    public static partial class HelperUtility
+    {
     /// <summary>
     /// Holds no members.
     /// </summary>
     public class CaseConverterHelper
     {
     }
+}
 }

@@ -4,8 +4,10 @@ using System.Globalization;
 using Shared.Common.Extension;
 using Shared.DataAccess.Entity;
 
-namespace Shared.Common.Utility.HelperUtility
+namespace Shared.Common.Utility
 {
+    public static partial class HelperUtility
+    {
     public static class DecimalHelper
     {
         /// <summary>
@@ -31,4 +33,5 @@ namespace Shared.Common.Utility.HelperUtility
             return amount.ToString($"N{nbAfterVirgule}", CultureInfo.InvariantCulture);
         }
     }
+}
 }

@@ -5,8 +5,10 @@ using Shared.Common.Factory;
 using Shared.Common.Interface;
 using Shared.Common.Extension;
 
-namespace Shared.Common.Utility.HelperUtility
+namespace Shared.Common.Utility
 {
+    public static partial class HelperUtility
+    {
     /// <summary>
     /// Helpers to open forms inside the main form.
     /// </summary>
@@ -113,4 +115,5 @@ namespace Shared.Common.Utility.HelperUtility
             }
         }
     }
+}
 }

@@ -1,8 +1,10 @@
 using Shared.Common.Enumeration;
 using Shared.Common.Extension;
 
-namespace Shared.Common.Utility.HelperUtility
+namespace Shared.Common.Utility
 {
+    public static partial class HelperUtility
+    {
     public class ToOrFromEnumHelper
     {
         /// <summary>
@@ -72,4 +74,5 @@ namespace Shared.Common.Utility.HelperUtility
             }
         }
     }
+}
 }

@@ -1,0 +1,11 @@
+// Stand-in for Siticone.UI.WinForms (Siticone UI), which no package registry serves:
+// the toggle switch (name spelt as the project spells it) as a plain check box: Checked and
+// CheckedChanged come from CheckBox.
+using System.Windows.Forms;
+
+namespace Siticone.UI.WinForms
+{
+    public class SiticoneWinToggleSwith : CheckBox
+    {
+    }
+}

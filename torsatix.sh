@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Torsatix ERP: installs what is missing (Mono, Xvfb, PostgreSQL from Debian's packages), starts
+# PostgreSQL with the program's role, then builds and runs the tests (test).
+set -euo pipefail
+cd "$(dirname "$0")"
+
+need=()
+command -v mono >/dev/null || need+=(mono-complete)
+command -v xvfb-run >/dev/null || need+=(xvfb xauth)
+command -v pg_ctlcluster >/dev/null || need+=(postgresql)
+if [ ${#need[@]} -gt 0 ]; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
+fi
+
+version=$(ls /usr/lib/postgresql | sort -n | tail -1)
+pg_lsclusters -h | grep -q "^$version main" || pg_createcluster "$version" main >/dev/null
+pg_ctlcluster "$version" main start 2>/dev/null || true
+su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='torsatix'\"" | grep -q 1 \
+  || su postgres -c "psql -qc \"CREATE ROLE torsatix LOGIN CREATEDB PASSWORD 'torsatix'\""
+
+export MONO_IOMAP=all
+case "${1:-test}" in
+  test) xvfb-run -a dotnet test Torsatix.slnx ;;
+  *) echo "usage: $0 [test]" >&2; exit 2 ;;
+esac
