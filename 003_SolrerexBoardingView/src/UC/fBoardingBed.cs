@@ -31,7 +31,7 @@ namespace Solrerex.Boarding.View.UC
             {
                 LoadDormitories();
 
-                tbCode.Text = DbManager.GetNextCode(Shared.Common.Enumeration.DbTableName.BoardingBeds);
+                tbCode.Text = DbManager.GetNextCode(Shared.Common.Enumeration.DbTableName.BoardingBed);
             }));
         }
 
@@ -250,7 +250,7 @@ namespace Solrerex.Boarding.View.UC
 
             checkActive.Checked = true;
 
-            tbCode.Text = DbManager.GetNextCode(Shared.Common.Enumeration.DbTableName.BoardingBeds);
+            tbCode.Text = DbManager.GetNextCode(Shared.Common.Enumeration.DbTableName.BoardingBed);
             this.ActiveControl = tbBedNo;
         }
         private void btnInitForm_Click(object sender, EventArgs e)

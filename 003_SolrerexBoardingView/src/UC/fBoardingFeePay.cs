@@ -410,7 +410,7 @@ public partial class fBoardingFeePay : Form
         {
             Shared.DataAccess.Entity.BoardingEnrollment? boardingEnrollment = cbSubscription.SelectedItem as Shared.DataAccess.Entity.BoardingEnrollment;
 
-            Shared.Common.Utility.HelperUtility.OFH.OpenShowForm<Boarding.View.Wizard.Choose.wfChooseBoardingEnrollment>(() => new(Shared.Common.Enumeration.AppUI.UserControl, this, boardingEnrollment));
+            Shared.Common.Utility.HelperUtility.OFH.OpenShowForm<Boarding.View.Wizard.Choose.wfChooseBoardingEnrollment>(() => new(Shared.Common.Enumeration.AppUI.BoardingFeePay, this, boardingEnrollment));
         }
         else
         {
@@ -433,7 +433,7 @@ public partial class fBoardingFeePay : Form
             }
             Shared.DataAccess.Entity.BoardingFeeGeneralClass? boardingFeeGeneralClass = cbFee.SelectedItem as Shared.DataAccess.Entity.BoardingFeeGeneralClass;
 
-            Shared.Common.Utility.HelperUtility.OFH.OpenShowForm<Boarding.View.Wizard.Choose.wfChooseBoardingFeeGeneralClass>(() => new(Shared.Common.Enumeration.AppUI.UserControl, boardingEnrollment, this, boardingFeeGeneralClass));
+            Shared.Common.Utility.HelperUtility.OFH.OpenShowForm<Boarding.View.Wizard.Choose.wfChooseBoardingFeeGeneralClass>(() => new(Shared.Common.Enumeration.AppUI.BoardingFeePay, boardingEnrollment, this, boardingFeeGeneralClass));
         }
         else
         {
@@ -576,7 +576,7 @@ public partial class fBoardingFeePay : Form
             }
             Shared.DataAccess.Entity.BoardingFeeInstallment? selectedItem = cbInstallment.SelectedItem as Shared.DataAccess.Entity.BoardingFeeInstallment;
             
-            Shared.Common.Utility.HelperUtility.OFH.OpenShowForm<Boarding.View.Wizard.Choose.wfChooseBoardingFeeInstallment>(() => new(Shared.Common.Enumeration.AppUI.UserControl, this, bfgc, selectedItem));
+            Shared.Common.Utility.HelperUtility.OFH.OpenShowForm<Boarding.View.Wizard.Choose.wfChooseBoardingFeeInstallment>(() => new(Shared.Common.Enumeration.AppUI.BoardingFeePay, this, bfgc, selectedItem));
         }
         else
         {

@@ -188,7 +188,7 @@ namespace Solrerex.Boarding.View.UC
             nudDisplayOrder.Value = 0;
 
             // The next code is fetched only to preview it in the read-only box.
-            tbCode.Text = DbManager.GetNextCode(DbTableName.Tdortoirstatuse, null);
+            tbCode.Text = DbManager.GetNextCode(DbTableName.DormitoryStatuse, null);
             ActiveControl = tbName;
         }
 

@@ -113,7 +113,7 @@ namespace Solrerex.CourseMonitoring.View.Wizard
         {
             InitializeComponent();
             _teachingCourse = teachingCourse;
-            cbEvaluationType.DataSource = DataTables.DtSource.TeachingCourseEvaluationTypeDt;
+            cbEvaluationType.DataSource = Shared.Common.DataTables.DtSource.TeachingCourseEvaluationTypeDt;
             cbEvaluationType.DisplayMember = "display";
             cbEvaluationType.ValueMember = "value";
             // Only the designer columns are shown. They bind through DataPropertyName to the DTO

@@ -130,7 +130,7 @@ namespace PellaLor.View.Detail
         {
             Section section = cbSection.SelectedItem as Section;
             SchoolClass schoolClass = cbClasses.SelectedItem as SchoolClass;
-            List<PresenceStudentPointing> lst = DbManager.GetPresencesStudentPointing(_attendanceBookDetail.id, PresenceStudentPointingType.Presence, section?.id, schoolClass?.id);
+            List<PresenceStudentPointing> lst = DbManager.GetPresencesStudentPointing(_attendanceBookDetail.id, PresenceStudentPointingType.Present, section?.id, schoolClass?.id);
             lvPresences.Items.Clear();
             if (lst.Count > 0)
             {
@@ -346,7 +346,7 @@ namespace PellaLor.View.Detail
         {
             Section section = cbSection.SelectedItem as Section;
             SchoolClass schoolClass = cbClasses.SelectedItem as SchoolClass;
-            List<PresenceStudentPointing> lst = DbManager.GetPresencesStudentPointing(_attendanceBookDetail.id, PresenceStudentPointingType.Absence, section?.id, schoolClass?.id);
+            List<PresenceStudentPointing> lst = DbManager.GetPresencesStudentPointing(_attendanceBookDetail.id, PresenceStudentPointingType.Absent, section?.id, schoolClass?.id);
             lvAbsences.Items.Clear();
             if (lst.Count > 0)
             {

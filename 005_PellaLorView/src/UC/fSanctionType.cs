@@ -173,7 +173,7 @@ namespace PellaLor.View.UC
             nudDisplayOrder.Value = 0;
 
             // The code is only displayed; InsertSanctionType is not given it.
-            tbCode.Text = DbManager.GetNextCode(DbTableName.DB_SANCTIONTYPE);
+            tbCode.Text = DbManager.GetNextCode(DbTableName.SanctionType);
             ActiveControl = tbTitle;
         }
 

@@ -1,5 +1,3 @@
-using System.Windows.Media;
-using Torsatix.View.Tool;
 
 namespace Torsatix.View.Detail
 {

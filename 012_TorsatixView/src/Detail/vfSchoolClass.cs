@@ -1,14 +1,6 @@
 using CysaNo;
 using Shared.Common.Extension;
-using Shared.Common.Folders;
-using Shared.Common.Printing.Models;
-using Shared.Common.Printing.Standard;
-using Shared.Common.Printing.Standard.Documents.A4;
-using Shared.Common.Printing.Standard.Documents.IDCards.A6;
-using Shared.Common.SchoolYear;
-using Shared.Common.Settings;
 using Shared.Common.Utility;
-using Shared.Common.Utility.Enumeration;
 using Shared.DataAccess.Entity;
 using Shared.DataAccess.Manager;
 using Shared.DataAccess.ToolClass;

@@ -36,10 +36,9 @@ namespace Torsatix.View.UC
             var parentships = DbManager.GetGuardianAssignments(null, null, null, terme, _pageParentship);
             var total = 0;
 
-            if (!String.IsNullOrWhiteSpace(terme))
+            if (String.IsNullOrWhiteSpace(terme))
             {
-                // When the search term is empty, total stays 0, so the paging block below is
-                // skipped.
+                // With a search term, total stays 0, so the paging block below is skipped.
                 total = DbManager.GetNbParentships();
             }
 
@@ -113,6 +112,8 @@ namespace Torsatix.View.UC
                         pbForward.Enabled = true;
                     }
                 }
+                // The pager is shown only when there is more than one page.
+                cbPage.Visible = pbPrevious.Visible = pbForward.Visible = total > DbManager._limit;
             }
             else
             {

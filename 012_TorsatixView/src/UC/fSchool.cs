@@ -1,12 +1,7 @@
-using Torsatix.Businesses;
-using Torsatix.View.CustomControl;
-using Shared.Businesses;
 using Shared.Common.Enumeration;
-using Shared.Common.Event;
 using Shared.Common.Utility;
 using Shared.DataAccess.Entity;
 using Shared.DataAccess.Manager;
-using Siticone.UI.WinForms.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -231,7 +226,7 @@ namespace Torsatix.View.UC
             tbAddress.Clear();
             
             // tbCode is read-only and its text is not passed when saving.
-            tbCode.Text = DbManager.GetNextCode(Shared.Common.Enumeration.DbTableName.school);
+            tbCode.Text = DbManager.GetNextCode(Shared.Common.Enumeration.DbTableName.School);
 
             ActiveControl = tbName;
         }

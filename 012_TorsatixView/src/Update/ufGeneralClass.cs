@@ -74,7 +74,7 @@ namespace Torsatix.View.Update
                 errorMessage = "Cette section n'accepte pas d'option d'étude.";
             else if (designation > section.classLimit)
                 errorMessage = $"La désignation dépasse la limite de {section.classLimit}.";
-            else if (schoolPeriod == SchoolPeriod.NoType)
+            else if (schoolPeriod == SchoolPeriod.None)
                 errorMessage = "Période scolaire invalide.";
             else
             {

@@ -65,7 +65,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(TeachingCourseEvaluationType)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string))
 				});
 				dt.Rows.Add(new object[] { null , "---" });
@@ -103,7 +105,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(TeachingCourseStatus)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display",typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null , "---" });
@@ -273,7 +277,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(DriverVehicleStatus)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display",typeof(string)),
 				});
 				foreach (DriverVehicleStatus item in Enum.GetValues(typeof(DriverVehicleStatus)))
@@ -459,7 +465,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(BusSubscriptionStatus)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -757,7 +765,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(PaymentMethod)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -802,7 +812,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(VehicleType)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display")
 				});
 				// Labels here are fixed text and not FormatItem output, so renaming a VehicleType

@@ -12,6 +12,10 @@ namespace Shared.Common.Enumeration
         [Description("Afficher")]
         Show,
         [Description("Modifier")]
-        Update
+        Update,
+        [Description("Afficher")]
+        View,
+        [Description("Modifier")]
+        Edit
     }
 }

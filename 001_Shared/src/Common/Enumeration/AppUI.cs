@@ -43,7 +43,13 @@ namespace Shared.Common.Enumeration
         AddSalesOrder,
         EditSalesOrder,
         GuardianAssignment,
-        Sanction
+        Sanction,
+        afBusSubscription,
+        fBoardingEnrollment,
+        BoardingAffectation,
+        afIssueBook,
+        afFeePayment1,
+        ufFeePaymentDerogation
 
     }
 

@@ -27,6 +27,9 @@ namespace Shared.Common.Enumeration
         [Description("En attente")]
         [DbValue("pending")]
         Pending,
+        [Description("Caution")]
+        [DbValue("caution")]
+        Caution,
     }
 
 }

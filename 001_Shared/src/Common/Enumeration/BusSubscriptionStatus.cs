@@ -22,7 +22,10 @@ namespace Shared.Common.Enumeration
         Active,
         [Description("En attente")]
         [DbValue("pending")]
-        Pending
+        Pending,
+        [Description("Libre")]
+        [DbValue("free")]
+        FREE
     }
 
 }

@@ -13,5 +13,7 @@ namespace Shared.Common.Enumeration
         BarCharts,
         [Description("Histogrammes")]
         Histograms,
+        [Description("Courbes")]
+        Courbe,
     }
 }

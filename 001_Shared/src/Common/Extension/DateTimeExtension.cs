@@ -31,9 +31,8 @@ namespace Shared.Common.Extension
             {
             }
 
-            // The day after the configured day is used as the week start, wrapping Saturday round
-            // to Sunday.
-            var firstWeekOfWeek = firstDayOfWeek == DayOfWeek.Saturday ? DayOfWeek.Sunday : firstDayOfWeek + 1;
+            // The configured day is the week start.
+            var firstWeekOfWeek = firstDayOfWeek;
 
             return CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(time, CalendarWeekRule.FirstFourDayWeek, firstWeekOfWeek);
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using Shared.Common.Enumeration;
 using Shared.DataAccess.Manager;
 
@@ -14,7 +13,7 @@ namespace Shared.Common.Utility
     {
         public static object GetValueConf(ConfigurationKey key)
         {
-            string value = ConfigurationManager.AppSettings[Helper.GetConfKeyInSnakeCase(key)];
+            string value = MyConfig.GetAppSetting(Helper.GetConfKeyInSnakeCase(key));
             if (string.IsNullOrEmpty(value)) return null;
             switch (key)
             {

@@ -224,7 +224,7 @@ namespace Shared.Common.Utility
                 catch (Exception)
                 {
                 }
-                DayOfWeek diMinus1 = dayOfWeek == DayOfWeek.Saturday ? System.DayOfWeek.Sunday : dayOfWeek + 1;
+                DayOfWeek diMinus1 = dayOfWeek;
                 var weeksInterval = days
                     .Select(day => new DateTime(year, month, day))
                     .GroupBy(d => calendar.GetWeekOfYear(d, CalendarWeekRule.FirstFourDayWeek, diMinus1))
@@ -362,7 +362,7 @@ namespace Shared.Common.Utility
                 catch (Exception)
                 {
                 }
-                DayOfWeek diMinus1 = dayOfWeek == DayOfWeek.Saturday ? System.DayOfWeek.Sunday : dayOfWeek + 1;
+                DayOfWeek diMinus1 = dayOfWeek;
                 var weeksInterval = days
                     .Select(jour => new DateTime(year, month, jour))
                     .GroupBy(j => calendar.GetWeekOfYear(j, CalendarWeekRule.FirstFourDayWeek, diMinus1))
@@ -484,7 +484,7 @@ namespace Shared.Common.Utility
                 catch (Exception)
                 {
                 }
-                DayOfWeek diMinus1 = dayOfWeek == DayOfWeek.Saturday ? System.DayOfWeek.Sunday : dayOfWeek + 1;
+                DayOfWeek diMinus1 = dayOfWeek;
 
                 var intervals = days
                 .Select(day => new DateTime(year, month, day))
@@ -519,7 +519,7 @@ namespace Shared.Common.Utility
             catch (Exception)
             {
             }
-            DayOfWeek diMinus1 = dayOfWeek == DayOfWeek.Saturday ? System.DayOfWeek.Sunday : dayOfWeek + 1;
+            DayOfWeek diMinus1 = dayOfWeek;
 
             DateTime firstWeek = firstDayOfYear.AddDays(offset);
             int num = CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(firstWeek, CalendarWeekRule.FirstFourDayWeek, diMinus1);

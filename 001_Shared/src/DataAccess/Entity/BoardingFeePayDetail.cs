@@ -29,5 +29,22 @@ namespace Shared.DataAccess.Entity
         public virtual User User { get; set; }
         public virtual User User1 { get; set; }
         public virtual BoardingFeePay BoardingFeePay { get; set; }
+
+        /// <summary>
+        /// A saved detail (id above 0) equals its reloaded copy; an unsaved one only itself, so
+        /// two new lines (both id 0) stay distinct.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            if (ReferenceEquals(this, obj)) return true;
+            if (obj == null || GetType() != obj.GetType()) return false;
+
+            return id > 0 && id == ((BoardingFeePayDetail)obj).id;
+        }
+
+        public override int GetHashCode()
+        {
+            return id.GetHashCode();
+        }
     }
 }

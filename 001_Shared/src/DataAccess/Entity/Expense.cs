@@ -61,7 +61,7 @@ namespace Shared.DataAccess.Entity
         {
             get
             {
-                return _paymentMethod;
+                return paymentMethod.FromDbValue<PaymentMethod>();
             }
             set
             {

@@ -28,11 +28,37 @@ namespace Shared.DataAccess.Manager
         public static readonly int _limit = 20;
 
         #region Base de données et configuration partagée
+        /// <summary>
+        /// The next free code of a table: its initials (or the prefix given) followed by a
+        /// four-digit number, one more than the rows it holds, skipping codes already used.
+        /// </summary>
+        public static string GetNextCode(DbTableName table, string prefix = null)
+        {
+            string name = table.ToString().Replace("_", "");
+            prefix ??= new string(table.ToString().Where(char.IsUpper).ToArray()) is { Length: > 0 } initials ? initials : name.Substring(0, Math.Min(3, name.Length)).ToUpper();
+            var entityType = typeof(User).Assembly.GetTypes().FirstOrDefault(t => t.Namespace == typeof(User).Namespace
+                && (string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase) || string.Equals(t.Name + "s", name, StringComparison.OrdinalIgnoreCase)));
+            using (var db = new TorsatixContext())
+            {
+                var codes = new HashSet<string>();
+                if (entityType?.GetProperty("code") != null && db.Model.FindEntityType(entityType) != null)
+                {
+                    var rows = (IQueryable<object>)typeof(DbContext).GetMethod(nameof(DbContext.Set)).MakeGenericMethod(entityType).Invoke(db, null);
+                    codes = new HashSet<string>(rows.AsNoTracking().AsEnumerable().Select(r => (string)entityType.GetProperty("code").GetValue(r)).Where(c => c != null));
+                }
+                int number = codes.Count + 1;
+                while (codes.Contains(prefix + number.ToString("0000"))) number++;
+                return prefix + number.ToString("0000");
+            }
+        }
+
 
         /// <summary>
         /// Creates the schema from the model when the database does not exist yet, then writes the
-        /// seed rows: the administrator account (admin / Admin@2024) with the system role
-        /// "Administrateur", and the currencies USD and CDF. An existing database is left as is.
+        /// seed rows in one transaction: the administrator account (admin / Admin@2024) with the
+        /// system role "Administrateur", and the currencies USD and CDF. The seed is also written
+        /// when a database has no account at all (a first start that failed half-way); otherwise
+        /// an existing database is left as is.
         /// </summary>
         public static bool CreateDatabase()
         {
@@ -40,38 +66,14 @@ namespace Shared.DataAccess.Manager
             {
                 using (var db = new TorsatixContext())
                 {
-                    if (db.Database.EnsureCreated())
+                    bool created = db.Database.EnsureCreated();
+                    if (created || !db.Set<User>().Any())
                     {
-                        var now = DateTime.Now;
-                        var password = Helper.HashPassword("Admin@2024");
-                        var admin = new User
+                        using (var transaction = db.Database.BeginTransaction())
                         {
-                            code = "U001",
-                            username = "admin",
-                            password = password.Item1,
-                            pwdSalt = password.Item2,
-                            active = true,
-                            isSuperAdmin = true,
-                            isSystem = true,
-                            fullName = "Administrateur",
-                            createdAt = now
-                        };
-                        var role = new Role
-                        {
-                            code = "R001",
-                            name = "Administrateur",
-                            isActive = true,
-                            isSystem = true,
-                            createdAt = now
-                        };
-                        db.Set<User>().Add(admin);
-                        db.Set<Role>().Add(role);
-                        db.SaveChanges();
-
-                        db.Set<UserRole>().Add(new UserRole { userId = admin.id, roleId = role.id, createdAt = now });
-                        db.Set<Currency>().Add(new Currency { code = "USD", designation = Currency.GetCurrencyDesignation("USD"), isoCode = "USD", symbol = "$", isActive = true, createdAt = now });
-                        db.Set<Currency>().Add(new Currency { code = "CDF", designation = Currency.GetCurrencyDesignation("CDF"), isoCode = "CDF", symbol = "FC", isActive = true, createdAt = now });
-                        db.SaveChanges();
+                            SeedDatabase(db);
+                            transaction.Commit();
+                        }
                     }
                 }
                 return true;
@@ -81,6 +83,45 @@ namespace Shared.DataAccess.Manager
                 ExceptionLogger.LogWithoutShow(e);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// The rows a new database needs: the administrator (password hashed and salted as
+        /// Helper.ValidatePassword reads them) in the system role "Administrateur", and the
+        /// currencies USD and CDF.
+        /// </summary>
+        private static void SeedDatabase(TorsatixContext db)
+        {
+            var now = DateTime.Now;
+            var password = Helper.HashPassword("Admin@2024");
+            var admin = new User
+            {
+                code = "U001",
+                username = "admin",
+                password = password.Item1,
+                pwdSalt = password.Item2,
+                active = true,
+                isSuperAdmin = true,
+                isSystem = true,
+                fullName = "Administrateur",
+                createdAt = now
+            };
+            var role = new Role
+            {
+                code = "R001",
+                name = "Administrateur",
+                isActive = true,
+                isSystem = true,
+                createdAt = now
+            };
+            db.Set<User>().Add(admin);
+            db.Set<Role>().Add(role);
+            db.SaveChanges();
+
+            db.Set<UserRole>().Add(new UserRole { userId = admin.id, roleId = role.id, createdAt = now });
+            db.Set<Currency>().Add(new Currency { code = "USD", designation = Currency.GetCurrencyDesignation("USD"), isoCode = "USD", symbol = "$", isActive = true, createdAt = now });
+            db.Set<Currency>().Add(new Currency { code = "CDF", designation = Currency.GetCurrencyDesignation("CDF"), isoCode = "CDF", symbol = "FC", isActive = true, createdAt = now });
+            db.SaveChanges();
         }
 
         /// <summary>
@@ -585,8 +626,9 @@ namespace Shared.DataAccess.Manager
         }
 
         /// <summary>
-        /// Adds the follow course of a course by a general class for a school year and returns it;
-        /// when it already exists, the stored row is returned. Null on failure.
+        /// Adds the follow course of a course by a general class for a school year, with the teaching
+        /// courses of the class's school classes, and returns it; when it already exists, the
+        /// stored row is returned. Null on failure.
         /// </summary>
         public static FollowCourse InsertFollowCourse(long generalClassId, long courseId, long schoolYearId, double maxPeriod, double? maxExam, bool withoutExam, bool isOptionWeighted)
         {
@@ -611,6 +653,7 @@ namespace Shared.DataAccess.Manager
                         };
                         db.Set<FollowCourse>().Add(followCourse);
                         db.SaveChanges();
+                        InsertTeachingCourses(followCourse.id);
                     }
                     return followCourse;
                 }
@@ -1016,7 +1059,7 @@ namespace Shared.DataAccess.Manager
                 var generalClassIds = enrollments.Select(x => x.SchoolClass.generalClassId).Distinct().ToList();
                 var schoolYearIds = enrollments.Select(x => x.schoolYearId).Distinct().ToList();
                 var feeAssociationQuery = db.Set<FeeAssociation>()
-                    .Include(x => x.Fee)
+                    .Include(x => x.Fee).ThenInclude(x => x.FeeType)
                     .Where(x => generalClassIds.Contains(x.generalClassId) && schoolYearIds.Contains(x.schoolYearId));
                 if (feeAssociationId > 0)
                     feeAssociationQuery = feeAssociationQuery.Where(x => x.id == feeAssociationId);

@@ -1,5 +1,4 @@
 using Solrerex.HumanResource.Properties;
-using Solrerex.HumanResource.Tool;
 using Shared;
 using Shared.Common;
 using Shared.Common.Interface;

@@ -1,4 +1,3 @@
-using Solrerex.HumanResource.View.Select;
 using Shared.Common.Interface;
 using Shared.Common.Utility;
 using Shared.DataAccess.Entity;
@@ -8,8 +7,6 @@ using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using CysaNo;
-using Shared.Common.EventArgsClass;
-using Shared.Common.Task;
 
 namespace Solrerex.HumanResource.View.Update
 {

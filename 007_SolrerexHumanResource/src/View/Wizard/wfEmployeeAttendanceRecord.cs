@@ -137,28 +137,28 @@ namespace Solrerex.HumanResource.View.Wizard
             cbAttendance.DataSource = new List<EmployeeAttendanceLog> { employeeAttendanceRecord.EmployeeAttendanceLog ?? new EmployeeAttendanceLog { IsNull = true } };
             // "hh\:mm" prints only the hours and minutes components, so a stored span of a day or
             // more loses its days.
-            mtbExpectedEntryTime.Text = employeeAttendanceRecord.expectedEntryTime?.ToString("hh\\:mm");
-            mtbExpectedExitTime.Text = employeeAttendanceRecord.expectedExitTime?.ToString("hh\\:mm");
-            mtbExpectedBreakDuration.Text = employeeAttendanceRecord.breakDuration?.ToString("hh\\:mm");
+            mtbExpectedEntryTime.Text = employeeAttendanceRecord.expectedEntryTime?.ToString("hh\\:mm") ?? string.Empty;
+            mtbExpectedExitTime.Text = employeeAttendanceRecord.expectedExitTime?.ToString("hh\\:mm") ?? string.Empty;
+            mtbExpectedBreakDuration.Text = employeeAttendanceRecord.expectedBreakDuration?.ToString("hh\\:mm") ?? string.Empty;
             cbEmployee.DataSource = new List<Shared.DataAccess.Entity.Employee> { employeeAttendanceRecord.Employee ?? new Shared.DataAccess.Entity.Employee { IsNull = true } };
             // If the stored type is neither value, both radios end up unchecked, and saving fails
             // until one is chosen.
             rbPresent.Checked = employeeAttendanceRecord.PointingType == EmployeeAttendanceRecordPointingType.Present;
             rbAbsent.Checked = employeeAttendanceRecord.PointingType == EmployeeAttendanceRecordPointingType.Absent;
-            mtbEntryTime.Text = employeeAttendanceRecord.entryTime?.ToString("hh\\:mm");
-            mtbExitTime.Text = employeeAttendanceRecord.exitTime?.ToString("hh\\:mm");
-            mtbBreakDuration.Text = employeeAttendanceRecord.breakDuration?.ToString("hh\\:mm");
-            mtbWorkedTime.Text = employeeAttendanceRecord.workedtime?.ToString("hh\\:mm");
-            mtbLatetime.Text = employeeAttendanceRecord.latetime?.ToString("hh\\:mm");
-            mtbOvertime.Text = employeeAttendanceRecord.overtime?.ToString("hh\\:mm");
+            mtbEntryTime.Text = employeeAttendanceRecord.entryTime?.ToString("hh\\:mm") ?? string.Empty;
+            mtbExitTime.Text = employeeAttendanceRecord.exitTime?.ToString("hh\\:mm") ?? string.Empty;
+            mtbBreakDuration.Text = employeeAttendanceRecord.breakDuration?.ToString("hh\\:mm") ?? string.Empty;
+            mtbWorkedTime.Text = employeeAttendanceRecord.workedtime?.ToString("hh\\:mm") ?? string.Empty;
+            mtbLatetime.Text = employeeAttendanceRecord.latetime?.ToString("hh\\:mm") ?? string.Empty;
+            mtbOvertime.Text = employeeAttendanceRecord.overtime?.ToString("hh\\:mm") ?? string.Empty;
             tbJustification.Text = employeeAttendanceRecord.justificationReason;
             // This format matches the "00/00/0000 00:00" mask of the date field.
-            mtbJustificationDate.Text = employeeAttendanceRecord.justificationDate?.ToString("dd/MM/yyyy HH:mm");
+            mtbJustificationDate.Text = employeeAttendanceRecord.justificationDate?.ToString("dd/MM/yyyy HH:mm") ?? string.Empty;
             tbObservation.Text = employeeAttendanceRecord.observation;
             cbCreatedBy.Text = employeeAttendanceRecord.CreatedByUser?.username;
             mtbCreatedAt.Text = employeeAttendanceRecord.createdAt.ToString("dd/MM/yyyy HH:mm");
             cbUpdatedBy.Text = employeeAttendanceRecord.UpdatedByUser?.username;
-            mtbUpdatedAt.Text = employeeAttendanceRecord.updatedAt?.ToString("dd/MM/yyyy HH:mm");
+            mtbUpdatedAt.Text = employeeAttendanceRecord.updatedAt?.ToString("dd/MM/yyyy HH:mm") ?? string.Empty;
 
             // ReadOnly is set here directly because the CheckedChanged handler is detached. If the
             // type is neither Present nor Absent, the designer defaults stay: actual times and
@@ -259,9 +259,9 @@ namespace Solrerex.HumanResource.View.Wizard
             {
                 if (workScheduleDetail != null)
                 {
-                    mtbExpectedEntryTime.Text = workScheduleDetail.entryTime?.ToString("hh\\:mm");
-                    mtbExpectedExitTime.Text = workScheduleDetail.exitTime?.ToString("hh\\:mm");
-                    mtbExpectedBreakDuration.Text = workScheduleDetail.breakDuration?.ToString("hh\\:mm");
+                    mtbExpectedEntryTime.Text = workScheduleDetail.entryTime?.ToString("hh\\:mm") ?? string.Empty;
+                    mtbExpectedExitTime.Text = workScheduleDetail.exitTime?.ToString("hh\\:mm") ?? string.Empty;
+                    mtbExpectedBreakDuration.Text = workScheduleDetail.breakDuration?.ToString("hh\\:mm") ?? string.Empty;
                 }
                 else
                 {
@@ -290,7 +290,7 @@ namespace Solrerex.HumanResource.View.Wizard
             {
                 Shared.DataAccess.Entity.Employee employee = cbEmployee.SelectedItem as Shared.DataAccess.Entity.Employee;
 
-                HelperUtility.OFH.OpenShowForm<wfChooseEmployee>(() => new wfChooseEmployee(AppUI.HumanResource_EmployeeAttendanceRecord, this, employee));
+                HelperUtility.OFH.OpenShowForm<wfChooseEmployee>(() => new wfChooseEmployee(AppUI.EmployeeAttendanceRecord, this, employee));
             }
             else
             {
@@ -335,7 +335,7 @@ namespace Solrerex.HumanResource.View.Wizard
                     }
                 }
 
-                HelperUtility.OFH.OpenShowForm<wfChooseEmployeeAttendanceLog>(() => new wfChooseEmployeeAttendanceLog(AppUI.HumanResource_EmployeeAttendanceRecord, this, employeeAttendanceLog));
+                HelperUtility.OFH.OpenShowForm<wfChooseEmployeeAttendanceLog>(() => new wfChooseEmployeeAttendanceLog(AppUI.EmployeeAttendanceRecord, this, employeeAttendanceLog));
             }
             else
             {
@@ -485,9 +485,9 @@ namespace Solrerex.HumanResource.View.Wizard
             }
 
             // For an absence, or when neither radio is checked, all three totals are cleared.
-            mtbWorkedTime.Text = workedTime?.ToString("hh\\:mm");
-            mtbLatetime.Text = lateTime?.ToString("hh\\:mm");
-            mtbOvertime.Text = overTime?.ToString("hh\\:mm");
+            mtbWorkedTime.Text = workedTime?.ToString("hh\\:mm") ?? string.Empty;
+            mtbLatetime.Text = lateTime?.ToString("hh\\:mm") ?? string.Empty;
+            mtbOvertime.Text = overTime?.ToString("hh\\:mm") ?? string.Empty;
         }
 
         private void btnValidate_Click(object sender, EventArgs e)

@@ -121,7 +121,7 @@ namespace Solrerex.HumanResource.View.Wizard
                 new DataGridViewTextBoxColumn()
                 {
                     HeaderText = "Position Salary ID",
-                    DataPropertyName = "positionSalaryId", 
+                    DataPropertyName = "jpsId", 
                     Visible = false
                 },
                 
@@ -726,7 +726,7 @@ namespace Solrerex.HumanResource.View.Wizard
 
             if (updated)
             {
-                Helper.MsgBox("Opération effectuée avec succès.", icon: MessageBoxIcon.Asterisk);
+                Helper.MsgBox("Opération effectuée avec succès.", boxIcon: MessageBoxIcon.Asterisk);
             }
         }
 

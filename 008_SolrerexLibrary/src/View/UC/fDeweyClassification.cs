@@ -149,7 +149,7 @@ namespace Solrerex.Library.View.UC
             tbDescription.Clear();
 
             // This code is for display only; Insert is never given it.
-            tbCode.Text = DbManager.GetNextCode(DbTableName.TblDeweyClassification);
+            tbCode.Text = DbManager.GetNextCode(DbTableName.DeweyClassification);
             ActiveControl = tbDeweyCode;
         }
 

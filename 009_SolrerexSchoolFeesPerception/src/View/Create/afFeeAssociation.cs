@@ -32,7 +32,7 @@ namespace Solrerex.SchoolFeesPerception.View.Create
             cbAdvancePayment.DataSource = Shared.Common.DataTables.DtSource.AdvancePaymentDt;
             cbAdvancePayment.ValueMember = "value";
             cbAdvancePayment.DisplayMember = "display";
-            cbAdvancePayment.SelectedValue = AdvancePayment.Not_Allowed; //Par defaut
+            cbAdvancePayment.SelectedValue = AdvancePayment.FullAmount; //Par defaut
 
 
             //Devises
@@ -545,7 +545,7 @@ namespace Solrerex.SchoolFeesPerception.View.Create
             if (e.ColumnIndex == 2 && e.Value != null && decimal.TryParse(e.Value.ToString(), out decimal amount))
             {
                 var currency = cbCurrency.SelectedItem as Currency;
-                string isoCode = null;
+                string isoCode = cbCurrency.SelectedValue as string;
                 if (currency != null)
                 {
                     isoCode = currency.isoCode;
@@ -575,7 +575,7 @@ namespace Solrerex.SchoolFeesPerception.View.Create
         private void btnChooseFee_Click(object sender, EventArgs e)
         {
             var fee = cbFee.SelectedItem as Fee;
-            HelperUtility.OFH.OpenShowForm(() => new wfChooseFee(AppUI.afFeeAssociation, this, fee));
+            HelperUtility.OFH.OpenShowForm(() => new wfChooseFee(AppUI.FeeAssociation, this, fee));
         }
 
         private void cbFee_SelectedIndexChanged(object sender, EventArgs e)

@@ -39,7 +39,7 @@ namespace Solrerex.SchoolFeesPerception.View.Create
             cbPaymentMethod.DataSource = DtSource.PaymentMethodDt;
             cbPaymentMethod.DisplayMember = "display";
             cbPaymentMethod.ValueMember = "value";
-            cbPaymentMethod.SelectedValue = PaymentMethod.Espece;
+            cbPaymentMethod.SelectedValue = PaymentMethod.Cash;
 
             _installments = new List<InstallmentFA>();
         }
@@ -146,7 +146,7 @@ namespace Solrerex.SchoolFeesPerception.View.Create
             {
                 if (_feeAssociation.PaymentMethod.HasValue)
                 {
-                    cbPaymentMethod.SelectedValue = _feeAssociation.paymentMethod;
+                    cbPaymentMethod.SelectedValue = _feeAssociation.PaymentMethod.Value;
                 }
             }
         }
@@ -223,12 +223,12 @@ namespace Solrerex.SchoolFeesPerception.View.Create
             if (_currentSchoolYear == null)
                 return;
 
-            Session.MainForm.OpenChooseEnrollment(AppUI.CreateFeePayment, this, _enrollment, _currentSchoolYear);
+            ((IMyFormHandler)Session.MainForm).OpenChooseEnrollment(AppUI.afFeePayment1, this, _enrollment, _currentSchoolYear);
         }
 
         private void btnChooseGuardian_Click(object sender, EventArgs e)
         {
-            Session.MainForm.OpenChooseGuardian(AppUI.CreateFeePayment, this, _guardian, _enrollment?.Student);
+            ((IMyFormHandler)Session.MainForm).OpenChooseGuardian(AppUI.afFeePayment1, this, _guardian, _enrollment?.Student);
         }
 
         private void btnValidate_Click(object sender, EventArgs e)
@@ -322,7 +322,7 @@ namespace Solrerex.SchoolFeesPerception.View.Create
 
         private void btnChooseFee_Click(object sender, EventArgs e)
         {
-            HelperUtility.OFH.OpenShowForm(() => new wfChooseFee(AppUI.CreateFeePayment, this, _fee));
+            HelperUtility.OFH.OpenShowForm(() => new wfChooseFee(AppUI.afFeePayment1, this, _fee));
         }
 
 

@@ -6,10 +6,7 @@ using Shared.DataAccess.Manager;
 using Shared.Common.Utility;
 using Shared.DataAccess.Entity;
 using Shared.Common.Extension;
-using Shared.Common.Setting;
-using Shared.DataAccess.Const;
 using Shared.Common.Interface;
-using static Solrerex.SchoolFeesPerception.Program;
 using Shared.Common;
 
 namespace Solrerex.SchoolFeesPerception.View.Create
@@ -110,7 +107,7 @@ namespace Solrerex.SchoolFeesPerception.View.Create
 			InstallmentFA installmentFA = this.cbInstallment.SelectedItem as InstallmentFA;
 
 			HelperUtility.OFH.OpenShowForm(
-				() => new Wizard.Choose.wfChooseInstallmentFA(Shared.Common.Enumeration.AppUI.FP_INSTALLMENT_FEE_REPART_DETAIL, this, 
+				() => new Wizard.Choose.wfChooseInstallmentFA(Shared.Common.Enumeration.AppUI.InstallmentFeeRepartDetail, this, 
 				installmentFA, _installmentFA.FeeAssociation.GeneralClass));
 		}
 	}

@@ -134,7 +134,7 @@ namespace Solrerex.SchoolFeesPerception.View.Wizard
             _installments = new List<FeePayment_FG>();
             _card = new Dictionary<Enrollment, List<Tuple<FeePayment_FG, decimal>>>();
 
-            cbPaymentMethod.DataSource = DataTables.DtSource.PaymentMethodDt;
+            cbPaymentMethod.DataSource = Shared.Common.DataTables.DtSource.PaymentMethodDt;
             cbPaymentMethod.DisplayMember = "display";
             cbPaymentMethod.ValueMember = "value";
             cbPaymentMethod.SelectedValue = PaymentMethod.Cash;
@@ -179,7 +179,7 @@ namespace Solrerex.SchoolFeesPerception.View.Wizard
 
         private void btnChooseGuardian_Click(object sender, EventArgs e)
         {
-            ((IMyFormHandler)Session.MainForm).OpenChooseGuardian(AppUI.ExaminationGeneration, this, _guardian, null);
+            ((IMyFormHandler)Session.MainForm).OpenChooseGuardian(AppUI.PaymentWizard, this, _guardian, null);
         }
 
         public void LoadGuardian(Guardian guardian)
@@ -244,7 +244,7 @@ namespace Solrerex.SchoolFeesPerception.View.Wizard
             {
                 return;
             }
-            ((IMyFormHandler)Session.MainForm).OpenChooseStudent(AppUI.ExaminationGeneration, this, null, _schoolYear, _guardian);
+            ((IMyFormHandler)Session.MainForm).OpenChooseStudent(AppUI.PaymentWizard, this, null, _schoolYear, _guardian);
         }
 
         public void LoadStudent(Student student)
@@ -395,7 +395,7 @@ namespace Solrerex.SchoolFeesPerception.View.Wizard
                 // Fee associations are looked up by the class's generalClassId, not by the class
                 // itself.
                 long? schoolClassId = (long?)this._enrollment.SchoolClass.generalClassId;
-                _feeAssociation = DbManager.GetFeesAssociations(feeId: feeId, schoolYearId: schoolYearId, schoolClassId: schoolClassId).FirstOrDefault();
+                _feeAssociation = DbManager.GetFeesAssociations(feeId: feeId, schoolYearId: schoolYearId, generalClassId: schoolClassId).FirstOrDefault();
                 if (_feeAssociation != null)
                 {
                     tbFee.Text = $"{_fee.designation} ({_feeAssociation?.AmountStr ?? "N/A"})";
@@ -406,7 +406,7 @@ namespace Solrerex.SchoolFeesPerception.View.Wizard
                     {
                         if(_feeAssociation.PaymentMethod.HasValue)
                         {
-                            cbPaymentMethod.SelectedValue = _feeAssociation.paymentMethod;
+                            cbPaymentMethod.SelectedValue = _feeAssociation.PaymentMethod.Value;
                         }
                     }
                 }
@@ -417,7 +417,7 @@ namespace Solrerex.SchoolFeesPerception.View.Wizard
 
         private void btnChooseFee_Click(object sender, EventArgs e)
         {
-            OFH.OpenShowForm(() => new wfChooseFee(AppUI.ExaminationGeneration, this, this._fee));
+            OFH.OpenShowForm(() => new wfChooseFee(AppUI.PaymentWizard, this, this._fee));
         }
 
         public void LoadFee(Fee fee)

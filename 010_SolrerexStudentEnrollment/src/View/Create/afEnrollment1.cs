@@ -352,12 +352,12 @@ namespace Solrerex.StudentEnrollment.View.Create
 
         private void btnChooseStudent_Click(object sender, EventArgs e)
         {
-            ((IMyFormHandler)Session.MainForm).OpenChooseStudent(AppUI.afEnrollment1_Student, this, _student);
+            ((IMyFormHandler)Session.MainForm).OpenChooseStudent(AppUI.Enrollment1, this, _student);
         }
 
         private void btnChooseGuardian_Click(object sender, EventArgs e)
         {
-            ((IMyFormHandler)Session.MainForm).OpenChooseGuardian(AppUI.afEnrollment1_Student, this, _guardian);
+            ((IMyFormHandler)Session.MainForm).OpenChooseGuardian(AppUI.Enrollment1, this, _guardian);
         }
 
         private void btnValidate_Click(object sender, EventArgs e)
@@ -378,12 +378,12 @@ namespace Solrerex.StudentEnrollment.View.Create
             Gender? genderStudent = null;
             if (rbMaleStudent.Checked)
             {
-                genderStudent = Gender.male;
+                genderStudent = Gender.Male;
             }
             // If both buttons were ever checked, female would win because it is tested last.
             if (rbFemaleStudent.Checked)
             {
-                genderStudent = Gender.female;
+                genderStudent = Gender.Female;
             }
             DateTime? birthDateStudent = null;
             // "/" in the format means the culture's date separator. A blank or partly filled mask
@@ -401,11 +401,11 @@ namespace Solrerex.StudentEnrollment.View.Create
             Gender? genderGuardian = null;
             if (rbMaleGuardian.Checked)
             {
-                genderGuardian = Gender.male;
+                genderGuardian = Gender.Male;
             }
             if (rbFemaleGuardian.Checked)
             {
-                genderGuardian = Gender.female;
+                genderGuardian = Gender.Female;
             }
             string relationshipGuardian = tbRelationshipGuardian.Text.Trim();
 

@@ -7,7 +7,6 @@ using Solrerex.Library.View.Create;
 using Solrerex.StudentEnrollment.View.Detail;
 using Solrerex.TMS.View.Create;
 using Shared.Common.Enumeration;
-using Shared.Common.ExceptionHelper;
 using Shared.Common.Utility;
 using Shared.DataAccess.Entity;
 using Shared.DataAccess.Manager;

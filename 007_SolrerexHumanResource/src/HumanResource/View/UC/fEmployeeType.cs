@@ -33,7 +33,7 @@ namespace HumanResource.View.UC
             BeginInvoke(new MethodInvoker(() =>
             {
                 LoadDgvItems();
-                tbCode.Text = DbManager.GetNextCode(DbTableName.employee_type);
+                tbCode.Text = DbManager.GetNextCode(DbTableName.EmployeeType);
             }));
         }
 
@@ -169,7 +169,7 @@ namespace HumanResource.View.UC
             dgvEmployees.DataSource = new List<Employee>();
 
             //Auto fill informations
-            tbCode.Text = DbManager.GetNextCode(DbTableName.employee_type);
+            tbCode.Text = DbManager.GetNextCode(DbTableName.EmployeeType);
             ActiveControl = tbName;
         }
 

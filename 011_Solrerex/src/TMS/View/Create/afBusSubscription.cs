@@ -48,7 +48,7 @@ namespace Solrerex.TMS.View.Create
             // run once the form's handle exists.
             BeginInvoke((MethodInvoker)(() =>
             {
-                tbCode.Text = DbManager.GetNextCode(DbTableName.busSubscription);
+                tbCode.Text = DbManager.GetNextCode(DbTableName.BusSubscription);
                 // The server clock is used, in the same format that the save parses.
                 mtbSubscriptDate.Text = DbManager.GetServerDateTime().ToString("dd/MM/yyyy");
                 _currentSchoolYear = DbManager.GetCurrentSchoolYear();
@@ -154,7 +154,7 @@ namespace Solrerex.TMS.View.Create
         {
             Enrollment enrollment = cbEnrollment.SelectedItem as Enrollment;
 
-            (Session.MainForm as IMyFormHandler).OpenChooseEnrollment(AppUI.Create, this, enrollment);
+            (Session.MainForm as IMyFormHandler).OpenChooseEnrollment(AppUI.afBusSubscription, this, enrollment);
         }
 
         public void LoadEnrollment(Enrollment enrollment)
@@ -175,7 +175,7 @@ namespace Solrerex.TMS.View.Create
 
             BusSubscriptionFeePeriod bsfPeriod = cbBusSubscriptFeePeriod.SelectedItem as BusSubscriptionFeePeriod;
 
-            HelperUtility.OFH.OpenShowForm(() => new wfChooseBusSubscriptionPeriod(AppUI.Create, this, bsfPeriod, _currentSchoolYear, true));
+            HelperUtility.OFH.OpenShowForm(() => new wfChooseBusSubscriptionPeriod(AppUI.afBusSubscription, this, bsfPeriod, _currentSchoolYear, true));
         }
 
         public void LoadBusSubscriptionFeePeriod(BusSubscriptionFeePeriod bsfPeriod)
@@ -198,7 +198,7 @@ namespace Solrerex.TMS.View.Create
 
             BusLine busLine = cbBusLine.SelectedItem as BusLine;
 
-            HelperUtility.OFH.OpenShowForm(() => new wfChooseBusLine(AppUI.Create, this, busLine, bsfPeriod));
+            HelperUtility.OFH.OpenShowForm(() => new wfChooseBusLine(AppUI.afBusSubscription, this, busLine, bsfPeriod));
         }
 
         public void LoadBusLine(BusLine busLine)

@@ -1,5 +1,3 @@
-using Shared.Common.Common.Information;
-using Shared.Common.CustomException;
 using Shared.Common.Interface;
 using Shared.Common.Utility;
 using Shared.DataAccess.Entity;

@@ -9,7 +9,6 @@ namespace Solrerex.Transport.View.UC
     using Solrerex.Transport.View.Delete;
     using Solrerex.Transport.View.Detail;
     using Solrerex.Transport.View.Update;
-    using Shared.Common.Comm;
     using Shared.Common.Utility;
     using Shared.DataAccess.Entity;
     using Shared.DataAccess.Manager;

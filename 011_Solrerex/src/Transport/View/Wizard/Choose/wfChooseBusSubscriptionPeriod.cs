@@ -149,13 +149,13 @@ namespace Solrerex.Transport.View.Wizard.Choose
                 // InvalidCastException. In the default case the dialog stays open.
                 switch (_appUI)
                 {
-                    case AppUI.Transport_BusSubscriptionFee:
+                    case AppUI.BusSubscriptionFeeBusLine:
                         var afpsubscription_busLine = (UC.fBusSubscriptionFeeBusLine)_callerForm;
                         afpsubscription_busLine.LoadBusSubscriptionFeePeriod(bsfPeriod);
                         this.Close();
                         break;
 
-                    case AppUI.TMS:
+                    case AppUI.afBusSubscription:
                         var bussubscription = (TMS.View.Create.afBusSubscription)_callerForm;
                         bussubscription.LoadBusSubscriptionFeePeriod(bsfPeriod);
                         this.Close();

@@ -83,16 +83,16 @@ namespace Solrerex.ExpenseMS.View.UC.Others
             }
 
             // An unreadable selection falls back to a column chart.
-            if (diagramType == null) diagramType = DiagramType.Colonne;
+            if (diagramType == null) diagramType = DiagramType.BarCharts;
             switch (diagramType)
             {
-                case DiagramType.Cercle:
+                case DiagramType.RingCharts:
                     chartPeriodic.Series["Rec."].ChartType = SeriesChartType.Doughnut;
                     return;
                 case DiagramType.Courbe:
                     chartPeriodic.Series["Rec."].ChartType = SeriesChartType.Spline;
                     return;
-                case DiagramType.Colonne:
+                case DiagramType.BarCharts: case DiagramType.Histograms:
                     chartPeriodic.Series["Rec."].ChartType = SeriesChartType.Column;
                     return;
             }
@@ -100,7 +100,7 @@ namespace Solrerex.ExpenseMS.View.UC.Others
             // Reached only for a DiagramType value not handled above. The chart type is left
             // unchanged.
             var exception = new CustomException("Type de diagramme non pris en charge.",
-                CustomExceptionType.Warning, null);
+                CustomExceptionType.Unsupported, null);
             ExceptionLogger.Log(exception);
         }
 
@@ -116,9 +116,9 @@ namespace Solrerex.ExpenseMS.View.UC.Others
             var endDate = dtpEndDatePeriodic.Value;
             var groupingType = (GroupingType)cbGroupingTypePeriodic.SelectedValue;
 
-            // For Custom, only the message is shown. The grid, total and chart keep their previous
+            // For General, only the message is shown. The grid, total and chart keep their previous
             // contents.
-            if (groupingType == GroupingType.Custom)
+            if (groupingType == GroupingType.General)
             {
                 Helper.MsgBox("Type regroupement non encore pris en charge.", MessageBoxButtons.OK,
                     MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
@@ -169,7 +169,7 @@ namespace Solrerex.ExpenseMS.View.UC.Others
                 case GroupingType.Monthly:
                     colTitleDgvPeriodic.HeaderText = "Mois";
                     break;
-                case GroupingType.Yearly:
+                case GroupingType.Annual:
                     colTitleDgvPeriodic.HeaderText = "Année";
                     break;
             }

@@ -1,0 +1,860 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.EntityFrameworkCore;
+using Shared.Common;
+using Shared.Common.Enumeration;
+using Shared.Common.Extension;
+using Shared.Common.Utility;
+using Shared.DataAccess.Entity;
+
+namespace Shared.DataAccess.Manager
+{
+    /// <summary>
+    /// Data access of the human resources module (part 007): employee types, employees,
+    /// departments, job positions, attendance, work schedules, leaves, public holidays, pay periods
+    /// and remunerations.
+    /// </summary>
+    public static partial class DbManager
+    {
+        /// <summary>
+        /// The date and time of the database server.
+        /// </summary>
+        public static DateTime GetServerDateTime()
+        {
+            using (var db = new TorsatixContext())
+            {
+                var connection = db.Database.GetDbConnection();
+                connection.Open();
+                using (var command = connection.CreateCommand())
+                {
+                    command.CommandText = "SELECT LOCALTIMESTAMP";
+                    return (DateTime)command.ExecuteScalar();
+                }
+            }
+        }
+
+        #region Ressources humaines - Types d'employé et employés
+
+        public static List<EmployeeType> GetEmployeeTypes()
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<EmployeeType>().OrderBy(x => x.name).ThenBy(x => x.id).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The new employee type, or null when it could not be saved.
+        /// </summary>
+        public static EmployeeType InsertEmployeeType(string name, string normalizedName, string description, string notes)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    var employeeType = new EmployeeType
+                    {
+                        code = GetNextCode(DbTableName.EmployeeType),
+                        name = name,
+                        normalizedName = normalizedName,
+                        description = description,
+                        notes = notes,
+                        createdAt = DateTime.Now
+                    };
+                    db.Set<EmployeeType>().Add(employeeType);
+                    db.SaveChanges();
+                    return employeeType;
+                }
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return null;
+            }
+        }
+
+        public static bool UpdateEmployeeType(long id, string name, string normalizedName, string description, string notes)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    var employeeType = db.Set<EmployeeType>().First(x => x.id == id);
+                    employeeType.name = name;
+                    employeeType.normalizedName = normalizedName;
+                    employeeType.description = description;
+                    employeeType.notes = notes;
+                    employeeType.updatedAt = DateTime.Now;
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Fails (logged, false) while an employee still has this type.
+        /// </summary>
+        public static bool DeleteEmployeeType(long id)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    db.Set<EmployeeType>().Remove(db.Set<EmployeeType>().First(x => x.id == id));
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The employee with the type and the departments (DepartmentsStr), or null.
+        /// </summary>
+        public static Employee GetEmployee(long id)
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<Employee>()
+                    .Include(x => x.EmployeeType)
+                    .Include(x => x.EmployeeDepartments).ThenInclude(x => x.Department)
+                    .FirstOrDefault(x => x.id == id);
+            }
+        }
+
+        /// <summary>
+        /// Number of employees per employee type (types without employees included).
+        /// </summary>
+        public static Dictionary<EmployeeType, int> GetNbEmployeesByType()
+        {
+            using (var db = new TorsatixContext())
+            {
+                var counts = db.Set<Employee>().Select(x => x.employeeTypeId).ToList().GroupBy(x => x).ToDictionary(g => g.Key, g => g.Count());
+                return db.Set<EmployeeType>().OrderBy(x => x.name).ToList()
+                    .ToDictionary(x => x, x => counts.TryGetValue(x.id, out int n) ? n : 0);
+            }
+        }
+
+        /// <summary>
+        /// Number of employees per department (active memberships).
+        /// </summary>
+        public static Dictionary<Department, int> GetNbEmployeesByDepartment()
+        {
+            using (var db = new TorsatixContext())
+            {
+                var counts = db.Set<EmployeeDepartment>().Where(x => x.isActive).Select(x => new { x.departmentId, x.employeeId }).ToList()
+                    .GroupBy(x => x.departmentId).ToDictionary(g => g.Key, g => g.Select(x => x.employeeId).Distinct().Count());
+                return db.Set<Department>().OrderBy(x => x.name).ToList()
+                    .ToDictionary(x => x, x => counts.TryGetValue(x.id, out int n) ? n : 0);
+            }
+        }
+
+        #endregion
+
+        #region Ressources humaines - Départements et postes
+
+        public static List<Department> GetDepartments()
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<Department>().OrderBy(x => x.name).ThenBy(x => x.id).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Job positions with their department, of one department (&lt;= 0 or null: all).
+        /// </summary>
+        public static List<JobPosition> GetJobPositions(long? departmentId = null)
+        {
+            using (var db = new TorsatixContext())
+            {
+                var query = db.Set<JobPosition>().Include(x => x.Department).AsQueryable();
+                if (departmentId > 0)
+                    query = query.Where(x => x.departmentId == departmentId);
+                return query.OrderBy(x => x.title).ThenBy(x => x.id).ToList();
+            }
+        }
+
+        #endregion
+
+        #region Ressources humaines - Présences et horaires
+
+        public static List<EmployeeAttendanceLog> GetEmployeeAttendanceLogs()
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<EmployeeAttendanceLog>().OrderByDescending(x => x.attendanceDate).ThenByDescending(x => x.id).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The record of an employee in an attendance log, with the log, the employee and the users
+        /// who created and updated it; or null.
+        /// </summary>
+        public static EmployeeAttendanceRecord GetEmployeeAttendanceRecord(long employeeAttendanceLogId, long employeeId)
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<EmployeeAttendanceRecord>()
+                    .Include(x => x.EmployeeAttendanceLog)
+                    .Include(x => x.Employee)
+                    .Include(x => x.CreatedByUser)
+                    .Include(x => x.UpdatedByUser)
+                    .FirstOrDefault(x => x.attendanceId == employeeAttendanceLogId && x.employeeId == employeeId);
+            }
+        }
+
+        /// <summary>
+        /// Records the employee in the log. An employee has one record per log: when the record
+        /// exists already (the form loads it when the employee is chosen), it is updated.
+        /// </summary>
+        public static bool InsertEmployeeAttendanceRecord(long attendanceLogId, long employeeId, string pointingType, TimeSpan? expectedEntryTime, TimeSpan? entryTime,
+            TimeSpan? expectedExitTime, TimeSpan? exitTime, TimeSpan? lateTime, TimeSpan? workedTime, TimeSpan? expectedBreakDuration, TimeSpan? breakDuration,
+            TimeSpan? overTime, string justification, DateTime? justificationDate, string observation)
+        {
+            long? id;
+            using (var db = new TorsatixContext())
+            {
+                id = db.Set<EmployeeAttendanceRecord>().Where(x => x.attendanceId == attendanceLogId && x.employeeId == employeeId).Select(x => (long?)x.id).FirstOrDefault();
+            }
+            if (id != null)
+                return UpdateEmployeeAttendanceRecord(id.Value, pointingType, expectedEntryTime, entryTime, expectedExitTime, exitTime, lateTime, workedTime,
+                    expectedBreakDuration, breakDuration, overTime, justification, justificationDate, observation);
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    db.Set<EmployeeAttendanceRecord>().Add(new EmployeeAttendanceRecord
+                    {
+                        code = GetNextCode(DbTableName.EmployeeAttendanceRecord),
+                        attendanceId = attendanceLogId,
+                        employeeId = employeeId,
+                        pointingType = pointingType,
+                        expectedEntryTime = expectedEntryTime,
+                        entryTime = entryTime,
+                        expectedExitTime = expectedExitTime,
+                        exitTime = exitTime,
+                        latetime = lateTime,
+                        workedtime = workedTime,
+                        expectedBreakDuration = expectedBreakDuration,
+                        breakDuration = breakDuration,
+                        overtime = overTime,
+                        hasJustification = justification != null,
+                        justificationReason = justification,
+                        justificationDate = justificationDate,
+                        observation = observation,
+                        createdAt = DateTime.Now,
+                        createdBy = Session.ConnectedUser.id
+                    });
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        public static bool UpdateEmployeeAttendanceRecord(long id, string pointingType, TimeSpan? expectedEntryTime, TimeSpan? entryTime,
+            TimeSpan? expectedExitTime, TimeSpan? exitTime, TimeSpan? lateTime, TimeSpan? workedTime, TimeSpan? expectedBreakDuration, TimeSpan? breakDuration,
+            TimeSpan? overTime, string justification, DateTime? justificationDate, string observation)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    var record = db.Set<EmployeeAttendanceRecord>().First(x => x.id == id);
+                    record.pointingType = pointingType;
+                    record.expectedEntryTime = expectedEntryTime;
+                    record.entryTime = entryTime;
+                    record.expectedExitTime = expectedExitTime;
+                    record.exitTime = exitTime;
+                    record.latetime = lateTime;
+                    record.workedtime = workedTime;
+                    record.expectedBreakDuration = expectedBreakDuration;
+                    record.breakDuration = breakDuration;
+                    record.overtime = overTime;
+                    record.hasJustification = justification != null;
+                    record.justificationReason = justification;
+                    record.justificationDate = justificationDate;
+                    record.observation = observation;
+                    record.updatedAt = DateTime.Now;
+                    record.updatedBy = Session.ConnectedUser.id;
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Work schedules with their days (WorkDays, WorkHours).
+        /// </summary>
+        public static List<WorkSchedule> GetWorkSchedules()
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<WorkSchedule>().Include(x => x.WorkScheduleDetails).OrderBy(x => x.title).ThenBy(x => x.id).ToList();
+            }
+        }
+
+        #endregion
+
+        #region Ressources humaines - Congés et jours fériés
+
+        public static LeaveType GetLeaveType(long id)
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<LeaveType>().FirstOrDefault(x => x.id == id);
+            }
+        }
+
+        public static bool InsertLeaveType(string name, string title, bool active, string description, int displayOrder)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    db.Set<LeaveType>().Add(new LeaveType
+                    {
+                        code = GetNextCode(DbTableName.LeaveType),
+                        name = name,
+                        title = title,
+                        active = active,
+                        description = description,
+                        displayOrder = displayOrder,
+                        createdAt = DateTime.Now
+                    });
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        public static bool UpdateLeaveType(long id, string name, string title, bool active, string description, int displayOrder)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    var leaveType = db.Set<LeaveType>().First(x => x.id == id);
+                    leaveType.name = name;
+                    leaveType.title = title;
+                    leaveType.active = active;
+                    leaveType.description = description;
+                    leaveType.displayOrder = displayOrder;
+                    leaveType.updatedAt = DateTime.Now;
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Fails (logged, false) while a leave still has this type.
+        /// </summary>
+        public static bool DeleteLeaveType(long id)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    db.Set<LeaveType>().Remove(db.Set<LeaveType>().First(x => x.id == id));
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        public static List<PublicHoliday> GetPublicHolidays()
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<PublicHoliday>().OrderBy(x => x.month).ThenBy(x => x.day).ThenBy(x => x.id).ToList();
+            }
+        }
+
+        public static PublicHoliday GetPublicHoliday(long id)
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<PublicHoliday>().FirstOrDefault(x => x.id == id);
+            }
+        }
+
+        public static bool InsertPublicHoliday(string name, int day, int month, int? duration, string description)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    db.Set<PublicHoliday>().Add(new PublicHoliday { code = GetNextCode(DbTableName.PublicHoliday), name = name, day = day, month = month, duration = duration, description = description, createdAt = DateTime.Now });
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        public static bool UpdatePublicHoliday(long id, string name, int day, int month, int? duration, string description)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    var publicHoliday = db.Set<PublicHoliday>().First(x => x.id == id);
+                    publicHoliday.name = name;
+                    publicHoliday.day = day;
+                    publicHoliday.month = month;
+                    publicHoliday.duration = duration;
+                    publicHoliday.description = description;
+                    publicHoliday.updatedAt = DateTime.Now;
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        public static bool DeletePublicHoliday(long id)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    db.Set<PublicHoliday>().Remove(db.Set<PublicHoliday>().First(x => x.id == id));
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        #endregion
+
+        #region Ressources humaines - Périodes de paie et rémunérations
+
+        /// <summary>
+        /// Pay periods, the latest first; closed filters on the closed state (null: all).
+        /// </summary>
+        public static List<PayPeriod> GetPayPeriods(bool? closed = null)
+        {
+            using (var db = new TorsatixContext())
+            {
+                var query = db.Set<PayPeriod>().AsQueryable();
+                if (closed != null)
+                    query = query.Where(x => x.closed == closed.Value);
+                return query.OrderByDescending(x => x.startDate).ThenByDescending(x => x.id).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The day counts of a period (both dates included): workable days (Monday to Friday),
+        /// days worked (workable days that are not public holidays), public holidays falling on a
+        /// workable day (each holiday lasting its duration, at least one day) and non-workable days
+        /// (Saturdays and Sundays).
+        /// </summary>
+        public static Tuple<int, int, int, int> GetPayPeriodDays(DateTime startDate, DateTime endDate)
+        {
+            var holidays = new HashSet<DateTime>();
+            foreach (var holiday in GetPublicHolidays().Where(x => x.month >= 1 && x.month <= 12 && x.day >= 1))
+                for (int year = startDate.Year - 1; year <= endDate.Year; year++)
+                    if (holiday.day <= DateTime.DaysInMonth(year, holiday.month))
+                        for (int i = 0; i < Math.Max(holiday.duration ?? 1, 1); i++)
+                            holidays.Add(new DateTime(year, holiday.month, holiday.day).AddDays(i));
+            int workable = 0, holidayDays = 0, nonWorkable = 0;
+            for (var day = startDate.Date; day <= endDate.Date; day = day.AddDays(1))
+            {
+                if (day.DayOfWeek == DayOfWeek.Saturday || day.DayOfWeek == DayOfWeek.Sunday)
+                {
+                    nonWorkable++;
+                    continue;
+                }
+                workable++;
+                if (holidays.Contains(day))
+                    holidayDays++;
+            }
+            return Tuple.Create(workable, workable - holidayDays, holidayDays, nonWorkable);
+        }
+
+        public static bool RemunerationsExistPP(long payPeriodId)
+        {
+            using (var db = new TorsatixContext())
+            {
+                var remunerationIds = db.Set<Remuneration>().Where(x => x.payPeriodId == payPeriodId).Select(x => x.id);
+                return db.Set<RemunerationItem>().Any(x => remunerationIds.Contains(x.remunerationId));
+            }
+        }
+
+        public static bool InsertPayPeriod(string designation, DateTime startDate, DateTime endDate, bool closed, int? totalWorkableDays, int? daysWorked, int? publicHolidays, int? nonWorkableDays, string notes)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    db.Set<PayPeriod>().Add(new PayPeriod
+                    {
+                        code = GetNextCode(DbTableName.PayPeriod),
+                        designation = designation,
+                        startDate = startDate,
+                        endDate = endDate,
+                        closed = closed,
+                        totalWorkableDays = totalWorkableDays,
+                        daysWorked = daysWorked,
+                        publicHolidays = publicHolidays,
+                        nonWorkableDays = nonWorkableDays,
+                        notes = notes,
+                        createdAt = DateTime.Now,
+                        createdBy = Session.ConnectedUser.id
+                    });
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        public static bool UpdatePayPeriod(long id, string designation, DateTime startDate, DateTime endDate, bool closed, int? totalWorkableDays, int? daysWorked, int? publicHolidays, int? nonWorkableDays, string notes)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    var payPeriod = db.Set<PayPeriod>().First(x => x.id == id);
+                    payPeriod.designation = designation;
+                    payPeriod.startDate = startDate;
+                    payPeriod.endDate = endDate;
+                    payPeriod.closed = closed;
+                    payPeriod.totalWorkableDays = totalWorkableDays;
+                    payPeriod.daysWorked = daysWorked;
+                    payPeriod.publicHolidays = publicHolidays;
+                    payPeriod.nonWorkableDays = nonWorkableDays;
+                    payPeriod.notes = notes;
+                    payPeriod.updatedAt = DateTime.Now;
+                    payPeriod.updatedBy = Session.ConnectedUser.id;
+                    db.SaveChanges();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// The remuneration (payroll) of a pay period, or null.
+        /// </summary>
+        public static Remuneration GetRemunerationByPayPeriod(long payPeriodId)
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<Remuneration>().FirstOrDefault(x => x.payPeriodId == payPeriodId);
+            }
+        }
+
+        /// <summary>
+        /// Remunerations with their pay period, items (NbItems) and users (CreatedStr, UpdatedStr),
+        /// the latest period first.
+        /// </summary>
+        public static List<Remuneration> GetRemunerations()
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<Remuneration>().Include(x => x.PayPeriod).Include(x => x.RemunerationItems)
+                    .Include(x => x.UserCreatedBy).Include(x => x.UserUpdatedBy)
+                    .OrderByDescending(x => x.PayPeriod.startDate).ThenByDescending(x => x.id).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The items of a remuneration with their employee.
+        /// </summary>
+        public static List<RemunerationItem> GetRemunerationItems(long remunerationId)
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<RemunerationItem>().Include(x => x.Employee).Where(x => x.remunerationId == remunerationId)
+                    .OrderBy(x => x.Employee.lastName).ThenBy(x => x.Employee.middleName).ThenBy(x => x.id).ToList();
+            }
+        }
+
+        /// <summary>
+        /// One payroll row per employee for the period (the old function F_GetEmployeeRemunerationDetail):
+        /// the employee's active department membership (the main one first) and its job position,
+        /// the position's salary in force during the period, then what is stored for the period
+        /// (remuneration item, work days, allowances and bonuses, deductions); where nothing is
+        /// stored yet, the salary's amounts and the period's days worked. Filters: employee type,
+        /// department and job position (&lt;= 0 or null: no filter).
+        /// </summary>
+        public static List<EmployeeRemunerationDetail_FG> GetEmployeeRemunerationDetail_FGs(long payPeriodId, long? employeeTypeId, long? departmentId, long? jobPositionId)
+        {
+            var result = new List<EmployeeRemunerationDetail_FG>();
+            using (var db = new TorsatixContext())
+            {
+                var period = db.Set<PayPeriod>().FirstOrDefault(x => x.id == payPeriodId);
+                if (period == null)
+                    return result;
+                var query = db.Set<Employee>().Include(x => x.EmployeeType).AsQueryable();
+                if (employeeTypeId > 0)
+                    query = query.Where(x => x.employeeTypeId == employeeTypeId);
+                var employees = query.OrderBy(x => x.lastName).ThenBy(x => x.middleName).ThenBy(x => x.firstName).ThenBy(x => x.id).ToList();
+                var memberships = db.Set<EmployeeDepartment>().Include(x => x.Department).Include(x => x.JobPosition).Where(x => x.isActive).ToList();
+                var salaries = db.Set<JobPositionSalary>().Where(x => x.startDate <= period.endDate && (x.endDate == null || x.endDate >= period.startDate)).ToList();
+                var remuneration = db.Set<Remuneration>().FirstOrDefault(x => x.payPeriodId == payPeriodId);
+                long remunerationId = remuneration?.id ?? 0;
+                var items = db.Set<RemunerationItem>().Where(x => x.remunerationId == remunerationId).ToList();
+                var workDays = db.Set<EmployeeWorkDay>().Where(x => x.payPeriodId == payPeriodId).ToList();
+                var allowances = db.Set<EmployeeAllowanceBonuse>().Where(x => x.payPeriodId == payPeriodId).ToList();
+                var deductions = db.Set<EmployeeTaxDeduction>().Where(x => x.payPeriodId == payPeriodId).ToList();
+
+                foreach (var employee in employees)
+                {
+                    var membership = memberships
+                        .Where(x => x.employeeId == employee.id && !(departmentId > 0 && x.departmentId != departmentId) && !(jobPositionId > 0 && x.jobId != jobPositionId))
+                        .OrderByDescending(x => x.isMainDepartment).ThenByDescending(x => x.startDate).FirstOrDefault();
+                    if (membership == null && (departmentId > 0 || jobPositionId > 0))
+                        continue;
+                    var salary = salaries.Where(x => x.positionId == membership?.jobId).OrderByDescending(x => x.startDate).FirstOrDefault();
+                    var item = items.FirstOrDefault(x => x.employeeId == employee.id);
+                    var workDay = workDays.FirstOrDefault(x => x.employeeId == employee.id);
+                    decimal? Allowance(EmployeeAllowanceBonuseType type, decimal? fallback) => Amount(allowances.Where(x => x.employeeId == employee.id && x.type == type.GetDbValue().ToString()).Select(x => x.amount)) ?? (item == null ? fallback : null);
+                    decimal? Deduction(EmployeeTaxDeductionType type) => Amount(deductions.Where(x => x.employeeId == employee.id && x.type == type.GetDbValue().ToString()).Select(x => x.amount));
+
+                    result.Add(new EmployeeRemunerationDetail_FG
+                    {
+                        employeeId = employee.id,
+                        emplCode = employee.code,
+                        employeeRegistNo = employee.registrationNumber,
+                        employeeFullName = employee.FullName,
+                        etId = employee.employeeTypeId,
+                        etName = employee.EmployeeType?.normalizedName,
+                        employeeDepartmentId = membership?.id,
+                        departmentId = membership?.departmentId,
+                        departmentName = membership?.Department?.name,
+                        jobPositionId = membership?.jobId,
+                        jobPositionTitle = membership?.JobPosition?.title,
+                        jpsId = item != null ? item.positionSalaryId : salary?.id,
+                        remunerationId = remuneration?.id,
+                        remItemCode = item?.code,
+                        currency = item?.currency ?? salary?.currency,
+                        exchangeRate = item?.exchangeRate,
+                        baseSalary = item != null ? item.baseSalary : salary?.baseSalary,
+                        retroactiveAdjustment = item?.retroactiveAdjustment,
+                        overtime = item?.overtime,
+                        overtimeHours = item?.overtimeHours,
+                        salaryAdjustment = item?.salaryAdjustment,
+                        circumstantialLeave = item?.circumstantialLeave,
+                        annualLeave = item?.annualLeave,
+                        publicHolidays = item?.publicHolidays,
+                        illnessPay = item?.illnessPay,
+                        netPayable = item?.netPayable,
+                        netRounded = item?.netRounded,
+                        payDate = item?.payDate,
+                        status = item?.status,
+                        paymentMethod = item?.paymentMethod,
+                        notes = item?.notes,
+                        nbDaysWorked = workDay != null ? workDay.nbDaysWorked : period.daysWorked,
+                        nbDaysOffCircumstance = workDay?.nbDaysOffCircumstance,
+                        nbDaysAnnualLeave = workDay?.nbDaysAnnualLeave,
+                        nbDaysOffSick = workDay?.nbDaysOffSick,
+                        nbHolidaysWorked = workDay?.nbHolidaysWorked,
+                        nbDaysAbsent = workDay?.nbDaysAbsent,
+                        transportAllowances = Allowance(EmployeeAllowanceBonuseType.TransportAllowances, salary?.transportAllowances),
+                        housingAllowances = Allowance(EmployeeAllowanceBonuseType.HousingAllowances, salary?.housingAllowances),
+                        familyAllowances = Allowance(EmployeeAllowanceBonuseType.FamilyAllowances, salary?.familyAllowances),
+                        otherBenefits = Allowance(EmployeeAllowanceBonuseType.OtherBenefits, salary?.otherBenefits),
+                        bonuses = Allowance(EmployeeAllowanceBonuseType.Bonuses, salary?.bonuses),
+                        incomeTax = Deduction(EmployeeTaxDeductionType.IncomeTax),
+                        taxDeductions = Deduction(EmployeeTaxDeductionType.TaxDeductions),
+                        taxRate = Deduction(EmployeeTaxDeductionType.TaxRate),
+                        employeeSocialSecurity = Deduction(EmployeeTaxDeductionType.EmployeeSocialSecurity),
+                        employerSocialSecurity = Deduction(EmployeeTaxDeductionType.EmployerSocialSecurity),
+                        advance = Deduction(EmployeeTaxDeductionType.Advance),
+                        credit = Deduction(EmployeeTaxDeductionType.Credit),
+                        otherDeductions = Deduction(EmployeeTaxDeductionType.OtherDeductions),
+                        otherDiscounts = Deduction(EmployeeTaxDeductionType.OtherDiscounts),
+                        reimbursementDeduction = Deduction(EmployeeTaxDeductionType.ReimbursementDeduction),
+                    });
+                }
+            }
+            return result;
+        }
+
+        private static decimal? Amount(IEnumerable<decimal> amounts)
+        {
+            var list = amounts.ToList();
+            return list.Count == 0 ? (decimal?)null : list.Sum();
+        }
+
+        /// <summary>
+        /// Saves the payroll of a period: its remuneration (created with the notes, or its notes
+        /// updated), and for each row the employee's remuneration item, work days, allowances and
+        /// bonuses, and deductions (an empty amount removes the stored one). Rows are saved one by
+        /// one, each replacing what was stored, so saving again after a failure completes the work.
+        /// </summary>
+        public static Task<bool> UpdateRemunerations(long payPeriodId, IEnumerable<EmployeeRemunerationDetail_FG> rows, string notes)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    long userId = Session.ConnectedUser.id;
+                    var now = DateTime.Now;
+                    var remuneration = db.Set<Remuneration>().FirstOrDefault(x => x.payPeriodId == payPeriodId);
+                    if (remuneration == null)
+                    {
+                        remuneration = new Remuneration { code = GetNextCode(DbTableName.Remuneration), payPeriodId = payPeriodId, createdAt = now, createdBy = userId };
+                        db.Set<Remuneration>().Add(remuneration);
+                    }
+                    else
+                    {
+                        remuneration.updatedAt = now;
+                        remuneration.updatedBy = userId;
+                    }
+                    remuneration.notes = notes;
+                    db.SaveChanges();
+
+                    foreach (var row in rows)
+                    {
+                        var item = db.Set<RemunerationItem>().FirstOrDefault(x => x.remunerationId == remuneration.id && x.employeeId == row.employeeId);
+                        if (item == null)
+                        {
+                            item = new RemunerationItem { code = GetNextCode(DbTableName.RemunerationItem), remunerationId = remuneration.id, employeeId = row.employeeId, createdAt = now, createdBy = userId };
+                            db.Set<RemunerationItem>().Add(item);
+                        }
+                        else
+                        {
+                            item.updatedAt = now;
+                            item.updatedBy = userId;
+                        }
+                        item.positionSalaryId = row.jpsId;
+                        item.currency = row.currency;
+                        item.exchangeRate = row.exchangeRate ?? 0;
+                        item.baseSalary = row.baseSalary;
+                        item.retroactiveAdjustment = row.retroactiveAdjustment;
+                        item.overtime = row.overtime;
+                        item.overtimeHours = row.overtimeHours;
+                        item.salaryAdjustment = row.salaryAdjustment;
+                        item.circumstantialLeave = row.circumstantialLeave;
+                        item.annualLeave = row.annualLeave;
+                        item.publicHolidays = row.publicHolidays;
+                        item.illnessPay = row.illnessPay;
+                        item.netPayable = row.netPayable;
+                        item.netRounded = row.netRounded;
+                        item.payDate = row.payDate;
+                        item.status = row.status ?? RemunerationItemStatus.Ongoing.FormatItem(true);
+                        item.paymentMethod = row.paymentMethod;
+                        item.notes = row.notes;
+
+                        var workDay = db.Set<EmployeeWorkDay>().FirstOrDefault(x => x.payPeriodId == payPeriodId && x.employeeId == row.employeeId);
+                        if (workDay == null)
+                        {
+                            workDay = new EmployeeWorkDay { payPeriodId = payPeriodId, employeeId = row.employeeId, createdAt = now };
+                            db.Set<EmployeeWorkDay>().Add(workDay);
+                        }
+                        else
+                            workDay.updatedAt = now;
+                        workDay.nbDaysWorked = row.nbDaysWorked;
+                        workDay.nbDaysOffCircumstance = row.nbDaysOffCircumstance;
+                        workDay.nbDaysAnnualLeave = row.nbDaysAnnualLeave;
+                        workDay.nbDaysOffSick = row.nbDaysOffSick;
+                        workDay.nbHolidaysWorked = row.nbHolidaysWorked;
+                        workDay.nbDaysAbsent = row.nbDaysAbsent;
+
+                        var amounts = new Dictionary<string, decimal?>
+                        {
+                            [EmployeeAllowanceBonuseType.TransportAllowances.GetDbValue().ToString()] = row.transportAllowances,
+                            [EmployeeAllowanceBonuseType.HousingAllowances.GetDbValue().ToString()] = row.housingAllowances,
+                            [EmployeeAllowanceBonuseType.FamilyAllowances.GetDbValue().ToString()] = row.familyAllowances,
+                            [EmployeeAllowanceBonuseType.OtherBenefits.GetDbValue().ToString()] = row.otherBenefits,
+                            [EmployeeAllowanceBonuseType.Bonuses.GetDbValue().ToString()] = row.bonuses,
+                        };
+                        var storedAllowances = db.Set<EmployeeAllowanceBonuse>().Where(x => x.payPeriodId == payPeriodId && x.employeeId == row.employeeId).ToList();
+                        db.Set<EmployeeAllowanceBonuse>().RemoveRange(storedAllowances);
+                        foreach (var amount in amounts.Where(x => x.Value != null))
+                            db.Set<EmployeeAllowanceBonuse>().Add(new EmployeeAllowanceBonuse { payPeriodId = payPeriodId, employeeId = row.employeeId, type = amount.Key, amount = amount.Value.Value, createdAt = now });
+
+                        amounts = new Dictionary<string, decimal?>
+                        {
+                            [EmployeeTaxDeductionType.IncomeTax.GetDbValue().ToString()] = row.incomeTax,
+                            [EmployeeTaxDeductionType.TaxDeductions.GetDbValue().ToString()] = row.taxDeductions,
+                            [EmployeeTaxDeductionType.TaxRate.GetDbValue().ToString()] = row.taxRate,
+                            [EmployeeTaxDeductionType.EmployeeSocialSecurity.GetDbValue().ToString()] = row.employeeSocialSecurity,
+                            [EmployeeTaxDeductionType.EmployerSocialSecurity.GetDbValue().ToString()] = row.employerSocialSecurity,
+                            [EmployeeTaxDeductionType.Advance.GetDbValue().ToString()] = row.advance,
+                            [EmployeeTaxDeductionType.Credit.GetDbValue().ToString()] = row.credit,
+                            [EmployeeTaxDeductionType.OtherDeductions.GetDbValue().ToString()] = row.otherDeductions,
+                            [EmployeeTaxDeductionType.OtherDiscounts.GetDbValue().ToString()] = row.otherDiscounts,
+                            [EmployeeTaxDeductionType.ReimbursementDeduction.GetDbValue().ToString()] = row.reimbursementDeduction,
+                        };
+                        var storedDeductions = db.Set<EmployeeTaxDeduction>().Where(x => x.payPeriodId == payPeriodId && x.employeeId == row.employeeId).ToList();
+                        db.Set<EmployeeTaxDeduction>().RemoveRange(storedDeductions);
+                        foreach (var amount in amounts.Where(x => x.Value != null))
+                            db.Set<EmployeeTaxDeduction>().Add(new EmployeeTaxDeduction { payPeriodId = payPeriodId, employeeId = row.employeeId, type = amount.Key, amount = amount.Value.Value, createdAt = now });
+
+                        db.SaveChanges();
+                    }
+                }
+                return Task.FromResult(true);
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return Task.FromResult(false);
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using HumanResource.View.UC;
+using Shared.Business.DTO;
+using Shared.Common;
+using Shared.Common.Enumeration;
+using Shared.DataAccess.Entity;
+using Solrerex.HumanResource.View.Detail;
+using Solrerex.HumanResource.View.Other;
+using Solrerex.HumanResource.View.UC;
+using Xunit;
+using static Tests.HumanResource.Hr;
+
+namespace Tests.HumanResource
+{
+    /// <summary>The HR screens that the main window's menu and the HR dashboard open.</summary>
+    [Collection("db")]
+    public class ScreenTests
+    {
+        [Fact]
+        public void Employees_AreListedAndOpenInTheirDetailView()
+        {
+            var employee = Employee("SC-Lukusa", Type("SC-Administratif"));
+            using var form = Show(new fEmployee());
+            form.Get<DataGridView>("dgvItems").Select(x => ((Employee)x).id == employee.id);
+            form.Press("btnDetail");
+            var detail = Opened<vfEmployee>();
+            Assert.Equal(("SC-Lukusa Test", "SC-Administratif"), (detail.Get<TextBox>("tbFullName").Text, detail.Get<TextBox>("tbEmployeeType").Text));
+        }
+
+        [Fact]
+        public void DepartmentsAndJobPositions_AreListed()
+        {
+            var department = Add(new Department { name = "SC-Comptabilité", createdAt = Now });
+            var position = Add(new JobPosition { title = "SC-Comptable", departmentId = department.id, createdAt = Now });
+            using var departments = Show(new fDepartment());
+            using var positions = Show(new fJobPosition());
+            Assert.Contains(departments.Get<DataGridView>("dgvItems").Items<Department>(), x => x.id == department.id);
+            Assert.Equal("SC-Comptabilité", positions.Get<DataGridView>("dgvItems").Items<JobPosition>().Single(x => x.id == position.id).Department.name);
+        }
+
+        [Fact]
+        public void Leaves_AreListedWithEmployeeAndType()
+        {
+            var employee = Employee("SC-Ngoy", Type("SC-Ouvrier"));
+            var leaveType = Add(new LeaveType { name = "sc-annual", title = "SC-Congé annuel", createdAt = Now });
+            var leave = Add(new Leave { employeeId = employee.id, leaveTypeId = leaveType.id, startDate = Now, endDate = Now.AddDays(9), Status = LeaveStatus.Approved, createdAt = Now, createdBy = Session.ConnectedUser.id });
+            using var form = Show(new fLeave());
+            var row = form.Get<DataGridView>("dgvItems").Items<Leave>().Single(x => x.id == leave.id);
+            Assert.Equal(("SC-Congé annuel", "Approuvé"), (row.LeaveType.title, row.StatusStr));
+        }
+
+        [Fact]
+        public void WorkSchedules_ShowTheSevenDaysOfTheSelectedOne()
+        {
+            var schedule = Add(new WorkSchedule { title = "SC-Horaire", createdAt = Now });
+            Add(new WorkScheduleDetail { workScheduleId = schedule.id, dayOfWeek = 2, entryTime = new TimeSpan(7, 30, 0), exitTime = new TimeSpan(15, 0, 0), createdAt = Now });
+            using var form = Show(new fEmployeeWorkSchedule());
+            form.Get<DataGridView>("dgvSchedules").Select(x => ((WorkSchedule)x).id == schedule.id);
+            var days = form.Get<DataGridView>("dgvDays").Items<WorkScheduleDetailDTO>();
+            Assert.Equal(7, days.Count);
+            Assert.Equal("07:30", days.Single(x => x.DayNo == 2).EntryTimeStr);
+        }
+
+        [Fact]
+        public void LeaveType_IsCreatedInPlace()
+        {
+            using var form = Show(new fLeaveType());
+            form.Get<TextBox>("tbName").Text = "sc-sick";
+            form.Get<TextBox>("tbTitle").Text = "SC-Maladie";
+            form.Get<CheckBox>("checkActive").Checked = true;
+            Assert.Equal(new[] { "Opération effectuée avec succès." }, form.Press("btnValidate"));
+            var leaveType = Rows<LeaveType>(x => x.name == "sc-sick").Single();
+            Assert.Equal(("SC-Maladie", true), (leaveType.title, leaveType.active));
+            Assert.Contains(form.Get<DataGridView>("dgvItems").Items<LeaveType>(), x => x.id == leaveType.id);
+        }
+
+        [Fact]
+        public void PublicHoliday_IsCreatedInPlace_AndAnImpossibleDateIsRefused()
+        {
+            using var form = Show(new fPublicHoliday());
+            form.Get<TextBox>("tbName").Text = "SC-Fête";
+            form.Get<NumericUpDown>("nudDay").Value = 31;
+            form.Get<NumericUpDown>("nudMonth").Value = 6;
+            Assert.Equal(new[] { "Date incorrecte." }, form.Press("btnValidate"));
+            Assert.Empty(Rows<PublicHoliday>(x => x.name == "SC-Fête"));
+
+            form.Get<NumericUpDown>("nudDay").Value = 30;
+            form.Press("btnValidate");
+            var holiday = Rows<PublicHoliday>(x => x.name == "SC-Fête").Single();
+            Assert.Equal((30, 6), (holiday.day, holiday.month));
+            Assert.Contains(form.Get<DataGridView>("dgvItems").Items<PublicHoliday>(), x => x.id == holiday.id);
+        }
+
+        [Fact]
+        public void HRStat_CountsEmployeesPerTypeAndDepartment()
+        {
+            var type = Type("SC-Stat");
+            var department = Add(new Department { name = "SC-Stat", createdAt = Now });
+            foreach (var name in new[] { "SC-Stat1", "SC-Stat2" })
+                Add(new EmployeeDepartment { employeeId = Employee(name, type).id, departmentId = department.id, isActive = true, startDate = Now, createdAt = Now });
+            using var form = Show(new fHRStat());
+            int Count(string grid) => form.Get<DataGridView>(grid).Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells[0].Value == "SC-Stat").Select(r => (int)r.Cells[1].Value).Single();
+            Assert.Equal((2, 2), (Count("dgvByType"), Count("dgvByDepartment")));
+        }
+    }
+}

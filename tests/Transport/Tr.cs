@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Windows.Forms;
+using Shared.Common;
+using Shared.DataAccess;
+using Shared.DataAccess.Entity;
+using Shared.DataAccess.Manager;
+
+namespace Tests.Transport
+{
+    /// <summary>Drives the transport screens as the user does, and writes the rows the tests need.</summary>
+    internal static class Tr
+    {
+        public static readonly DateTime Now = new DateTime(2024, 5, 1);
+
+        /// <summary>Shows the form and lets its Load finish (the deferred loading included).</summary>
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>The form of that type opened last, once its Load has finished.</summary>
+        public static T Opened<T>() where T : Form
+        {
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        public static T Get<T>(this Form form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+
+        /// <summary>Clicks the button, answers the message boxes it opens and returns their texts.</summary>
+        public static List<string> Press(this Form form, string button, DialogResult answer = DialogResult.OK)
+        {
+            var texts = MessageBoxes.Answer(() => form.Get<Button>(button).PerformClick(), answer);
+            Application.DoEvents();
+            return texts;
+        }
+
+        public static void Select(this DataGridView grid, Func<object, bool> match)
+        {
+            var row = grid.Rows.Cast<DataGridViewRow>().First(r => match(r.DataBoundItem));
+            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+        }
+
+        public static List<T> Items<T>(this DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().ToList();
+
+        public static T Add<T>(T row) where T : class
+        {
+            using var db = new TorsatixContext();
+            db.Set<T>().Add(row);
+            db.SaveChanges();
+            return row;
+        }
+
+        public static List<T> Rows<T>(Expression<Func<T, bool>> where) where T : class
+        {
+            using var db = new TorsatixContext();
+            return db.Set<T>().Where(where).ToList();
+        }
+
+        public static Vehicle Vehicle(string registration, bool active = true) =>
+            Add(new Vehicle { code = registration, registrationNumber = registration, brand = "Toyota", model = "Coaster", vehicleType = "bus", active = active, createdAt = Now });
+
+        public static BusLine Line(string name) => Add(new BusLine { code = name, name = name, active = true, createdAt = Now });
+
+        /// <summary>
+        /// A pupil enrolled in the current school year (made active if there is none), and a fee of
+        /// 100 USD for the line (a new one by default) in a new active period of that year.
+        /// </summary>
+        public static (Student student, Enrollment enrollment, BusSubscriptionFeeBusLine fee) Pupil(string name, BusLine line = null)
+        {
+            var year = DbManager.GetCurrentSchoolYear() ?? Add(new SchoolYear { code = "TR-2024", startYear = 2024, endYear = 2025, startDate = new DateTime(2024, 9, 1), endDate = new DateTime(2025, 7, 2), isActive = true, createdAt = Now });
+            var section = Add(new Section { code = name, title = "Secondaire", createdAt = Now });
+            var generalClass = Add(new GeneralClass { code = name, designation = 1, sectionId = section.id, createdAt = Now });
+            var schoolClass = Add(new SchoolClass { code = name, generalClassId = generalClass.id, distinctive = "a", createdAt = Now });
+            var student = Add(new Student { registrationNumber = name, lastName = "Kalonji", middleName = "Mbuyi", firstName = name, createdAt = Now });
+            var enrollment = Add(new Enrollment { studentId = student.id, schoolClassId = schoolClass.id, schoolYearId = year.id, enrollmentDate = Now, userId = Session.ConnectedUser.id, createdAt = Now });
+            var period = Add(new BusSubscriptionFeePeriod { code = name, period = "Trimestre " + name, schoolYearId = year.id, startDate = Now, endDate = Now.AddMonths(3), active = true, createdAt = Now, createdBy = Session.ConnectedUser.id });
+            var fee = Add(new BusSubscriptionFeeBusLine { code = name, bsfPeriodId = period.id, busLineId = (line ?? Line("Ligne " + name)).id, amount = 100, currency = "USD", active = true, createdAt = Now, createdBy = Session.ConnectedUser.id });
+            return (student, enrollment, fee);
+        }
+
+        /// <summary>A subscription of the pupil to the fee, 40 already paid.</summary>
+        public static BusSubscription Subscription(string name, BusLine line = null)
+        {
+            var (_, enrollment, fee) = Pupil(name, line);
+            return Add(new BusSubscription { code = name, enrollmentId = enrollment.id, bsfblId = fee.id, subscriptionDate = Now, amountPaid = 40, subscriptionStatus = "free", createdAt = Now, createdBy = Session.ConnectedUser.id });
+        }
+    }
+}
