@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Torsatix ERP: installs what is missing (Mono, Xvfb, PostgreSQL from Debian's packages), starts
-# PostgreSQL with the program's role, then builds and runs the tests (test).
+# PostgreSQL with the program's role, then builds and runs the tests (test) or the program (start).
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -21,6 +21,10 @@ su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='torsatix'\"" |
 
 export MONO_IOMAP=all
 case "${1:-test}" in
-  test) xvfb-run -a dotnet test Torsatix.slnx ;;
-  *) echo "usage: $0 [test]" >&2; exit 2 ;;
+  test) xvfb-run -a dotnet test Torsatix.slnx --blame-hang-timeout 10m ;;
+  start)
+    dotnet build Torsatix.slnx -v q -nologo
+    cd 012_TorsatixView/bin/Debug/net48
+    if [ -n "${DISPLAY:-}" ]; then mono Torsatix.exe; else xvfb-run -a mono Torsatix.exe; fi ;;
+  *) echo "usage: $0 [test|start]" >&2; exit 2 ;;
 esac

@@ -55,6 +55,8 @@ public partial class fMain : Form, IMyFormHandler {
             lConnectedUser.Text = Shared.Common.Session.ConnectedUser.username;
 
             OpenMenu();
+            CurrentSchoolYearSetted();
+            ExchangeRateSetted();
         });
     }
 
@@ -415,7 +417,7 @@ public partial class fMain : Form, IMyFormHandler {
     /// (fraisToolStripMenuItem2_Click), so keep the two in step.
     /// </summary>
     private void fraisToolStripMenuItem_Click(object sender, EventArgs e) {
-        HelperUtility.OFH.OpenUCForm<SchoolFeesPerception.View.UC.fFee>();
+        HelperUtility.OFH.OpenUCForm<Solrerex.SchoolFeesPerception.View.UC.fFee>();
     }
 
     private void elèveToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -512,7 +514,7 @@ public partial class fMain : Form, IMyFormHandler {
     }
 
     private void coursToolStripMenuItem1_Click(object sender, EventArgs e) {
-        HelperUtility.OFH.OpenUCForm<CourseMonitoring.View.UC.fCourse>();
+        HelperUtility.OFH.OpenUCForm<Solrerex.CourseMonitoring.View.UC.fCourse>();
     }
 
     private void catégorieCoursToolStripMenuItem1_Click(object sender, EventArgs e) {
@@ -816,11 +818,11 @@ public partial class fMain : Form, IMyFormHandler {
     #region [Menubar Events] School Fees Perception
 
     private void typeFraisToolStripMenuItem_Click(object sender, EventArgs e) {
-        HelperUtility.OFH.OpenUCForm<SchoolFeesPerception.View.UC.fFeeType>();
+        HelperUtility.OFH.OpenUCForm<Solrerex.SchoolFeesPerception.View.UC.fFeeType>();
     }
 
     private void fraisToolStripMenuItem2_Click(object sender, EventArgs e) {
-        HelperUtility.OFH.OpenUCForm<SchoolFeesPerception.View.UC.fFee>();
+        HelperUtility.OFH.OpenUCForm<Solrerex.SchoolFeesPerception.View.UC.fFee>();
     }
 
     private void fraisToolStripMenuItem5_Click(object sender, EventArgs e) {

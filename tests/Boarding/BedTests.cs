@@ -19,6 +19,7 @@ namespace Tests.Boarding
             var otherRoom = Room("BO-BED-2", dormitory);
             using var screen = Show(new fBoardingBed());
 
+            screen.Press("btnNewOffense1");
             screen.Get<ComboBox>("cbDormitory").Choose(dormitory);
             screen.Get<ComboBox>("cbDormitoryRoom").Choose(room);
             screen.Get<TextBox>("tbBedNo").Text = "BO-L1";
@@ -27,6 +28,7 @@ namespace Tests.Boarding
             Assert.Equal(room.id, bed.roomId);
 
             var grid = screen.Get<DataGridView>("dgvItems");
+            screen.Tab("tpDataClass");
             screen.Get<ComboBox>("cbDormitoryData").Choose(dormitory);
             screen.Get<ComboBox>("cbDormitoryRoomData").Choose(otherRoom);
             screen.Press("btnLoadData");
@@ -42,6 +44,7 @@ namespace Tests.Boarding
             screen.Press("btnValidate");
             Assert.Equal("BO-L1bis", Rows<BoardingBed>(x => x.id == bed.id).Single().bedNo);
 
+            screen.Tab("tpDataClass");
             grid.Select(x => ((BoardingBed)x).id == bed.id);
             screen.Press("btnDetailInfraction");
             Assert.Contains("Lit supprimé avec succès.", screen.Press("btnDeleteOffense", DialogResult.Yes));
@@ -52,6 +55,7 @@ namespace Tests.Boarding
         public void Bed_WithoutNumber_IsRefused()
         {
             using var screen = Show(new fBoardingBed());
+            screen.Press("btnNewOffense1");
             screen.Get<TextBox>("tbLocation").Text = "BO-NONUMBER";
             Assert.Equal(new[] { "Numéro de lit incorrect." }, screen.Press("btnValidate"));
             Assert.Empty(Rows<BoardingBed>(x => x.location == "BO-NONUMBER"));

@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Shared.Common;
 using Shared.DataAccess.Entity;
@@ -50,6 +53,22 @@ namespace Tests.Boarding
             timer.Start();
             form.Get<Button>(button).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>Brings a tab of the form's tabControl to the front, as the user clicks it (hidden buttons do not click).</summary>
+        public static void Tab(this Form form, string page)
+        {
+            form.Get<TabControl>("tabControl").SelectedTab = form.Get<TabPage>(page);
+            Application.DoEvents();
+        }
+
+        /// <summary>Draws the document's page on the image (its PrintPage handler), as a printer would.</summary>
+        public static PrintPageEventArgs PrintOn(this PrintDocument document, Bitmap page)
+        {
+            using var graphics = Graphics.FromImage(page);
+            var args = new PrintPageEventArgs(graphics, new Rectangle(60, 60, page.Width - 120, page.Height - 120), new Rectangle(0, 0, page.Width, page.Height), new PageSettings());
+            typeof(PrintDocument).GetMethod("OnPrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(document, new object[] { args });
+            return args;
         }
 
         public static void Choose(this ComboBox combo, object item)

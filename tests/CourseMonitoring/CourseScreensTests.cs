@@ -108,7 +108,7 @@ namespace Tests.CourseMonitoring
             form.Press("btnGenerate");
             var grid = form.Get<DataGridView>("dgvItems");
             var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Tag == period.id);
-            row.Cells[1].Value = tc.id;
+            row.Cells[1].Value = ((DataGridViewComboBoxColumn)grid.Columns[1]).Items.Cast<object>().Single(x => x.ToString() == "TS-Latin");
             Assert.Equal(new[] { "Opération effectuée avec succès." }, form.Press("btnValidate"));
 
             var slot = Rows<TeachingSchedule>(x => x.teachingCourseId == tc.id).Single();

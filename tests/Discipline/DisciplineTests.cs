@@ -118,6 +118,7 @@ namespace Tests.Discipline
             var journal = Journal("DI-J3");
             using var screen = Show(new vfAttendanceBookDetail(DbManager.GetStudentAttendanceBookDetails(journal.attendanceBookId).Single()));
             screen.Get<TabControl>("tabControl").SelectedIndex = 1;
+            screen.Press("btnNewClass1");
             screen.Press("btnAddMultiple");
             var wizard = Opened<wfAddClassABDs>();
             Assert.Equal(new[] { "Veuillez cocher au moins une classe." }, wizard.Press("btnValidate"));
@@ -161,7 +162,7 @@ namespace Tests.Discipline
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Tag == pupils[1].id).Cells[1];
             screen.Press("btnDetail");
             var pointing = Opened<vufPresenceStudentPointing>();
-            pointing.Get<ComboBox>("cbPointingType").SelectedValue = PresenceStudentPointingType.Justification;
+            pointing.Get<ComboBox>("cbPointingType").SelectedValue = (int)PresenceStudentPointingType.Justification;
             Assert.Equal(new[] { "Veuillez saisir le motif de la justification." }, pointing.Press("btnValidate"));
             pointing.Get<TextBox>("tbJustification").Text = "DI-Malade";
             pointing.Press("btnValidate");

@@ -28,8 +28,10 @@ namespace Tests.SchoolFees
             form.Get<NumericUpDown>("nudAmountFee").Value = 300;
             form.Get<MaskedTextBox>("mtbDueDate").Text = Sf.Today.AddDays(60).ToString("dd/MM/yyyy");
             form.Get<ComboBox>("cbCurrency").SelectedValue = "USD";
+            form.Get<ComboBox>("cbAdvancePayment").SelectedIndex = 2; // "Montant total" (Mono keeps this byte enum as a byte: the default is not selected)
             var row = form.Get<DataGridView>("dgvGeneralClasses").Rows.Cast<DataGridViewRow>().Single(r => (long?)r.Tag == schoolClass.generalClassId);
             row.Cells["concerned"].Value = true;
+            form.Get<TabControl>("tabControl1").SelectedIndex = 1;
             foreach (var (days, amount) in new[] { (30, 100m), (60, 200m) })
             {
                 form.Get<MaskedTextBox>("mtbDueDateInstallment").Text = Sf.Today.AddDays(days).ToString("dd/MM/yyyy");

@@ -17,17 +17,17 @@ namespace Tests.SchoolFees
     {
         public static readonly DateTime Today = DateTime.Today;
 
+        /// <summary>Shows the form and lets its Load finish, answering the boxes it may open.</summary>
         public static T Show<T>(T form) where T : Form
         {
-            form.Show();
-            Application.DoEvents();
+            MessageBoxes.Answer(() => { form.Show(); Application.DoEvents(); });
             return form;
         }
 
         /// <summary>The form of that type opened last.</summary>
         public static T Opened<T>() where T : Form
         {
-            Application.DoEvents();
+            MessageBoxes.Answer(Application.DoEvents);
             return Application.OpenForms.OfType<T>().Last();
         }
 
@@ -42,6 +42,10 @@ namespace Tests.SchoolFees
             return texts;
         }
 
+        /// <summary>Runs a handler of the form (a picture box click), answering the boxes it opens.</summary>
+        public static List<string> Raise(this Form form, string handler) =>
+            MessageBoxes.Answer(() => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
+
         public static void Select(this DataGridView grid, Func<object, bool> match)
         {
             var row = grid.Rows.Cast<DataGridViewRow>().First(r => match(r.DataBoundItem));
@@ -49,6 +53,10 @@ namespace Tests.SchoolFees
         }
 
         public static List<T> Items<T>(this DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().ToList();
+
+        /// <summary>The texts of all the labels of the form.</summary>
+        public static List<string> Texts(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => (c is Label ? new[] { c.Text } : new string[0]).Concat(Texts(c))).ToList();
 
         public static T Add<T>(T row) where T : class
         {
@@ -70,6 +78,7 @@ namespace Tests.SchoolFees
         /// <summary>A school class of a new general class (of a new section) with 30 places.</summary>
         public static SchoolClass SchoolClass(string name)
         {
+            Year();
             var section = Add(new Section { code = name, title = "Section " + name, createdAt = Today });
             var generalClass = Add(new GeneralClass { code = name, designation = 1, sectionId = section.id, createdAt = Today });
             return Add(new SchoolClass { code = name, generalClassId = generalClass.id, distinctive = name, nbStudentsCapacity = 30, createdAt = Today });

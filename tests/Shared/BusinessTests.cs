@@ -10,9 +10,9 @@ using Shared.DataAccess;
 using Shared.DataAccess.Entity;
 using Shared.DataAccess.Manager;
 using Xunit;
-using static Tests.Shared.Rows;
+using static Tests.SharedTests.Rows;
 
-namespace Tests.Shared
+namespace Tests.SharedTests
 {
     [Collection("db")]
     public class BusinessTests

@@ -7,7 +7,7 @@ using Shared.Common.Extension;
 using Shared.Common.Utility;
 using Xunit;
 
-namespace Tests.Shared
+namespace Tests.SharedTests
 {
     public class EnumAndTableTests
     {

@@ -6,7 +6,7 @@ using Shared.Common.Extension;
 using Shared.Common.Utility;
 using Xunit;
 
-namespace Tests.Shared
+namespace Tests.SharedTests
 {
     [Collection("db")]
     public class HelperTests

@@ -3,7 +3,7 @@ using Shared.Common;
 using Shared.DataAccess;
 using Shared.DataAccess.Entity;
 
-namespace Tests.Shared
+namespace Tests.SharedTests
 {
     /// <summary>Rows written straight into the test database, each with the parents it needs.</summary>
     internal static class Rows

@@ -12,7 +12,7 @@ using Shared.Common.Utility.Excel.TablesDefinitions;
 using Shared.DataAccess.Utility;
 using Xunit;
 
-namespace Tests.Shared
+namespace Tests.SharedTests
 {
     public class UtilityTests
     {

@@ -35,7 +35,7 @@ namespace Tests.Transport
             Assert.Contains(period.id, screen.Get<DataGridView>("dgvItems").Items<BusSubscriptionFeePeriod>().Select(x => x.id));
             screen.Get<MaskedTextBox>("mtbDueDate").Text = "15/05/2024";
             Assert.Equal(new[] { "Opération effectuée avec succès." }, screen.Press("btnValidate"));
-            Assert.Equal(new DateTime(2024, 5, 15), Rows<BusSubscriptionFeePeriod>(x => x.id == period.id).Single().dueDate);
+            Assert.Equal((new DateTime(2024, 5, 15), true), Rows<BusSubscriptionFeePeriod>(x => x.id == period.id).Select(x => (x.dueDate.Value, x.active)).Single());
 
             screen.Get<TextBox>("tbPeriod").Text = "TR-Sans dates";
             Assert.Equal(new[] { "Dates de début et de fin invalides." }, screen.Press("btnValidate"));

@@ -10,6 +10,7 @@ using Solrerex.Transport.View.Detail;
 using Solrerex.Transport.View.UC;
 using Solrerex.Transport.View.Update;
 using Solrerex.Transport.View.Wizard.Choose;
+using Torsatix.View.Wizard.ChooseDialogs;
 using Xunit;
 using static Tests.Transport.Tr;
 
@@ -19,10 +20,15 @@ namespace Tests.Transport
     public class SubscriptionTests
     {
         [Fact]
-        public void Subscription_OfAPupil_GetsPeriodAndLineFromTheChoosersAndIsSaved()
+        public void Subscription_GetsEnrollmentPeriodAndLineFromTheChoosersAndIsSaved()
         {
-            var (student, enrollment, fee) = Pupil("TR-S1");
-            using var form = Show(new afBusSubscription(student));
+            var (_, enrollment, fee) = Pupil("TR-S1");
+            using var form = Show(new afBusSubscription());
+            var enrollments = Show(new wfChooseEnrollment(AppUI.afBusSubscription, form, null));
+            enrollments.Get<TextBox>("tbSearchTerm").Text = "TR-S1";
+            enrollments.Press("btnLoadData");
+            enrollments.Get<DataGridView>("dgvEnrollments").Select(x => ((Enrollment)x).id == enrollment.id);
+            enrollments.Press("button1");
             Assert.Equal(enrollment.id, ((Enrollment)form.Get<ComboBox>("cbEnrollment").SelectedItem).id);
 
             form.Press("btnChooseBusSubscriptFeePeriod");
@@ -73,6 +79,7 @@ namespace Tests.Transport
             Assert.Equal(25, Rows<BusSubscriptionPay>(x => x.subscriptionId == subscription.id).Single().amountPaid);
             Assert.Equal(65, Rows<BusSubscription>(x => x.id == subscription.id).Single().amountPaid);
             Opened<pfBusSubscription>().Close();
+            screen.Get<DataGridView>("dgvSubscriptions").Select(x => ((BusSubscription)x).id == subscription.id);
             Assert.Equal(new[] { 25m }, screen.Get<DataGridView>("dgvPays").Items<BusSubscriptionPay>().Select(x => x.amountPaid));
         }
 

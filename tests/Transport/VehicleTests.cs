@@ -17,34 +17,34 @@ namespace Tests.Transport
         [Fact]
         public void Vehicles_AreFilteredAddedOpenedEditedAndDeleted()
         {
-            var inService = Vehicle("TR-V1");
-            var outOfService = Vehicle("TR-V2", active: false);
+            var inService = Vehicle("TR-VF1");
+            var outOfService = Vehicle("TR-VF2", active: false);
             using var screen = Show(new fVehicle());
             var grid = screen.Get<DataGridView>("dgvVehicles");
-            screen.Get<TextBox>("tbSearchTerm").Text = "tr-v";
+            screen.Get<TextBox>("tbSearchTerm").Text = "tr-vf";
             screen.Press("btnLoadData");
-            Assert.Equal(new[] { "TR-V1" }, grid.Items<Vehicle>().Select(x => x.registrationNumber));
+            Assert.Equal(new[] { "TR-VF1" }, grid.Items<Vehicle>().Select(x => x.registrationNumber));
             screen.Get<CheckBox>("checkInActivity").Checked = false;
-            Assert.Equal(new[] { "TR-V1", "TR-V2" }, grid.Items<Vehicle>().Select(x => x.registrationNumber));
+            Assert.Equal(new[] { "TR-VF1", "TR-VF2" }, grid.Items<Vehicle>().Select(x => x.registrationNumber));
 
             screen.Press("button4");
             var add = Opened<ufVehicle>();
-            add.Get<TextBox>("tbRegistrationNumber").Text = "TR-V3";
+            add.Get<TextBox>("tbRegistrationNumber").Text = "TR-VF3";
             add.Get<ComboBox>("cbVehicleType").SelectedValue = VehicleType.Minibus;
             Assert.Equal(new[] { "Opération effectuée avec succès." }, add.Press("btnValidate"));
-            Assert.Equal("minibus", Rows<Vehicle>(x => x.registrationNumber == "TR-V3").Single().vehicleType);
-            Assert.Contains("TR-V3", grid.Items<Vehicle>().Select(x => x.registrationNumber));
+            Assert.Equal("minibus", Rows<Vehicle>(x => x.registrationNumber == "TR-VF3").Single().vehicleType);
+            Assert.Contains("TR-VF3", grid.Items<Vehicle>().Select(x => x.registrationNumber));
 
             grid.Select(x => ((Vehicle)x).id == inService.id);
             screen.Press("btnOpen");
             using (var detail = Opened<vfVehicle>())
-                Assert.Equal("TR-V1", detail.Get<TextBox>("tbRegistrationNumber").Text);
+                Assert.Equal("TR-VF1", detail.Get<TextBox>("tbRegistrationNumber").Text);
 
             screen.Press("button3");
             var edit = Opened<ufVehicle>();
             edit.Get<TextBox>("tbBrand").Text = "Isuzu";
             edit.Press("btnValidate");
-            Assert.Equal("Isuzu", Rows<Vehicle>(x => x.id == inService.id).Single().brand);
+            Assert.Equal(("Isuzu", "TR-VF1", true), Rows<Vehicle>(x => x.id == inService.id).Select(x => (x.brand, x.registrationNumber, x.active)).Single());
 
             grid.Select(x => ((Vehicle)x).id == outOfService.id);
             screen.Press("btnDelete");

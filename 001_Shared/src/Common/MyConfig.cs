@@ -40,6 +40,8 @@ namespace Shared.Common
 
         public static bool IsCguAccepted() => GetAppSetting(CguKey) == "1";
 
+        public static void SetCguAccepted() => SetAppSetting(CguKey, "1");
+
         private static void SetConnectionString(string name, string connectionString)
         {
             var connectionStrings = Configuration.ConnectionStrings.ConnectionStrings;

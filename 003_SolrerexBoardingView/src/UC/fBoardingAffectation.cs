@@ -159,9 +159,9 @@ namespace Solrerex.Boarding.View.UC
                 cbStatus.SelectedValue = affectation.Status;
             else
                 cbStatus.SelectedIndex = 0;
-            mtbStartDate.Text = affectation.startDate?.ToString("dd/MM/yyyy");
-            mtbExpectedEndDate.Text = affectation.expectedEndDate?.ToString("dd/MM/yyyy");
-            mtbActualEndDate.Text = affectation.actualEndDate?.ToString("dd/MM/yyyy");
+            mtbStartDate.Text = affectation.startDate?.ToString("dd/MM/yyyy") ?? string.Empty;
+            mtbExpectedEndDate.Text = affectation.expectedEndDate?.ToString("dd/MM/yyyy") ?? string.Empty;
+            mtbActualEndDate.Text = affectation.actualEndDate?.ToString("dd/MM/yyyy") ?? string.Empty;
             checkActive.Checked = affectation.active;
             tbNotes.Text = affectation.notes;
         }

@@ -203,7 +203,7 @@ namespace Solrerex.Boarding.View.UC
             }
 
             nudCapacity.Value = bed.capacity ?? 0;
-            mtbCommissionningDate.Text = bed.commissioningDate?.ToString("dd/MM/yyyy");
+            mtbCommissionningDate.Text = bed.commissioningDate?.ToString("dd/MM/yyyy") ?? string.Empty;
 
             checkActive.Checked = bed.isActive ?? false;
         }

@@ -108,7 +108,7 @@ namespace Solrerex.Boarding.View.UC
             tbDescription.Text = building.description;
             nudCapacity.Value = building.capacity ?? 0;
             nudNumberOfDormitories.Value = building.numberOfDormitories ?? 0;
-            mtbCommissioningDate.Text = building.commissioningDate?.ToString("dd/MM/yyyy");
+            mtbCommissioningDate.Text = building.commissioningDate?.ToString("dd/MM/yyyy") ?? string.Empty;
 
             if (building.BuildingClass is BoardingBuildingClass buildingClass)
                 cbBuildingClass.SelectedValue = buildingClass;

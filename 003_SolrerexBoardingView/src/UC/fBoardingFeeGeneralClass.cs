@@ -163,9 +163,9 @@ namespace Solrerex.Boarding.View.UC
             else
                 cbStatus.SelectedIndex = 0;
             checkActive.Checked = bfgc.active;
-            mtbStartDate.Text = bfgc.startDatePeriod?.ToString("dd/MM/yyyy");
-            mtbEndDate.Text = bfgc.endDatePeriod?.ToString("dd/MM/yyyy");
-            mtbDueDate.Text = bfgc.dueDate?.ToString("dd/MM/yyyy");
+            mtbStartDate.Text = bfgc.startDatePeriod?.ToString("dd/MM/yyyy") ?? string.Empty;
+            mtbEndDate.Text = bfgc.endDatePeriod?.ToString("dd/MM/yyyy") ?? string.Empty;
+            mtbDueDate.Text = bfgc.dueDate?.ToString("dd/MM/yyyy") ?? string.Empty;
             tbDescription.Text = bfgc.description;
 
             LoadDgvInstallments();

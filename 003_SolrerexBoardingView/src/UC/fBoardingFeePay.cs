@@ -227,8 +227,7 @@ public partial class fBoardingFeePay : Form
 
         cbStatus.SelectedValue = boardingFeePay.Status;
 
-        // The amounts are assigned after the combo lists. The installment handler writes amounts
-        // when its list changes, and these lines overwrite them with the stored values.
+        // The amounts are the stored ones, assigned after the combo lists.
         nudAmountDue.Value = boardingFeePay.amountDue;
 
         nudAmountPaid.Value = boardingFeePay.amountPaid;
@@ -243,7 +242,7 @@ public partial class fBoardingFeePay : Form
 
         cbCreatedBy.Text = boardingFeePay.UserCreatedBy?.username;
 
-        mtbUpdatedAt.Text = boardingFeePay.updatedAt?.ToShortDateString();
+        mtbUpdatedAt.Text = boardingFeePay.updatedAt?.ToShortDateString() ?? string.Empty;
 
         cbUpdatedBy.Text = boardingFeePay.UserUpdatedBy?.username;
 
@@ -590,7 +589,9 @@ public partial class fBoardingFeePay : Form
         Shared.DataAccess.Entity.BoardingFeeGeneralClass? bfgc = cbFee.SelectedItem as Shared.DataAccess.Entity.BoardingFeeGeneralClass;
         Shared.DataAccess.Entity.BoardingFeeInstallment? boardingFeeInstallment = cbInstallment.SelectedItem as Shared.DataAccess.Entity.BoardingFeeInstallment;
 
-        // This handler has no _boardingFeePay guard, so it runs for new and open records alike.
+        // Runs only for a new payment: an open one keeps its stored amounts, and opening it again
+        // from here (OpenBoardingFeePay refills this combo) would never end.
+        if (_boardingFeePay != null) return;
         if (boardingEnrollment != null && bfgc != null && boardingFeeInstallment != null)
         {
             // If a payment already exists for this enrollment, fee and installment, the form opens

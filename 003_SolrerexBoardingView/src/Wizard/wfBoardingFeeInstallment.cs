@@ -36,9 +36,9 @@ namespace Solrerex.Boarding.View.Wizard
             tbDesignation.Text = installment.designation;
             nudAmount.Value = installment.amount;
             lCurrency.Text = Currency.GetCurrencySymbol(installment.BoardingFeeGeneralClass.currency);
-            mtbStartDate.Text = installment.startDatePeriod?.ToString("dd/MM/yyyy");
-            mtbEndDate.Text = installment.endDatePeriod?.ToString("dd/MM/yyyy");
-            mtbDueDate.Text = installment.dueDate?.ToString("dd/MM/yyyy");
+            mtbStartDate.Text = installment.startDatePeriod?.ToString("dd/MM/yyyy") ?? string.Empty;
+            mtbEndDate.Text = installment.endDatePeriod?.ToString("dd/MM/yyyy") ?? string.Empty;
+            mtbDueDate.Text = installment.dueDate?.ToString("dd/MM/yyyy") ?? string.Empty;
             tbDescription.Text = installment.description;
         }
 

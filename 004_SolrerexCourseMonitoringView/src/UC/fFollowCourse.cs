@@ -108,10 +108,7 @@ namespace Solrerex.CourseMonitoring.View.UC
 
             bool success = true;
             foreach (var dto in dtos)
-            {
-                FollowCourse followCourse = DbManager.InsertFollowCourse(generalClass.id, dto.Course.id, schoolYear.id, maxPeriod, maxExam, checkWithoutExam.Checked, checkOptionWeighted.Checked);
-                success &= followCourse != null && DbManager.InsertTeachingCourses(followCourse.id);
-            }
+                success &= DbManager.InsertFollowCourse(generalClass.id, dto.Course.id, schoolYear.id, maxPeriod, maxExam, checkWithoutExam.Checked, checkOptionWeighted.Checked) != null;
 
             if (success)
                 Helper.MsgBox("Opération effectuée avec succès.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);

@@ -182,7 +182,7 @@ namespace PellaLor.View.Detail
                     var ppp = DbManager.GetPresenceStudentPointing(pppId);
                     if (ppp != null)
                     {
-                        HelperUtility.OFH.OpenShowForm(() => new vufPresenceStudentPointing(ppp, ActionType.View));
+                        HelperUtility.OFH.OpenShowForm(() => new vufPresenceStudentPointing(ppp, ActionType.Show));
                     }
                     else
                     {
@@ -218,7 +218,7 @@ namespace PellaLor.View.Detail
                         var ppp = DbManager.GetPresenceStudentPointing(pppId);
                         if (ppp != null)
                         {
-                            HelperUtility.OFH.OpenShowForm(() => new vufPresenceStudentPointing(ppp, ActionType.View));
+                            HelperUtility.OFH.OpenShowForm(() => new vufPresenceStudentPointing(ppp, ActionType.Show));
                         }
                         else
                         {

@@ -66,14 +66,15 @@ namespace PellaLor.View.Other
                 tbSchoolClass.Text = _presenceStudentPointing.Enrollment.SchoolClass.ToString();
                 tbAttendanceBookDetail.Text = _presenceStudentPointing.StudentAttendanceBookDetail.ToString();
                 tbPointingDate.Text = _presenceStudentPointing.PointingDate;
-                cbPointingType.SelectedValue = _presenceStudentPointing.PointingType;
+                // The list stores the types as their numbers.
+                cbPointingType.SelectedValue = (int)_presenceStudentPointing.PointingType;
                 tbJustification.Text = _presenceStudentPointing.justification;
                 if (_presenceStudentPointing.justificationDate.HasValue)
                     mtbJustificationDate.Text = _presenceStudentPointing.justificationDate.Value.ToString("dd/MM/yyyy");
                 tbNotes.Text = _presenceStudentPointing.notes;
 
                 // Viewing only: nothing can be changed.
-                if (_action == ActionType.View || _action == ActionType.Show)
+                if (_action == ActionType.Show)
                 {
                     cbPointingType.Enabled = false;
                     tbJustification.ReadOnly = true;

@@ -296,7 +296,8 @@ namespace PellaLor.View.UC
 
         private static void SetupColumn(DataGridViewTextBoxColumn column, string name, string dataPropertyName, string headerText, bool fill)
         {
-            column.AutoSizeMode = fill ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.AllCells;
+            column.AutoSizeMode = fill ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
+            column.Width = 85;
             column.DataPropertyName = dataPropertyName;
             column.HeaderText = headerText;
             column.Name = name;

@@ -98,7 +98,7 @@ namespace PellaLor.View.UC
                 return;
 
             _pointings = DbManager.GetPresencesStudentPointing(attendanceBookDetail.id, PresenceStudentPointingType.All, null, schoolClass.id).ToDictionary(p => p.enrollmentId);
-            var enrollments = DbManager.GetEnrollments(attendanceBook.schoolYearId).Where(en => en.schoolClassId == schoolClass.id).OrderBy(en => en.Student.FullName).ToList();
+            var enrollments = DbManager.GetEnrollments(schoolYearId: attendanceBook.schoolYearId, schoolClassId: schoolClass.id).OrderBy(en => en.Student.FullName).ToList();
             int i = 0;
             foreach (var enrollment in enrollments)
             {
@@ -153,7 +153,7 @@ namespace PellaLor.View.UC
                 var ppp = DbManager.GetPresenceStudentPointing(pointing.id);
                 if (ppp != null)
                 {
-                    HelperUtility.OFH.OpenShowDialogForm(this, () => LoadDgvStudents(), () => new vufPresenceStudentPointing(ppp, ActionType.Edit));
+                    HelperUtility.OFH.OpenShowDialogForm(this, () => LoadDgvStudents(), () => new vufPresenceStudentPointing(ppp, ActionType.Update));
                 }
                 else
                 {
@@ -239,7 +239,7 @@ namespace PellaLor.View.UC
             // 
             // dgvStudents
             // 
-            colNo.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+            colNo.Width = 40;
             colNo.HeaderText = "No";
             colNo.Name = "colNo";
             colNo.ReadOnly = true;

@@ -108,8 +108,8 @@ namespace PellaLor.View.UC
             _attendanceBook = attendanceBook;
             tbBookCode.Text = attendanceBook.code;
             tbBookTitle.Text = attendanceBook.title;
-            mtbStartDate.Text = attendanceBook.startDate?.ToString("dd/MM/yyyy");
-            mtbEndDate.Text = attendanceBook.endDate?.ToString("dd/MM/yyyy");
+            mtbStartDate.Text = attendanceBook.startDate?.ToString("dd/MM/yyyy") ?? string.Empty;
+            mtbEndDate.Text = attendanceBook.endDate?.ToString("dd/MM/yyyy") ?? string.Empty;
             checkActive.Checked = attendanceBook.isActive;
             tbBookDescription.Text = attendanceBook.description;
             LoadDgvDetails();
@@ -228,8 +228,8 @@ namespace PellaLor.View.UC
             tbDetailCode.Text = attendanceBookDetail.code;
             tbDetailTitle.Text = attendanceBookDetail.title;
             mtbAttendanceDate.Text = attendanceBookDetail.attendanceDate.ToString("dd/MM/yyyy");
-            mtbArrivalTime.Text = attendanceBookDetail.arrivalTime?.ToString(@"hh\:mm");
-            mtbDepartureTime.Text = attendanceBookDetail.departureTime?.ToString(@"hh\:mm");
+            mtbArrivalTime.Text = attendanceBookDetail.arrivalTime?.ToString(@"hh\:mm") ?? string.Empty;
+            mtbDepartureTime.Text = attendanceBookDetail.departureTime?.ToString(@"hh\:mm") ?? string.Empty;
             tbDetailDescription.Text = attendanceBookDetail.description;
         }
 
@@ -359,7 +359,8 @@ namespace PellaLor.View.UC
 
         private static void SetupColumn(DataGridViewTextBoxColumn column, string name, string dataPropertyName, string headerText, bool fill)
         {
-            column.AutoSizeMode = fill ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.AllCells;
+            column.AutoSizeMode = fill ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.None;
+            column.Width = 85;
             column.DataPropertyName = dataPropertyName;
             column.HeaderText = headerText;
             column.Name = name;

@@ -586,7 +586,7 @@ namespace Torsatix.View.Detail
                             // Opened modally in edit mode; the list reload is passed in so changes
                             // show once the dialog closes.
                             HelperUtility.OFH.OpenShowDialogForm<vufPresenceStudentPointing>(this, () => LoadLvPresencePointings(),
-                                () => new vufPresenceStudentPointing(presenceStudentPointing, ActionType.Edit));
+                                () => new vufPresenceStudentPointing(presenceStudentPointing, ActionType.Update));
                         }
                         else
                         {

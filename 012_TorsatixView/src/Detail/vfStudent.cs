@@ -3,7 +3,6 @@ using CysaNo;
 using Solrerex.Boarding.View.UC;
 using Solrerex.CourseMonitoring.View.Detail;
 using PellaLor.View.Detail;
-using Solrerex.Library.View.Detail;
 using Solrerex.SchoolFeesPerception.View.Detail;
 using Solrerex.StudentEnrollment.View.Detail;
 using Solrerex.Transport.View.Detail;

@@ -78,7 +78,7 @@ namespace Torsatix
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
             ExceptionLogger.Log(new CustomException("Erreur fatale interne, veuillez contacter l'équipe de support pour assistance.",
-            CustomExceptionType.Fatal));
+            CustomExceptionType.Fatal, e.Exception));
             // A UI-thread error is never recovered from. It is logged, then the application
             // closes.
             Application.Exit();

@@ -353,6 +353,8 @@ namespace Torsatix.View.UC
 
         private void pbSearchParent_Click_1(object sender, EventArgs e)
         {
+            // A new search starts on its first page.
+            _currentPage = 0;
             LoadLvParents();
         }
 

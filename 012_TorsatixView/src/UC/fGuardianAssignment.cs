@@ -197,6 +197,8 @@ namespace Torsatix.View.UC
                 tbSearchTerm.Select();
                 return;
             }
+            // A new search starts on its first page.
+            _pageParentship = 0;
             LoadLvData();
         }
 

@@ -178,6 +178,7 @@ namespace Torsatix.View.UC
             btnLoadData.TabIndex = 3;
             btnLoadData.Text = "Charger";
             btnLoadData.UseVisualStyleBackColor = true;
+            btnLoadData.Click += btnRefresh_Click;
             // 
             // cbSchoolYear
             // 

@@ -135,6 +135,8 @@ namespace Torsatix.View.UC
                 tbSearchTerm.Select();
                 return;
             }
+            // A new search starts on its first page.
+            _page = 0;
             LoadLvStudents();
         }
 

@@ -1,4 +1,5 @@
 using Shared.Common;
+using DataTables = Shared.Common.DataTables;
 using Shared.Common.Enumeration;
 using Shared.Common.Interface;
 using Shared.Common.Utility;

@@ -21,7 +21,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(BoardingAffectationStatus)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string))
 				});
 				// A null value in a typed column is stored as DBNull.Value, so a control bound to
@@ -49,7 +51,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(LessPrivilege)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display"),
 				});
 				dt.Rows.Add(LessPrivilege.Strict, LessPrivilege.Strict.FormatItem());
@@ -86,7 +90,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(CourseSchedulePeriodStatus)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string))
 				});
 				// This table has no empty choice, so a bound list always holds an actual status.
@@ -126,7 +132,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(SchoolYearEvaluationPeriodType)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -182,7 +190,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(SchoolClassStatus)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -297,7 +307,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(GroupingType)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string)),
 				});
 				foreach (GroupingType item in Enum.GetValues(typeof(GroupingType)))
@@ -317,7 +329,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(BoardingFeeGeneralClassStatus)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -336,7 +350,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(BoardingEnrollmentStatus)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -373,7 +389,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(BoardingFeePayStatus)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display",typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -392,7 +410,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(BoardingFeeStatus)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -411,7 +431,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(BoardingFeeType)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display",typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -504,7 +526,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(Gender)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -541,7 +565,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(BoardingBuildingClass)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -625,7 +651,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(BulletinType)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string))
 				});
 				// None is a real enum value shown as an ordinary choice. This list has no null
@@ -694,7 +722,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(DayOfWeek)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display"),
 				});
 				dt.Rows.Add(new object[] { null, "---" });
@@ -733,11 +763,6 @@ namespace Shared.Common.DataTables
 			}
 		}
 
-		/// <summary>
-		/// Neither column is given a type, so both default to string. Each GroupingMode value is
-		/// stored converted to a string, not as the enum. Code that reads the selected value must
-		/// compare strings, not cast it to GroupingMode.
-		/// </summary>
 		public static DataTable GroupingModeDt
 		{
 			get
@@ -745,7 +770,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value"),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display")
 				});
 				dt.Rows.Add(new object[] { GroupingMode.Default, GroupingMode.Default.FormatItem() });
@@ -795,7 +822,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(SchoolPeriod)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string))
 				});
 				dt.Rows.Add(new object[] { SchoolPeriod.None, SchoolPeriod.None.FormatItem(false) });

@@ -12,10 +12,6 @@ namespace Shared.Common.Enumeration
         [Description("Afficher")]
         Show,
         [Description("Modifier")]
-        Update,
-        [Description("Afficher")]
-        View,
-        [Description("Modifier")]
-        Edit
+        Update
     }
 }

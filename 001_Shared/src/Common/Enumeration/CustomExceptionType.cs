@@ -62,6 +62,9 @@ namespace Shared.Common.Enumeration
         /// Inserts or updates that duplicate a unique value.
         /// </summary>
         [Description("Contrainte d'unicité")]
-        UniqueConstraint
+        UniqueConstraint,
+
+        [Description("Erreur fatale")]
+        Fatal
     }
 }

@@ -86,7 +86,9 @@ namespace Shared.Common.Enumeration
         /// Separate member from StatDepenses, so the two can be granted independently.
         /// </summary>
         [Description("Statistiques dépenses")]
-        ExpenseStat
+        ExpenseStat,
+        [Description("Configuration de l'entreprise")]
+        Entreprise_Configuration
     }
 
 }

@@ -66,8 +66,7 @@ namespace Shared.DataAccess.Entity
             set
             {
                 _paymentMethod = value;
-                // Setting the enum also rewrites the stored string, so both stay in step;
-                // assigning paymentMethod directly does not update the enum.
+                // Setting the enum also rewrites the stored string, which the getter reads back.
                 paymentMethod = _paymentMethod.FormatItem(true);
             }
         }

@@ -954,13 +954,15 @@ namespace Shared.DataAccess.Manager
                     db.SaveChanges();
 
                     var lines = db.Set<BoardingFeePayDetail>().Where(x => x.bfpId == pay.id).ToList();
+                    // A line holds its amount in the payment's currency, with the dollar rate of the day.
+                    decimal exchangeRate = GetCurrentExchangeRateUSD() ?? 0;
                     foreach (var dto in details)
                     {
                         var line = lines.FirstOrDefault(x => dto.Id > 0 && x.id == dto.Id);
                         if (line == null)
                         {
                             // Saved one by one: GetNextCode counts the codes already stored.
-                            line = new BoardingFeePayDetail { code = GetNextCode(DbTableName.BoardingFeePayDetail), bfpId = pay.id, exchangeRate = 1, createdBy = userId, createdAt = DateTime.Now };
+                            line = new BoardingFeePayDetail { code = GetNextCode(DbTableName.BoardingFeePayDetail), bfpId = pay.id, exchangeRate = exchangeRate, createdBy = userId, createdAt = DateTime.Now };
                             db.Set<BoardingFeePayDetail>().Add(line);
                             lines.Add(line);
                         }

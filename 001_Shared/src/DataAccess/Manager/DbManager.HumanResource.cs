@@ -415,13 +415,13 @@ namespace Shared.DataAccess.Manager
             }
         }
 
-        public static bool InsertPublicHoliday(string name, int day, int month, int? duration, string description)
+        public static bool InsertPublicHoliday(string name, int day, int month, int duration, string description)
         {
             try
             {
                 using (var db = new TorsatixContext())
                 {
-                    db.Set<PublicHoliday>().Add(new PublicHoliday { code = GetNextCode(DbTableName.PublicHoliday), name = name, day = day, month = month, duration = duration, description = description, createdAt = DateTime.Now });
+                    db.Set<PublicHoliday>().Add(new PublicHoliday(GetNextCode(DbTableName.PublicHoliday), DateTime.Now, day, month, name, description, duration));
                     db.SaveChanges();
                 }
                 return true;
@@ -433,7 +433,7 @@ namespace Shared.DataAccess.Manager
             }
         }
 
-        public static bool UpdatePublicHoliday(long id, string name, int day, int month, int? duration, string description)
+        public static bool UpdatePublicHoliday(long id, string name, int day, int month, int duration, string description)
         {
             try
             {

@@ -272,16 +272,18 @@ namespace Shared.DataAccess.Manager
         }
 
         /// <summary>
-        /// Counts of the guardian's students, payments, enrollments and derogations.
+        /// Counts of the guardian's students, payments, enrollments (those the guardian made and
+        /// those of the students assigned, as GetEnrollments lists them) and derogations.
         /// </summary>
         public static Tuple<int, int, int, int> GetGuardianInfos(long guardianId)
         {
             using (var db = new TorsatixContext())
             {
+                var assignedIds = db.Set<GuardianAssignment>().Where(x => x.guardianId == guardianId && x.isActive).Select(x => x.studentId);
                 return Tuple.Create(
                     db.Set<GuardianAssignment>().Where(x => x.guardianId == guardianId).Select(x => x.studentId).Distinct().Count(),
                     db.Set<FeePaymentRecord>().Count(x => x.guardianId == guardianId),
-                    db.Set<Enrollment>().Count(x => x.guardianId == guardianId),
+                    db.Set<Enrollment>().Count(x => x.guardianId == guardianId || assignedIds.Contains(x.studentId)),
                     db.Set<FeePaymentDerogation>().Count(x => x.guardianId == guardianId));
             }
         }

@@ -37,6 +37,7 @@ namespace Shared.DataAccess.Manager
                     .Include(x => x.SchoolClass).ThenInclude(x => x.GeneralClass).ThenInclude(x => x.Cycle)
                     .Include(x => x.SchoolClass).ThenInclude(x => x.GeneralClass).ThenInclude(x => x.Section)
                     .Include(x => x.Guardian)
+                    .Include(x => x.StudentAbandonments)
                     .AsQueryable();
                 if (schoolYearId > 0)
                     query = query.Where(x => x.schoolYearId == schoolYearId);

@@ -29,6 +29,17 @@ namespace Shared.DataAccess.Manager
 
         #region Base de données et configuration partagée
         /// <summary>
+        /// The user who logs in under this name (active or not), with its roles; null when none.
+        /// </summary>
+        public static User GetUserByUsername(string username)
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<User>().Include(x => x.UserRoles).ThenInclude(x => x.Role).FirstOrDefault(x => x.username == username);
+            }
+        }
+
+        /// <summary>
         /// The next free code of a table: its initials (or the prefix given) followed by a
         /// four-digit number, one more than the rows it holds, skipping codes already used.
         /// </summary>
@@ -382,16 +393,22 @@ namespace Shared.DataAccess.Manager
         }
 
         /// <summary>
-        /// Places per school class for the year, with the class (and what its ToString reads).
+        /// Places per school class for the year, with the class (and what its ToString reads); a
+        /// class with no places stored for the year comes as an unsaved row holding its own
+        /// capacity (or 0), the places it has then.
         /// </summary>
         public static List<OccupationClassConfig> GetOccupationClassConfigs(long schoolYearId)
         {
             using (var db = new TorsatixContext())
             {
-                return db.Set<OccupationClassConfig>()
+                var configs = db.Set<OccupationClassConfig>()
                     .IncludeGeneralClassDisplay("SchoolClass.GeneralClass")
                     .Where(x => x.schoolYearId == schoolYearId)
-                    .ToList()
+                    .ToList();
+                var configuredIds = configs.Select(x => x.schoolClassId).ToList();
+                configs.AddRange(db.Set<SchoolClass>().IncludeGeneralClassDisplay("GeneralClass").Where(x => !configuredIds.Contains(x.id)).ToList()
+                    .Select(x => new OccupationClassConfig { schoolClassId = x.id, schoolYearId = schoolYearId, studentsMaxNumber = x.nbStudentsCapacity ?? 0, SchoolClass = x }));
+                return configs
                     .OrderBy(x => x.SchoolClass?.GeneralClass?.displayOrder)
                     .ThenBy(x => x.SchoolClass?.ToString())
                     .ToList();

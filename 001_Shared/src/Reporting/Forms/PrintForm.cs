@@ -9,7 +9,9 @@ namespace Reporting.Forms
 {
     /// <summary>
     /// Base of the print screens (pf…): the school's name, a title and label/value lines drawn
-    /// with a PrintDocument, shown in a PrintPreviewControl, with a Print button.
+    /// with a PrintDocument, shown in a PrintPreviewControl, with a Print button. Without any
+    /// printer installed (the preview control cannot lay out a page then), the page is drawn
+    /// into an image instead.
     /// </summary>
     public class PrintForm : Form
     {
@@ -18,6 +20,7 @@ namespace Reporting.Forms
 
         private PrintDocument printDocument;
         private PrintPreviewControl ppcDocument;
+        private PictureBox pbPage;
         private Button btnPrint;
 
         protected PrintForm(string title, List<KeyValuePair<string, string>> lines)
@@ -56,6 +59,11 @@ namespace Reporting.Forms
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                Helper.MsgBox("Aucune imprimante n'est installée.", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             using (var printDialog = new PrintDialog { Document = printDocument, UseEXDialog = true })
             {
                 if (printDialog.ShowDialog(this) == DialogResult.OK)
@@ -67,6 +75,7 @@ namespace Reporting.Forms
         {
             printDocument = new PrintDocument();
             ppcDocument = new PrintPreviewControl();
+            pbPage = new PictureBox();
             btnPrint = new Button();
             SuspendLayout();
             // 
@@ -82,6 +91,13 @@ namespace Reporting.Forms
             ppcDocument.Size = new Size(560, 600);
             ppcDocument.Zoom = 0.6;
             // 
+            // pbPage
+            // 
+            pbPage.Anchor = ppcDocument.Anchor;
+            pbPage.BackColor = Color.Gray;
+            pbPage.Bounds = ppcDocument.Bounds;
+            pbPage.SizeMode = PictureBoxSizeMode.Zoom;
+            // 
             // btnPrint
             // 
             btnPrint.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
@@ -93,7 +109,21 @@ namespace Reporting.Forms
             // PrintForm
             // 
             ClientSize = new Size(584, 652);
-            Controls.Add(ppcDocument);
+            if (PrinterSettings.InstalledPrinters.Count > 0)
+            {
+                Controls.Add(ppcDocument);
+            }
+            else
+            {
+                var page = new Bitmap(827, 1169);
+                using (var g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    printDocument_PrintPage(printDocument, new PrintPageEventArgs(g, new Rectangle(80, 80, 667, 1009), new Rectangle(0, 0, 827, 1169), null));
+                }
+                pbPage.Image = page;
+                Controls.Add(pbPage);
+            }
             Controls.Add(btnPrint);
             Font = new Font("Segoe UI", 8.25F);
             ShowIcon = false;

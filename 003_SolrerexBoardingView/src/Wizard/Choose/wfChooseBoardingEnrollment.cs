@@ -5,7 +5,6 @@ using Shared.DataAccess.Manager;
 using Solrerex.Boarding.View.Detail;
 using Solrerex.Boarding.View.UC;
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using static Shared.Common.Utility.HelperUtility;

@@ -141,7 +141,7 @@ namespace PellaLor.View.UC.Other
             colOffenseType.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             colOffenseType.HeaderText = "Type d'infraction";
             colOffenseType.Name = "colOffenseType";
-            colCount.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+            colCount.Width = 130;
             colCount.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             colCount.HeaderText = "Nombre d'infractions";
             colCount.Name = "colCount";

@@ -121,7 +121,7 @@ namespace Solrerex.Library.View.Other
             colBook.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             colBook.HeaderText = "Livre";
             colBook.Name = "colBook";
-            colCount.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
+            colCount.Width = 130;
             colCount.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             colCount.HeaderText = "Nombre de prêts";
             colCount.Name = "colCount";

@@ -62,9 +62,9 @@ namespace Solrerex.Library.View.Update
                 tbStudent.Text = _issueBook.Enrollment.ToString();
                 tbBook.Text = _issueBook.Book.ToString();
                 tbIssueDate.Text = _issueBook.issueDate.ToString("dd/MM/yyyy");
-                mtbExpectedReturnDate.Text = _issueBook.expectedReturnDate?.ToString("dd/MM/yyyy");
+                mtbExpectedReturnDate.Text = _issueBook.expectedReturnDate?.ToString("dd/MM/yyyy") ?? string.Empty;
                 checkReturned.Checked = _issueBook.actualReturnDate != null;
-                mtbActualReturnDate.Text = _issueBook.actualReturnDate?.ToString("dd/MM/yyyy");
+                mtbActualReturnDate.Text = _issueBook.actualReturnDate?.ToString("dd/MM/yyyy") ?? string.Empty;
                 mtbActualReturnDate.Enabled = checkReturned.Checked;
                 tbStatus.Text = _issueBook.StatusStr;
                 tbObservation.Text = _issueBook.observation;

@@ -1,4 +1,4 @@
-using Shared.Common.DataTables;
+using Shared.Common.Extension;
 using Shared.Common.Enumeration;
 using Shared.Common.Utility;
 using Shared.DataAccess.Entity;
@@ -47,9 +47,8 @@ namespace Solrerex.SchoolFeesPerception.View.UC
         {
             InitializeComponent();
             dgvItems.AutoGenerateColumns = false;
-            cbStatus.DataSource = DtSource.FeeStatusDt;
-            cbStatus.ValueMember = "value";
-            cbStatus.DisplayMember = "display";
+            cbStatus.DataSource = new[] { FeeStatus.Active, FeeStatus.Inactive };
+            cbStatus.Format += (s, e) => e.Value = ((FeeStatus)e.ListItem).FormatItem();
         }
 
         private void fFee_Load(object sender, EventArgs e)
@@ -76,7 +75,7 @@ namespace Solrerex.SchoolFeesPerception.View.UC
             tbAbbreviation.Clear();
             tbDescription.Clear();
             cbFeeType.SelectedIndex = 0;
-            cbStatus.SelectedValue = FeeStatus.Active;
+            cbStatus.SelectedItem = FeeStatus.Active;
             nudDisplayOrder.Value = 0;
             tbCode.Text = DbManager.GetNextCode(DbTableName.Fee);
             ActiveControl = tbDesignation;
@@ -90,7 +89,7 @@ namespace Solrerex.SchoolFeesPerception.View.UC
             tbAbbreviation.Text = fee.abbreviation;
             cbFeeType.SelectedItem = fee.FeeType;
             if (!string.IsNullOrEmpty(fee.status))
-                cbStatus.SelectedValue = fee.Status;
+                cbStatus.SelectedItem = fee.Status;
             tbDescription.Text = fee.description;
             nudDisplayOrder.Value = fee.displayOrder;
         }
@@ -106,7 +105,7 @@ namespace Solrerex.SchoolFeesPerception.View.UC
             string designation = tbDesignation.Text.Trim();
             string abbreviation = tbAbbreviation.Text.Trim();
             var feeType = cbFeeType.SelectedItem as FeeType;
-            var status = cbStatus.SelectedValue as FeeStatus?;
+            var status = cbStatus.SelectedItem as FeeStatus?;
             string description = tbDescription.Text.Trim();
             int displayOrder = Convert.ToInt32(nudDisplayOrder.Value);
 

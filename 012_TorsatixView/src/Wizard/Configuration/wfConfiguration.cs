@@ -1,5 +1,6 @@
 using Torsatix.View.Wizard.InputDialogs;
 using Shared.Common;
+using DataTables = Shared.Common.DataTables;
 using Shared.Common.Enumeration;
 using Shared.Common.Extension;
 using Shared.Common.Interface;
@@ -87,7 +88,7 @@ public partial class wfConfiguration : Form, ICalledForm
         }
     }
     private void cbFirstDayWeek_SelectedIndexChanged(object sender, EventArgs e)
-        => ConfigAccess.SaveConf(ConfigurationKey.FirstDayWeek, cbFirstDayWeek.SelectedIndex.ToString());
+        => ConfigAccess.SaveConf(ConfigurationKey.FirstDayOfWeek, cbFirstDayWeek.SelectedValue is DayOfWeek day ? ((int)day).ToString() : null);
     /// <summary>
     /// The loading is queued with BeginInvoke, so it runs after Load returns and the window can
     /// appear first.
@@ -204,7 +205,7 @@ public partial class wfConfiguration : Form, ICalledForm
         switchNbStudentsMax.Enabled = false;
         // When the shared write returns false, the switch goes back to its previous value with the
         // handler detached, so it keeps showing what is stored.
-        if (!DbManager.InsertSharedConfiguration(ConfigurationKey.nbStudentsMax, switchNbStudentsMax.Checked ? "1" : "0"))
+        if (!DbManager.InsertSharedConfiguration(ConfigurationKey.MaxNumberOfStudents, switchNbStudentsMax.Checked ? "1" : "0"))
         {
             switchNbStudentsMax.CheckedChanged -= switchNbStudentsMax_CheckedChanged;
             switchNbStudentsMax.Checked = !switchNbStudentsMax.Checked;
@@ -215,7 +216,7 @@ public partial class wfConfiguration : Form, ICalledForm
     private void NbStudentsMax()
     {
         bool tmp = true; // default value
-        var resp = ConfigAccess.GetValueBdd(ConfigurationKey.nbStudentsMax);
+        var resp = ConfigAccess.GetValueBdd(ConfigurationKey.MaxNumberOfStudents);
         // Any stored value that is not a bool, including no value at all, leaves the limit on.
         if (resp is bool)
         {
@@ -228,7 +229,7 @@ public partial class wfConfiguration : Form, ICalledForm
         cbFirstDayWeek.DataSource = DataTables.DtSource.DayOfWeekDt;
         cbFirstDayWeek.ValueMember = "value";
         cbFirstDayWeek.DisplayMember = "display";
-        var cfgFirstDayWeek = ConfigAccess.GetValueConf(ConfigurationKey.FirstDayWeek);
+        var cfgFirstDayWeek = ConfigAccess.GetValueConf(ConfigurationKey.FirstDayOfWeek);
         // With no stored value, the combo keeps whichever row the data binding selected first.
         if (cfgFirstDayWeek != null)
         {
@@ -327,7 +328,7 @@ public partial class wfConfiguration : Form, ICalledForm
         // The combo is disabled while the shared configuration is written.
         cbLessPrivilege.Enabled = false;
 
-        var tmp = Shared.Common.Enumeration.LessPrivilege.strict;
+        var tmp = Shared.Common.Enumeration.LessPrivilege.Strict;
         // If SelectedValue does not cast to the enum, the value saved stays strict.
         try
         {
@@ -337,7 +338,7 @@ public partial class wfConfiguration : Form, ICalledForm
 
         // The enum name is stored in camel case. LessPrivilege reads back only "strict" and
         // "flexible".
-        DbManager.InsertSharedConfiguration(ConfigurationKey.lessPrivilege, tmp.ToString().ConvertToCamelCase());
+        DbManager.InsertSharedConfiguration(ConfigurationKey.LessPrivilege, tmp.ToString().ConvertToCamelCase());
         cbLessPrivilege.Enabled = true;
     }
     private void LessPrivilege()
@@ -348,19 +349,19 @@ public partial class wfConfiguration : Form, ICalledForm
         cbLessPrivilege.DisplayMember = "display";
 
         // Default value
-        var tmp = Shared.Common.Enumeration.LessPrivilege.strict;
+        var tmp = Shared.Common.Enumeration.LessPrivilege.Strict;
 
         // Get the configuration value
-        var configValue = ConfigAccess.GetValueBdd(ConfigurationKey.lessPrivilege) as string;
+        var configValue = ConfigAccess.GetValueBdd(ConfigurationKey.LessPrivilege) as string;
         if (configValue != null)
         {
             switch (configValue)
             {
                 case "strict":
-                    tmp = Shared.Common.Enumeration.LessPrivilege.strict;
+                    tmp = Shared.Common.Enumeration.LessPrivilege.Strict;
                     break;
                 case "flexible":
-                    tmp = Shared.Common.Enumeration.LessPrivilege.flexible;
+                    tmp = Shared.Common.Enumeration.LessPrivilege.Flexible;
                     break;
                 // An unknown stored value is reported, and the combo falls back to strict.
                 default:

@@ -8,7 +8,8 @@ using System.Windows.Forms;
 namespace HumanResource.View.UC
 {
     /// <summary>
-    /// Lists the remunerations (one payroll per pay period); below, the employees paid in the selected one.
+    /// Lists the remunerations (one payroll per pay period); below, the employees paid in the
+    /// selected one.
     /// </summary>
     public class fRemuneration : Form
     {

@@ -1,5 +1,5 @@
 using Shared.Business.Service;
-using Shared.Common.DataTables;
+using Shared.Common.Extension;
 using Shared.Common.Enumeration;
 using Shared.DataAccess.Entity;
 using Shared.DataAccess.Manager;
@@ -39,9 +39,8 @@ namespace Solrerex.SchoolFeesPerception.View.Wizard.Dashboard
         {
             InitializeComponent();
             dgvStudents.AutoGenerateColumns = false;
-            cbPunctualityRate.DataSource = DtSource.PunctualityRateDt;
-            cbPunctualityRate.ValueMember = "value";
-            cbPunctualityRate.DisplayMember = "display";
+            cbPunctualityRate.DataSource = Enum.GetValues(typeof(PunctualityRate));
+            cbPunctualityRate.Format += (s, e) => e.Value = ((PunctualityRate)e.ListItem).FormatItem();
         }
 
         private void fFeePaymentStatDashboard_Load(object sender, EventArgs e)
@@ -83,7 +82,7 @@ namespace Solrerex.SchoolFeesPerception.View.Wizard.Dashboard
                 return;
             }
             var schoolClass = cbSchoolClass.SelectedItem as SchoolClass;
-            var punctualityRate = cbPunctualityRate.SelectedValue is PunctualityRate rate ? rate : PunctualityRate.None;
+            var punctualityRate = (PunctualityRate)cbPunctualityRate.SelectedItem;
             var items = BLL.GetFeePaymentNotInOrderDTOs(feeAssociation.id, schoolClass?.id ?? 0, punctualityRate, checkWithDerogs.Checked);
             dgvStudents.DataSource = items;
             lCount.Text = $"{items.Count} élève(s) - Reste total : {items.Sum(x => x.Outstanding ?? 0):N2} {feeAssociation.currency}";

@@ -386,16 +386,17 @@ namespace Solrerex.Transport.View.UC
             // 
             this.label6.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.label6.AutoSize = true;
-            this.label6.Location = new Point(9, 308);
+            this.label6.Location = new Point(9, 324);
             this.label6.Text = "Véhicules de la ligne";
             this.lbVehicles.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.lbVehicles.Location = new Point(12, 324);
+            this.lbVehicles.FormattingEnabled = true;
+            this.lbVehicles.Location = new Point(12, 340);
             this.lbVehicles.Name = "lbVehicles";
             this.lbVehicles.Size = new Size(300, 95);
             this.lbVehicles.TabIndex = 3;
             this.lbVehicles.Format += new ListControlConvertEventHandler(this.lbVehicles_Format);
             this.btnDeleteVehicle.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.btnDeleteVehicle.Location = new Point(237, 425);
+            this.btnDeleteVehicle.Location = new Point(237, 441);
             this.btnDeleteVehicle.Name = "btnDeleteVehicle";
             this.btnDeleteVehicle.Size = new Size(75, 23);
             this.btnDeleteVehicle.TabIndex = 4;
@@ -407,15 +408,15 @@ namespace Solrerex.Transport.View.UC
             // 
             this.label7.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.label7.AutoSize = true;
-            this.label7.Location = new Point(327, 308);
+            this.label7.Location = new Point(327, 324);
             this.label7.Text = "Horaires de la ligne";
             this.lbSchedules.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.lbSchedules.Location = new Point(330, 324);
+            this.lbSchedules.Location = new Point(330, 340);
             this.lbSchedules.Name = "lbSchedules";
             this.lbSchedules.Size = new Size(300, 95);
             this.lbSchedules.TabIndex = 5;
             this.btnDeleteSchedule.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.btnDeleteSchedule.Location = new Point(555, 425);
+            this.btnDeleteSchedule.Location = new Point(555, 441);
             this.btnDeleteSchedule.Name = "btnDeleteSchedule";
             this.btnDeleteSchedule.Size = new Size(75, 23);
             this.btnDeleteSchedule.TabIndex = 6;
@@ -427,7 +428,7 @@ namespace Solrerex.Transport.View.UC
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(792, 460);
+            this.ClientSize = new Size(792, 476);
             this.Controls.AddRange(new Control[] { this.lHead, this.btnOpen, this.dgvItems, this.groupBox1, this.label6, this.lbVehicles, this.btnDeleteVehicle, this.label7, this.lbSchedules, this.btnDeleteSchedule });
             this.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.Name = "fBusLine";

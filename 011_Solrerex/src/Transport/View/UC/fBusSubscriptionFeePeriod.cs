@@ -92,9 +92,9 @@ namespace Solrerex.Transport.View.UC
             _bsfPeriod = bsfPeriod;
             tbCode.Text = bsfPeriod.code;
             tbPeriod.Text = bsfPeriod.period;
-            mtbStartDate.Text = bsfPeriod.startDate?.ToString("dd/MM/yyyy");
-            mtbEndDate.Text = bsfPeriod.endDate?.ToString("dd/MM/yyyy");
-            mtbDueDate.Text = bsfPeriod.dueDate?.ToString("dd/MM/yyyy");
+            mtbStartDate.Text = bsfPeriod.startDate?.ToString("dd/MM/yyyy") ?? string.Empty;
+            mtbEndDate.Text = bsfPeriod.endDate?.ToString("dd/MM/yyyy") ?? string.Empty;
+            mtbDueDate.Text = bsfPeriod.dueDate?.ToString("dd/MM/yyyy") ?? string.Empty;
             checkActive.Checked = bsfPeriod.active;
             tbDescription.Text = bsfPeriod.description;
         }

@@ -81,8 +81,8 @@ namespace Solrerex.Transport.View.Update
                 checkIsMainDriver.Checked = _driverVehicle.isMainDriver;
                 if (_driverVehicle.status != null)
                     cbStatus.SelectedValue = _driverVehicle.Status;
-                mtbAssignmentDate.Text = _driverVehicle.assignmentDate?.ToString("dd/MM/yyyy");
-                mtbEndDate.Text = _driverVehicle.endDate?.ToString("dd/MM/yyyy");
+                mtbAssignmentDate.Text = _driverVehicle.assignmentDate?.ToString("dd/MM/yyyy") ?? string.Empty;
+                mtbEndDate.Text = _driverVehicle.endDate?.ToString("dd/MM/yyyy") ?? string.Empty;
                 tbObservation.Text = _driverVehicle.observation;
                 if (_readOnly)
                 {

@@ -80,7 +80,7 @@ namespace Solrerex.Transport.View.Update
                 cbVehicleType.SelectedValue = _vehicle.VehicleType;
                 tbBrand.Text = _vehicle.brand;
                 tbModel.Text = _vehicle.model;
-                mtbDateOfService.Text = _vehicle.dateOfService?.ToString("dd/MM/yyyy");
+                mtbDateOfService.Text = _vehicle.dateOfService?.ToString("dd/MM/yyyy") ?? string.Empty;
                 nudCapacity.Value = _vehicle.capacity.GetValueOrDefault();
                 checkActive.Checked = _vehicle.active;
                 tbDescription.Text = _vehicle.description;
