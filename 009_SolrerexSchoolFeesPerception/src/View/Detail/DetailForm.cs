@@ -13,6 +13,7 @@ namespace Solrerex.SchoolFeesPerception.View.Detail
         private Label lHead;
         private TableLayoutPanel tlpInfos;
         private FlowLayoutPanel flpButtons;
+        private Control _below;
 
         protected DetailForm(string title)
         {
@@ -39,10 +40,25 @@ namespace Solrerex.SchoolFeesPerception.View.Detail
         /// </summary>
         protected void AddBelow(Control control)
         {
-            control.Dock = DockStyle.Fill;
+            _below = control;
             Controls.Add(control);
-            control.BringToFront();
-            Height += 180;
+        }
+
+        /// <summary>
+        /// Lays the lines, the control below them and the buttons out one under the other.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            tlpInfos.Size = tlpInfos.GetPreferredSize(Size.Empty);
+            int y = tlpInfos.Bottom + 8;
+            if (_below != null)
+            {
+                _below.SetBounds(12, y, 536, 160);
+                y = _below.Bottom + 8;
+            }
+            flpButtons.Location = new Point(12, y);
+            ClientSize = new Size(560, flpButtons.Bottom + 8);
+            base.OnLoad(e);
         }
 
         private void InitializeComponent()
@@ -54,36 +70,34 @@ namespace Solrerex.SchoolFeesPerception.View.Detail
             // 
             // lHead
             // 
-            lHead.Dock = DockStyle.Top;
+            lHead.AutoSize = true;
             lHead.Font = new Font("Cambria", 12F, FontStyle.Bold);
-            lHead.Height = 32;
-            lHead.Padding = new Padding(6, 6, 0, 0);
+            lHead.Location = new Point(8, 9);
             // 
             // tlpInfos
             // 
             tlpInfos.AutoSize = true;
             tlpInfos.ColumnCount = 2;
-            tlpInfos.Dock = DockStyle.Top;
-            tlpInfos.Padding = new Padding(8, 0, 8, 8);
+            tlpInfos.Location = new Point(12, 40);
             // 
             // flpButtons
             // 
-            flpButtons.AutoSize = true;
-            flpButtons.Dock = DockStyle.Bottom;
             flpButtons.FlowDirection = FlowDirection.RightToLeft;
-            flpButtons.Padding = new Padding(6);
+            flpButtons.Size = new Size(536, 30);
             // 
             // DetailForm
             // 
-            AutoSize = true;
             ClientSize = new Size(560, 80);
-            Controls.Add(tlpInfos);
             Controls.Add(lHead);
+            Controls.Add(tlpInfos);
             Controls.Add(flpButtons);
             Font = new Font("Segoe UI", 8.25F);
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            MaximizeBox = false;
             ShowIcon = false;
             StartPosition = FormStartPosition.CenterScreen;
             ResumeLayout(false);
+            PerformLayout();
         }
     }
 }

@@ -48,6 +48,7 @@ namespace Solrerex.SchoolFeesPerception.View.UC
             InitializeComponent();
             dgvItems.AutoGenerateColumns = false;
             cbStatus.DataSource = new[] { FeeStatus.Active, FeeStatus.Inactive };
+            cbStatus.FormattingEnabled = true;
             cbStatus.Format += (s, e) => e.Value = ((FeeStatus)e.ListItem).FormatItem();
         }
 

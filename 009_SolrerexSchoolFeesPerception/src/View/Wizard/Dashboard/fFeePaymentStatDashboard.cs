@@ -40,6 +40,7 @@ namespace Solrerex.SchoolFeesPerception.View.Wizard.Dashboard
             InitializeComponent();
             dgvStudents.AutoGenerateColumns = false;
             cbPunctualityRate.DataSource = Enum.GetValues(typeof(PunctualityRate));
+            cbPunctualityRate.FormattingEnabled = true;
             cbPunctualityRate.Format += (s, e) => e.Value = ((PunctualityRate)e.ListItem).FormatItem();
         }
 
@@ -124,6 +125,7 @@ namespace Solrerex.SchoolFeesPerception.View.Wizard.Dashboard
             cbFeeAssociation.DropDownStyle = ComboBoxStyle.DropDownList;
             cbFeeAssociation.Location = new Point(12, 56);
             cbFeeAssociation.Size = new Size(260, 21);
+            cbFeeAssociation.FormattingEnabled = true;
             cbFeeAssociation.Format += cbFeeAssociation_Format;
             label2.AutoSize = true;
             label2.Location = new Point(280, 40);

@@ -32,6 +32,7 @@ namespace Solrerex.StudentEnrollment.View.Wizard.Stat
             InitializeComponent();
             dgvStats.AutoGenerateColumns = false;
             cbGroupingType.DataSource = new[] { GroupingType.Daily, GroupingType.Monthly, GroupingType.Annual };
+            cbGroupingType.FormattingEnabled = true;
             cbGroupingType.Format += (s, e) => e.Value = ((GroupingType)e.ListItem).GetDescription();
             cbGroupingType.SelectedItem = GroupingType.Monthly;
         }
