@@ -7,5 +7,7 @@ namespace Siticone.UI.WinForms
 {
     public class SiticoneWinToggleSwith : CheckBox
     {
+        /// <summary>A switch shows no caption, whatever the designer sets.</summary>
+        public override string Text { get => string.Empty; set { } }
     }
 }

@@ -75,8 +75,8 @@ namespace Solrerex.CourseMonitoring.View.Update
                 if (_teachingCourse.courseStatus != null)
                     cbStatus.SelectedValue = _teachingCourse.Status;
                 checkActive.Checked = _teachingCourse.active;
-                mtbStartDate.Text = _teachingCourse.startDate?.ToString("dd/MM/yyyy");
-                mtbEndDate.Text = _teachingCourse.endDate?.ToString("dd/MM/yyyy");
+                mtbStartDate.Text = _teachingCourse.startDate?.ToString("dd/MM/yyyy") ?? string.Empty;
+                mtbEndDate.Text = _teachingCourse.endDate?.ToString("dd/MM/yyyy") ?? string.Empty;
                 cbClassroom.SelectedItem = _teachingCourse.Classroom ?? (object)cbClassroom.Items[0];
                 tbNotes.Text = _teachingCourse.notes;
 

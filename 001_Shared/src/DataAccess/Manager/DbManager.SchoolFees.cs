@@ -490,21 +490,10 @@ namespace Shared.DataAccess.Manager
         #region Frais scolaires - Outils
 
         /// <summary>
-        /// Francs for one dollar: the active USD rate in force today (the latest adopted), or null.
+        /// Francs for one dollar: the current CDF rate (against the dollar, as idAddExchangeRate
+        /// stores it), or null.
         /// </summary>
-        public static decimal? GetCurrentExchangeRateUSD()
-        {
-            var today = DateTime.Today;
-            using (var db = new TorsatixContext())
-            {
-                var usdIds = db.Set<Currency>().Where(x => x.isoCode == "USD").Select(x => x.id).ToList();
-                return db.Set<ExchangeRate>()
-                    .Where(x => x.isActive && usdIds.Contains(x.currencyId) && x.adoptionDate <= today && (x.endDate == null || x.endDate >= today))
-                    .OrderByDescending(x => x.adoptionDate).ThenByDescending(x => x.id)
-                    .Select(x => (decimal?)x.rate)
-                    .FirstOrDefault();
-            }
-        }
+        public static decimal? GetCurrentExchangeRateUSD() => GetCurrentExchangeRate("CDF")?.rate;
 
         /// <summary>
         /// Runs the changes in one transaction and saves them; an error is shown to the user

@@ -317,7 +317,7 @@ namespace Solrerex.StudentEnrollment.View.Create
 
                 // The format matches the mask 00/00/0000 and the parse at validation, for example
                 // 5 March 2010 gives "05/03/2010".
-                mtbBirthDateStudent.Text = _student.birthDate?.ToString("dd/MM/yyyy");
+                mtbBirthDateStudent.Text = _student.birthDate?.ToString("dd/MM/yyyy") ?? string.Empty;
 
                 tbLastNameStudent.ReadOnly = true;
                 tbMiddleNameStudent.ReadOnly = true;
