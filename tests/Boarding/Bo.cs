@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Shared.Common;
 using Shared.DataAccess.Entity;
 using static Tests.Transport.Tr;
+using static Tests.Ui;
 
 namespace Tests.Boarding
 {

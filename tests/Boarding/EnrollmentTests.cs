@@ -11,6 +11,7 @@ using Solrerex.Boarding.View.Wizard.Choose;
 using Xunit;
 using static Tests.Boarding.Bo;
 using static Tests.Transport.Tr;
+using static Tests.Ui;
 
 namespace Tests.Boarding
 {

@@ -8,6 +8,7 @@ using Solrerex.Boarding.View.Wizard;
 using Xunit;
 using static Tests.Boarding.Bo;
 using static Tests.Transport.Tr;
+using static Tests.Ui;
 
 namespace Tests.Boarding
 {

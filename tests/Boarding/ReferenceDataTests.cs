@@ -5,6 +5,7 @@ using Solrerex.Boarding.View.UC;
 using Xunit;
 using static Tests.Boarding.Bo;
 using static Tests.Transport.Tr;
+using static Tests.Ui;
 
 namespace Tests.Boarding
 {

@@ -12,6 +12,7 @@ using Solrerex.CourseMonitoring.View.UC;
 using Solrerex.CourseMonitoring.View.Update;
 using Xunit;
 using static Tests.CourseMonitoring.Cm;
+using static Tests.Ui;
 
 namespace Tests.CourseMonitoring
 {

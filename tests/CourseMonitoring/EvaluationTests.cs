@@ -11,6 +11,7 @@ using Solrerex.CourseMonitoring.View.UC;
 using Solrerex.CourseMonitoring.View.Wizard;
 using Xunit;
 using static Tests.CourseMonitoring.Cm;
+using static Tests.Ui;
 
 namespace Tests.CourseMonitoring
 {

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
 using Shared.Common;
-using Shared.DataAccess;
 using Shared.DataAccess.Entity;
 using Shared.DataAccess.Manager;
+using static Tests.Ui;
 
 namespace Tests.Discipline
 {
@@ -16,24 +15,6 @@ namespace Tests.Discipline
     {
         public static readonly DateTime Now = new DateTime(2024, 5, 6);
 
-        /// <summary>Shows the form and lets its Load finish (the deferred loading included).</summary>
-        public static T Show<T>(T form) where T : Form
-        {
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
-        /// <summary>The form of that type opened last, once its Load has finished.</summary>
-        public static T Opened<T>() where T : Form
-        {
-            Application.DoEvents();
-            return Application.OpenForms.OfType<T>().Last();
-        }
-
-        public static T Get<T>(this Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
         /// <summary>Runs the action, answers the message boxes it opens and returns their texts.</summary>
         public static List<string> Answer(Action action, DialogResult answer = DialogResult.OK)
         {
@@ -41,9 +22,6 @@ namespace Tests.Discipline
             Application.DoEvents();
             return texts;
         }
-
-        public static List<string> Press(this Form form, string button, DialogResult answer = DialogResult.OK) =>
-            Answer(() => form.Get<Button>(button).PerformClick(), answer);
 
         /// <summary>Raises a handler of the form (a grid click, a list double-click) as the user's gesture does.</summary>
         public static List<string> Raise(this Form form, string handler, params object[] args) =>
@@ -56,22 +34,6 @@ namespace Tests.Discipline
             var row = dgv.Rows.Cast<DataGridViewRow>().First(r => match(r.DataBoundItem ?? r.Tag));
             dgv.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             form.Raise(grid + "_CellClick", dgv, new DataGridViewCellEventArgs(0, row.Index));
-        }
-
-        public static List<T> Items<T>(this DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().ToList();
-
-        public static T Add<T>(T row) where T : class
-        {
-            using var db = new TorsatixContext();
-            db.Set<T>().Add(row);
-            db.SaveChanges();
-            return row;
-        }
-
-        public static List<T> Rows<T>(Expression<Func<T, bool>> where) where T : class
-        {
-            using var db = new TorsatixContext();
-            return db.Set<T>().Where(where).ToList();
         }
 
         public static long UserId => Session.ConnectedUser.id;

@@ -10,6 +10,7 @@ using Shared.DataAccess.Entity;
 using Shared.DataAccess.Manager;
 using Xunit;
 using static Tests.Discipline.Di;
+using static Tests.Ui;
 
 namespace Tests.Discipline
 {

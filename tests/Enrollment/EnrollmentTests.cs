@@ -9,11 +9,12 @@ using Solrerex.StudentEnrollment.View.Create;
 using Solrerex.StudentEnrollment.View.Detail;
 using Solrerex.StudentEnrollment.View.UC;
 using Solrerex.StudentEnrollment.View.Wizard.Stat;
-using Tests.SchoolFees;
 using Xunit;
 
 namespace Tests.Enrollments
 {
+    using Tests.SchoolFees; // its Press (answering Yes) before Tests.Ui's
+
     [Collection("db")]
     public class EnrollmentTests
     {
@@ -40,12 +41,12 @@ namespace Tests.Enrollments
             var texts = form.Press("btnValidate");
 
             Assert.Contains("Opération effectuée avec succès.", texts);
-            var enrollment = Sf.Rows<Shared.DataAccess.Entity.Enrollment>(x => x.schoolClassId == schoolClass.id).Single();
-            var student = Sf.Rows<Student>(x => x.id == enrollment.studentId).Single();
+            var enrollment = Ui.Rows<Shared.DataAccess.Entity.Enrollment>(x => x.schoolClassId == schoolClass.id).Single();
+            var student = Ui.Rows<Student>(x => x.id == enrollment.studentId).Single();
             Assert.Equal(("Grace", "female", new DateTime(2012, 2, 1)), (student.firstName, student.gender, student.birthDate.Value));
-            var guardian = Sf.Rows<Guardian>(x => x.id == enrollment.guardianId).Single();
+            var guardian = Ui.Rows<Guardian>(x => x.id == enrollment.guardianId).Single();
             Assert.Equal("Tuteur ENR1", guardian.fullName);
-            Assert.Equal("Oncle", Sf.Rows<GuardianAssignment>(x => x.studentId == student.id && x.guardianId == guardian.id).Single().relationship);
+            Assert.Equal("Oncle", Ui.Rows<GuardianAssignment>(x => x.studentId == student.id && x.guardianId == guardian.id).Single().relationship);
             Assert.Contains(Application.OpenForms.OfType<pfEnrollment>(), x => x.Text == "Fiche d'inscription");
             Assert.Contains(list.Get<DataGridView>("dgvEnrollments").Items<Shared.DataAccess.Entity.Enrollment>(), x => x.id == enrollment.id);
         }
@@ -84,9 +85,9 @@ namespace Tests.Enrollments
             form.Get<TextBox>("tbReason").Text = "Déménagement";
             Assert.Contains("Opération effectuée avec succès.", form.Press("btnValidate"));
 
-            var abandonment = Sf.Rows<StudentAbandonment>(x => x.enrollmentId == enrollment.id).Single();
+            var abandonment = Ui.Rows<StudentAbandonment>(x => x.enrollmentId == enrollment.id).Single();
             Assert.Equal("Déménagement", abandonment.reason);
-            Assert.Equal("dropped", Sf.Rows<Shared.DataAccess.Entity.Enrollment>(x => x.id == enrollment.id).Single().status);
+            Assert.Equal("dropped", Ui.Rows<Shared.DataAccess.Entity.Enrollment>(x => x.id == enrollment.id).Single().status);
             Assert.Contains(list.Get<DataGridView>("dgvAbandonments").Items<StudentAbandonment>(), x => x.id == abandonment.id);
         }
 
@@ -97,7 +98,7 @@ namespace Tests.Enrollments
             var form = Sf.Show(new afStudentAbandonment());
             form.Get<TextBox>("tbRegistNoStudent").Text = "ABD2-E";
             Assert.Equal(new[] { "Motif de l'abandon requis." }, form.Press("btnValidate"));
-            Assert.Empty(Sf.Rows<StudentAbandonment>(x => x.enrollmentId == enrollment.id));
+            Assert.Empty(Ui.Rows<StudentAbandonment>(x => x.enrollmentId == enrollment.id));
             form.Close();
         }
 

@@ -11,6 +11,7 @@ using Solrerex.ExpenseMS.View.UC.Others;
 using Xunit;
 using ExpenseRow = Shared.DataAccess.Entity.Expense;
 using static Tests.CourseMonitoring.Cm;
+using static Tests.Ui;
 
 namespace Tests.Expense
 {

@@ -10,10 +10,12 @@ using Solrerex.HumanResource.View.Detail;
 using Solrerex.HumanResource.View.Wizard;
 using Solrerex.HumanResource.View.Wizard.Choose;
 using Xunit;
-using static Tests.HumanResource.Hr;
+using static Tests.Ui;
 
 namespace Tests.HumanResource
 {
+    using static Hr; // its Opened and Press (the forms the last click opened) before Ui's
+
     [Collection("db")]
     public class AttendanceTests
     {

@@ -3,10 +3,12 @@ using System.Windows.Forms;
 using HumanResource.View.UC;
 using Shared.DataAccess.Entity;
 using Xunit;
-using static Tests.HumanResource.Hr;
+using static Tests.Ui;
 
 namespace Tests.HumanResource
 {
+    using static Hr; // its Opened and Press (the forms the last click opened) before Ui's
+
     [Collection("db")]
     public class EmployeeTypeTests
     {

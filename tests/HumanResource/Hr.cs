@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
-using System.Reflection;
 using System.Windows.Forms;
 using Shared.DataAccess;
 using Shared.DataAccess.Entity;
+using static Tests.Ui;
 
 namespace Tests.HumanResource
 {
@@ -13,14 +12,6 @@ namespace Tests.HumanResource
     internal static class Hr
     {
         public static readonly DateTime Now = new DateTime(2024, 5, 1);
-
-        /// <summary>Shows the form and lets its Load finish (the deferred loading included).</summary>
-        public static T Show<T>(T form) where T : Form
-        {
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
 
         /// <summary>The forms the last click opened.</summary>
         private static List<Form> _opened = new List<Form>();
@@ -32,9 +23,6 @@ namespace Tests.HumanResource
             return _opened.OfType<T>().Single();
         }
 
-        public static T Get<T>(this Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
         /// <summary>Clicks the button, answers the message boxes it opens and returns their texts.</summary>
         public static List<string> Press(this Form form, string button, DialogResult answer = DialogResult.OK)
         {
@@ -45,33 +33,11 @@ namespace Tests.HumanResource
             return texts;
         }
 
-        public static void Select(this DataGridView grid, Func<object, bool> match)
-        {
-            var row = grid.Rows.Cast<DataGridViewRow>().First(r => match(r.DataBoundItem));
-            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        }
-
-        public static List<T> Items<T>(this DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().ToList();
-
-        public static T Add<T>(T row) where T : class
-        {
-            using var db = new TorsatixContext();
-            db.Set<T>().Add(row);
-            db.SaveChanges();
-            return row;
-        }
-
         public static void Remove<T>(T row) where T : class
         {
             using var db = new TorsatixContext();
             db.Remove(row);
             db.SaveChanges();
-        }
-
-        public static List<T> Rows<T>(Expression<Func<T, bool>> where) where T : class
-        {
-            using var db = new TorsatixContext();
-            return db.Set<T>().Where(where).ToList();
         }
 
         public static EmployeeType Type(string name) => Add(new EmployeeType { name = name, normalizedName = name, createdAt = Now });

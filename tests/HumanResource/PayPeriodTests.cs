@@ -10,10 +10,12 @@ using Solrerex.HumanResource.View.UC;
 using Solrerex.HumanResource.View.Update;
 using Solrerex.HumanResource.View.Wizard;
 using Xunit;
-using static Tests.HumanResource.Hr;
+using static Tests.Ui;
 
 namespace Tests.HumanResource
 {
+    using static Hr; // its Opened and Press (the forms the last click opened) before Ui's
+
     [Collection("db")]
     public class PayPeriodTests
     {

@@ -10,10 +10,12 @@ using Solrerex.HumanResource.View.Detail;
 using Solrerex.HumanResource.View.Other;
 using Solrerex.HumanResource.View.UC;
 using Xunit;
-using static Tests.HumanResource.Hr;
+using static Tests.Ui;
 
 namespace Tests.HumanResource
 {
+    using static Hr; // its Opened and Press (the forms the last click opened) before Ui's
+
     /// <summary>The HR screens that the main window's menu and the HR dashboard open.</summary>
     [Collection("db")]
     public class ScreenTests

@@ -8,6 +8,7 @@ using Solrerex.Library.View.UC;
 using Solrerex.Library.View.Update;
 using Xunit;
 using static Tests.Discipline.Di;
+using static Tests.Ui;
 
 namespace Tests.Library
 {

@@ -41,9 +41,9 @@ namespace Tests.SchoolFees
             var texts = form.Press("btnValidate");
 
             Assert.Contains("Opération effectuée avec succès.", texts);
-            var saved = Sf.Rows<FeeAssociation>(x => x.feeId == fee.id).Single();
+            var saved = Ui.Rows<FeeAssociation>(x => x.feeId == fee.id).Single();
             Assert.Equal((schoolClass.generalClassId, 300m, "USD", "full-amount"), (saved.generalClassId, saved.amount, saved.currency, saved.advancePayment));
-            Assert.Equal(new[] { 100m, 200m }, Sf.Rows<InstallmentFA>(x => x.feeAssociationId == saved.id).OrderBy(x => x.installmentNumber).Select(x => x.amountDue));
+            Assert.Equal(new[] { 100m, 200m }, Ui.Rows<InstallmentFA>(x => x.feeAssociationId == saved.id).OrderBy(x => x.installmentNumber).Select(x => x.amountDue));
             Assert.Contains(list.Get<DataGridView>("dgvFeeAssociations").Items<FeeAssociation>(), x => x.id == saved.id);
         }
 

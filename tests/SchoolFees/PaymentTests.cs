@@ -32,9 +32,9 @@ namespace Tests.SchoolFees
             var texts = form.Press("btnValidate");
 
             Assert.Contains("Opération effectuée avec succès.", texts);
-            var payments = Sf.Rows<FeePayment>(x => x.enrollmentId == enrollment.id).OrderBy(x => x.dueDate).ToList();
+            var payments = Ui.Rows<FeePayment>(x => x.enrollmentId == enrollment.id).OrderBy(x => x.dueDate).ToList();
             Assert.Equal(new[] { 100m, 50m }, payments.Select(x => x.totalPaid));
-            var records = Sf.Rows<FeePaymentRecord>(x => x.paymentId == payments[0].id || x.paymentId == payments[1].id);
+            var records = Ui.Rows<FeePaymentRecord>(x => x.paymentId == payments[0].id || x.paymentId == payments[1].id);
             Assert.All(records, x => Assert.Equal((guardian.id, "cash"), (x.guardianId.Value, x.paymentMethod)));
             Assert.Equal(receipts + 2, Application.OpenForms.OfType<pfFeePayment>().Count());
         }
@@ -74,9 +74,9 @@ namespace Tests.SchoolFees
             var texts = form.Press("btnValidate");
 
             Assert.Contains("Opération effectuée avec succès.", texts);
-            var payments = Sf.Rows<FeePayment>(x => x.enrollmentId == first.id || x.enrollmentId == second.id);
+            var payments = Ui.Rows<FeePayment>(x => x.enrollmentId == first.id || x.enrollmentId == second.id);
             Assert.Equal(new[] { 100m, 100m }, payments.Select(x => x.totalPaid));
-            Assert.All(payments, p => Assert.Equal(guardian.id, Sf.Rows<FeePaymentRecord>(x => x.paymentId == p.id).Single().guardianId));
+            Assert.All(payments, p => Assert.Equal(guardian.id, Ui.Rows<FeePaymentRecord>(x => x.paymentId == p.id).Single().guardianId));
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Tests.SchoolFees
         public void AmountIsMovedOntoAnotherInstallmentFromTheRepartitionScreen()
         {
             var feeAssociation = Sf.ClassFee(Sf.Fee("REP1"), Sf.SchoolClass("REP1"));
-            var installments = Sf.Rows<InstallmentFA>(x => x.feeAssociationId == feeAssociation.id).OrderBy(x => x.installmentNumber).ToList();
+            var installments = Ui.Rows<InstallmentFA>(x => x.feeAssociationId == feeAssociation.id).OrderBy(x => x.installmentNumber).ToList();
             var list = Sf.Show(new fInstallmentFeeRepart());
             list.Get<DataGridView>("dgvInstallments").Select(x => ((InstallmentFA)x).id == installments[0].id);
             list.Press("btnRepart");
@@ -31,7 +31,7 @@ namespace Tests.SchoolFees
             var texts = form.Press("btnValidate");
 
             Assert.Contains("Opération effectuée avec succès.", texts);
-            Assert.Equal(40m, Sf.Rows<InstallmentFeeRepartDetail>(x => x.installmentReceptId == installments[1].id).Single().additionalAmount);
+            Assert.Equal(40m, Ui.Rows<InstallmentFeeRepartDetail>(x => x.installmentReceptId == installments[1].id).Single().additionalAmount);
             Assert.Equal(140m, list.Get<DataGridView>("dgvInstallments").Items<InstallmentFA>().Single(x => x.id == installments[1].id).TotalAmount);
             Assert.Equal(60m, DbManager.GetAmountRemainingInstallmentFeeRepart(installments[0].id));
         }
@@ -69,14 +69,14 @@ namespace Tests.SchoolFees
             form.Get<TextBox>("tbReason").Text = "Orphelin";
             Assert.Contains("Opération effectuée avec succès.", form.Press("btnValidate"));
 
-            var derogation = Sf.Rows<FeePaymentDerogation>(x => x.enrollmentId == enrollment.id).Single();
+            var derogation = Ui.Rows<FeePaymentDerogation>(x => x.enrollmentId == enrollment.id).Single();
             Assert.Equal((feeAssociation.id, guardian.id, "Orphelin"), (derogation.feeAssociationId, derogation.guardianId.Value, derogation.reason));
             list.Get<DataGridView>("dgvDerogations").Select(x => ((FeePaymentDerogation)x).id == derogation.id);
             list.Press("btnUpdate");
             var edit = Sf.Opened<ufFeePaymentDerogation>();
             edit.Get<TextBox>("tbReason").Text = "Bourse";
             Assert.Contains("Opération effectuée avec succès.", edit.Press("btnValidate"));
-            Assert.Equal("Bourse", Sf.Rows<FeePaymentDerogation>(x => x.id == derogation.id).Single().reason);
+            Assert.Equal("Bourse", Ui.Rows<FeePaymentDerogation>(x => x.id == derogation.id).Single().reason);
         }
 
         [Fact]

@@ -21,14 +21,14 @@ namespace Tests.SchoolFees
             types.Get<TextBox>("tbName").Text = "scr-type";
             types.Get<TextBox>("tbTitle").Text = "Minerval";
             Assert.Contains("Opération effectuée avec succès.", types.Press("btnValidate"));
-            var feeType = Sf.Rows<FeeType>(x => x.name == "scr-type").Single();
+            var feeType = Ui.Rows<FeeType>(x => x.name == "scr-type").Single();
             Assert.Contains(types.Get<DataGridView>("dgvItems").Items<FeeType>(), x => x.id == feeType.id);
 
             var fees = Sf.Show(new fFee());
             fees.Get<TextBox>("tbDesignation").Text = "Minerval écran";
             fees.Get<ComboBox>("cbFeeType").SelectedItem = fees.Get<ComboBox>("cbFeeType").Items.OfType<FeeType>().Single(x => x.id == feeType.id);
             Assert.Contains("Opération effectuée avec succès.", fees.Press("btnValidate"));
-            var fee = Sf.Rows<Fee>(x => x.designation == "Minerval écran").Single();
+            var fee = Ui.Rows<Fee>(x => x.designation == "Minerval écran").Single();
             Assert.Equal((feeType.id, "active"), (fee.feeTypeId, fee.status));
             Assert.Contains(fees.Get<DataGridView>("dgvItems").Items<Fee>(), x => x.id == fee.id);
         }

@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
 using Shared.Common;
 using Shared.Common.Enumeration;
-using Shared.DataAccess;
 using Shared.DataAccess.Entity;
 using Shared.DataAccess.Manager;
+using static Tests.Ui;
 
 namespace Tests.SchoolFees
 {
@@ -31,9 +30,6 @@ namespace Tests.SchoolFees
             return Application.OpenForms.OfType<T>().Last();
         }
 
-        public static T Get<T>(this Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
         /// <summary>Clicks the button, answers every message box it opens and returns their texts.</summary>
         public static List<string> Press(this Form form, string button, DialogResult answer = DialogResult.Yes)
         {
@@ -46,31 +42,9 @@ namespace Tests.SchoolFees
         public static List<string> Raise(this Form form, string handler) =>
             MessageBoxes.Answer(() => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty }));
 
-        public static void Select(this DataGridView grid, Func<object, bool> match)
-        {
-            var row = grid.Rows.Cast<DataGridViewRow>().First(r => match(r.DataBoundItem));
-            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        }
-
-        public static List<T> Items<T>(this DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().ToList();
-
         /// <summary>The texts of all the labels of the form.</summary>
         public static List<string> Texts(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => (c is Label ? new[] { c.Text } : new string[0]).Concat(Texts(c))).ToList();
-
-        public static T Add<T>(T row) where T : class
-        {
-            using var db = new TorsatixContext();
-            db.Set<T>().Add(row);
-            db.SaveChanges();
-            return row;
-        }
-
-        public static List<T> Rows<T>(Expression<Func<T, bool>> where) where T : class
-        {
-            using var db = new TorsatixContext();
-            return db.Set<T>().Where(where).ToList();
-        }
 
         public static SchoolYear Year() => DbManager.GetCurrentSchoolYear()
             ?? Add(new SchoolYear { code = "SF-2024", startYear = 2024, endYear = 2025, startDate = new DateTime(2024, 9, 1), endDate = new DateTime(2025, 7, 2), isActive = true, createdAt = Today });

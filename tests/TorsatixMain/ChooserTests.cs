@@ -5,6 +5,7 @@ using Solrerex.StudentEnrollment.View.Create;
 using Torsatix.View.Wizard.ChooseDialogs;
 using Xunit;
 using static Tests.Transport.Tr;
+using static Tests.Ui;
 
 namespace Tests.TorsatixMain
 {

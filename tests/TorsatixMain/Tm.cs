@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static Tests.Transport.Tr;
+using static Tests.Ui;
 
 namespace Tests.TorsatixMain
 {

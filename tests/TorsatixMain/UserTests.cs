@@ -10,6 +10,7 @@ using Xunit;
 using static Tests.Boarding.Bo;
 using static Tests.TorsatixMain.Tm;
 using static Tests.Transport.Tr;
+using static Tests.Ui;
 
 namespace Tests.TorsatixMain
 {

@@ -12,6 +12,7 @@ using Solrerex.TMS.View.Create;
 using Torsatix.View.Wizard.ChooseDialogs;
 using Xunit;
 using static Tests.TorsatixViews.Tv;
+using static Tests.Ui;
 
 namespace Tests.TorsatixViews
 {

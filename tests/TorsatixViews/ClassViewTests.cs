@@ -8,6 +8,7 @@ using Torsatix.View.Delete;
 using Torsatix.View.Detail;
 using Xunit;
 using static Tests.TorsatixViews.Tv;
+using static Tests.Ui;
 
 namespace Tests.TorsatixViews
 {

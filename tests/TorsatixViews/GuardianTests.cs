@@ -8,6 +8,7 @@ using Torsatix.View.UC;
 using Torsatix.View.Update;
 using Xunit;
 using static Tests.TorsatixViews.Tv;
+using static Tests.Ui;
 
 namespace Tests.TorsatixViews
 {

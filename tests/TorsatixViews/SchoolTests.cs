@@ -4,6 +4,7 @@ using Shared.DataAccess.Entity;
 using Torsatix.View.UC;
 using Xunit;
 using static Tests.TorsatixViews.Tv;
+using static Tests.Ui;
 
 namespace Tests.TorsatixViews
 {

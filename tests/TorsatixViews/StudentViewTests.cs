@@ -22,6 +22,7 @@ using Torsatix.View.Detail;
 using Torsatix.View.Update;
 using Xunit;
 using static Tests.TorsatixViews.Tv;
+using static Tests.Ui;
 
 namespace Tests.TorsatixViews
 {

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
 using Shared.Common;
-using Shared.DataAccess;
 using Shared.DataAccess.Entity;
 using Shared.DataAccess.Manager;
+using static Tests.Ui;
 
 namespace Tests.TorsatixViews
 {
@@ -15,24 +14,6 @@ namespace Tests.TorsatixViews
     internal static class Tv
     {
         public static readonly DateTime Now = new DateTime(2024, 10, 1);
-
-        /// <summary>Shows the form and lets its Load finish (the deferred loading included).</summary>
-        public static T Show<T>(T form) where T : Form
-        {
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
-        /// <summary>The form of that type opened last, once its Load has finished.</summary>
-        public static T Opened<T>() where T : Form
-        {
-            Application.DoEvents();
-            return Application.OpenForms.OfType<T>().Last();
-        }
-
-        public static T Get<T>(this Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
         /// <summary>Clicks the control (button or picture box), answers the message boxes it opens and returns their texts.</summary>
         public static List<string> Press(this Form form, string control, DialogResult answer = DialogResult.OK)
@@ -55,20 +36,6 @@ namespace Tests.TorsatixViews
         /// <summary>The texts of a column of the list's rows.</summary>
         public static List<string> Column(this Form form, string list, int column) =>
             form.Get<ListView>(list).Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToList();
-
-        public static T Add<T>(T row) where T : class
-        {
-            using var db = new TorsatixContext();
-            db.Set<T>().Add(row);
-            db.SaveChanges();
-            return row;
-        }
-
-        public static List<T> Rows<T>(Expression<Func<T, bool>> where) where T : class
-        {
-            using var db = new TorsatixContext();
-            return db.Set<T>().Where(where).ToList();
-        }
 
         public static SchoolYear Year() => DbManager.GetCurrentSchoolYear()
             ?? Add(new SchoolYear { code = "TV-2024", startYear = 2024, endYear = 2025, startDate = new DateTime(2024, 9, 2), endDate = new DateTime(2025, 7, 2), isActive = true, createdAt = Now });

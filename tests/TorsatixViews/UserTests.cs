@@ -7,6 +7,7 @@ using Torsatix.View.Update;
 using Torsatix.View.Wizard.UserForms;
 using Xunit;
 using static Tests.TorsatixViews.Tv;
+using static Tests.Ui;
 
 namespace Tests.TorsatixViews
 {

@@ -6,6 +6,7 @@ using Solrerex.Transport.View.Delete;
 using Solrerex.Transport.View.UC;
 using Xunit;
 using static Tests.Transport.Tr;
+using static Tests.Ui;
 
 namespace Tests.Transport
 {

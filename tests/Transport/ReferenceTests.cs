@@ -10,6 +10,7 @@ using Solrerex.Transport.View.UC;
 using Solrerex.Transport.View.Wizard.Choose;
 using Xunit;
 using static Tests.Transport.Tr;
+using static Tests.Ui;
 
 namespace Tests.Transport
 {

@@ -13,6 +13,7 @@ using Solrerex.Transport.View.Wizard.Choose;
 using Torsatix.View.Wizard.ChooseDialogs;
 using Xunit;
 using static Tests.Transport.Tr;
+using static Tests.Ui;
 
 namespace Tests.Transport
 {

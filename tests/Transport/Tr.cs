@@ -1,13 +1,8 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Linq.Expressions;
-using System.Reflection;
-using System.Windows.Forms;
 using Shared.Common;
-using Shared.DataAccess;
 using Shared.DataAccess.Entity;
 using Shared.DataAccess.Manager;
+using static Tests.Ui;
 
 namespace Tests.Transport
 {
@@ -15,54 +10,6 @@ namespace Tests.Transport
     internal static class Tr
     {
         public static readonly DateTime Now = new DateTime(2024, 5, 1);
-
-        /// <summary>Shows the form and lets its Load finish (the deferred loading included).</summary>
-        public static T Show<T>(T form) where T : Form
-        {
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
-        /// <summary>The form of that type opened last, once its Load has finished.</summary>
-        public static T Opened<T>() where T : Form
-        {
-            Application.DoEvents();
-            return Application.OpenForms.OfType<T>().Last();
-        }
-
-        public static T Get<T>(this Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
-        /// <summary>Clicks the button, answers the message boxes it opens and returns their texts.</summary>
-        public static List<string> Press(this Form form, string button, DialogResult answer = DialogResult.OK)
-        {
-            var texts = MessageBoxes.Answer(() => form.Get<Button>(button).PerformClick(), answer);
-            Application.DoEvents();
-            return texts;
-        }
-
-        public static void Select(this DataGridView grid, Func<object, bool> match)
-        {
-            var row = grid.Rows.Cast<DataGridViewRow>().First(r => match(r.DataBoundItem));
-            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
-        }
-
-        public static List<T> Items<T>(this DataGridView grid) => grid.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<T>().ToList();
-
-        public static T Add<T>(T row) where T : class
-        {
-            using var db = new TorsatixContext();
-            db.Set<T>().Add(row);
-            db.SaveChanges();
-            return row;
-        }
-
-        public static List<T> Rows<T>(Expression<Func<T, bool>> where) where T : class
-        {
-            using var db = new TorsatixContext();
-            return db.Set<T>().Where(where).ToList();
-        }
 
         public static Vehicle Vehicle(string registration, bool active = true) =>
             Add(new Vehicle { code = registration, registrationNumber = registration, brand = "Toyota", model = "Coaster", vehicleType = "bus", active = active, createdAt = Now });

@@ -8,6 +8,7 @@ using Solrerex.Transport.View.UC;
 using Solrerex.Transport.View.Update;
 using Xunit;
 using static Tests.Transport.Tr;
+using static Tests.Ui;
 
 namespace Tests.Transport
 {
