@@ -50,33 +50,23 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         private static bool SaveBoardingBuilding(long? id, string name, string location, int? capacity, int? numberOfDormitories, string buildingType, string buildingClass, string maintenanceStatus, DateTime? commissioningDate, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var building = id == null ? new BoardingBuilding { code = GetNextCode(DbTableName.BoardingBuilding), createdAt = DateTime.Now } : db.Set<BoardingBuilding>().First(x => x.id == id);
-                    if (id == null)
-                        db.Set<BoardingBuilding>().Add(building);
-                    else
-                        building.updatedAt = DateTime.Now;
-                    building.name = name;
-                    building.location = location;
-                    building.capacity = capacity;
-                    building.numberOfDormitories = numberOfDormitories;
-                    building.buildingType = buildingType;
-                    building.buildingClass = buildingClass;
-                    building.maintenanceStatus = maintenanceStatus;
-                    building.commissioningDate = commissioningDate;
-                    building.description = description;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var building = id == null ? new BoardingBuilding { code = GetNextCode(DbTableName.BoardingBuilding), createdAt = DateTime.Now } : db.Set<BoardingBuilding>().First(x => x.id == id);
+                if (id == null)
+                    db.Set<BoardingBuilding>().Add(building);
+                else
+                    building.updatedAt = DateTime.Now;
+                building.name = name;
+                building.location = location;
+                building.capacity = capacity;
+                building.numberOfDormitories = numberOfDormitories;
+                building.buildingType = buildingType;
+                building.buildingClass = buildingClass;
+                building.maintenanceStatus = maintenanceStatus;
+                building.commissioningDate = commissioningDate;
+                building.description = description;
+            });
         }
 
         public static bool DeleteBoardingBuilding(long id)
@@ -126,37 +116,27 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveDormitory(long? id, string name, long buildingId, long? typeId, long? genderId, long? statusId, int? capacity, int? numberOfRooms, int? numberOfBeds, string location, bool isActive, string equipments, string description, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var dormitory = id == null ? new Dormitory { code = GetNextCode(DbTableName.Dormitory), createdAt = DateTime.Now } : db.Set<Dormitory>().First(x => x.id == id);
-                    if (id == null)
-                        db.Set<Dormitory>().Add(dormitory);
-                    else
-                        dormitory.updatedAt = DateTime.Now;
-                    dormitory.name = name;
-                    dormitory.buildingId = buildingId;
-                    dormitory.typeId = IdOrNull(typeId);
-                    dormitory.genderId = IdOrNull(genderId);
-                    dormitory.statusId = IdOrNull(statusId);
-                    dormitory.capacity = capacity;
-                    dormitory.numberOfRooms = numberOfRooms;
-                    dormitory.numberOfBeds = numberOfBeds;
-                    dormitory.location = location;
-                    dormitory.isActive = isActive;
-                    dormitory.equipments = equipments;
-                    dormitory.description = description;
-                    dormitory.notes = notes;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var dormitory = id == null ? new Dormitory { code = GetNextCode(DbTableName.Dormitory), createdAt = DateTime.Now } : db.Set<Dormitory>().First(x => x.id == id);
+                if (id == null)
+                    db.Set<Dormitory>().Add(dormitory);
+                else
+                    dormitory.updatedAt = DateTime.Now;
+                dormitory.name = name;
+                dormitory.buildingId = buildingId;
+                dormitory.typeId = IdOrNull(typeId);
+                dormitory.genderId = IdOrNull(genderId);
+                dormitory.statusId = IdOrNull(statusId);
+                dormitory.capacity = capacity;
+                dormitory.numberOfRooms = numberOfRooms;
+                dormitory.numberOfBeds = numberOfBeds;
+                dormitory.location = location;
+                dormitory.isActive = isActive;
+                dormitory.equipments = equipments;
+                dormitory.description = description;
+                dormitory.notes = notes;
+            });
         }
 
         public static bool DeleteDormitory(long id)
@@ -206,37 +186,27 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveDormitoryRoom(long? id, string roomNo, string name, long dormitoryId, long? statusId, long? genderId, int? capacity, int? numberOfBeds, string floor, string roomType, bool isAvailable, string equipments, string description, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var room = id == null ? new DormitoryRoom { code = GetNextCode(DbTableName.DormitoryRoom), createdAt = DateTime.Now } : db.Set<DormitoryRoom>().First(x => x.id == id);
-                    if (id == null)
-                        db.Set<DormitoryRoom>().Add(room);
-                    else
-                        room.updatedAt = DateTime.Now;
-                    room.roomNo = roomNo;
-                    room.name = name;
-                    room.dormitoryId = dormitoryId;
-                    room.statusId = IdOrNull(statusId);
-                    room.genderId = IdOrNull(genderId);
-                    room.capacity = capacity;
-                    room.numberOfBeds = numberOfBeds;
-                    room.floor = floor;
-                    room.roomType = roomType;
-                    room.isAvailable = isAvailable;
-                    room.equipments = equipments;
-                    room.description = description;
-                    room.notes = notes;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var room = id == null ? new DormitoryRoom { code = GetNextCode(DbTableName.DormitoryRoom), createdAt = DateTime.Now } : db.Set<DormitoryRoom>().First(x => x.id == id);
+                if (id == null)
+                    db.Set<DormitoryRoom>().Add(room);
+                else
+                    room.updatedAt = DateTime.Now;
+                room.roomNo = roomNo;
+                room.name = name;
+                room.dormitoryId = dormitoryId;
+                room.statusId = IdOrNull(statusId);
+                room.genderId = IdOrNull(genderId);
+                room.capacity = capacity;
+                room.numberOfBeds = numberOfBeds;
+                room.floor = floor;
+                room.roomType = roomType;
+                room.isAvailable = isAvailable;
+                room.equipments = equipments;
+                room.description = description;
+                room.notes = notes;
+            });
         }
 
         public static bool DeleteDormitoryRoom(long id)
@@ -283,35 +253,25 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveBoardingBed(long? id, string bedNo, string bedType, int? capacity, long? roomId, string status, bool isActive, DateTime? commissioningDate, string equipments, string location, string description, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var bed = id == null ? new BoardingBed { code = GetNextCode(DbTableName.BoardingBed), createdAt = DateTime.Now } : db.Set<BoardingBed>().First(x => x.id == id);
-                    if (id == null)
-                        db.Set<BoardingBed>().Add(bed);
-                    else
-                        bed.updatedAt = DateTime.Now;
-                    bed.bedNo = bedNo;
-                    bed.bedType = bedType;
-                    bed.capacity = capacity;
-                    bed.roomId = IdOrNull(roomId);
-                    bed.status = status;
-                    bed.isActive = isActive;
-                    bed.commissioningDate = commissioningDate;
-                    bed.equipments = equipments;
-                    bed.location = location;
-                    bed.description = description;
-                    bed.notes = notes;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var bed = id == null ? new BoardingBed { code = GetNextCode(DbTableName.BoardingBed), createdAt = DateTime.Now } : db.Set<BoardingBed>().First(x => x.id == id);
+                if (id == null)
+                    db.Set<BoardingBed>().Add(bed);
+                else
+                    bed.updatedAt = DateTime.Now;
+                bed.bedNo = bedNo;
+                bed.bedType = bedType;
+                bed.capacity = capacity;
+                bed.roomId = IdOrNull(roomId);
+                bed.status = status;
+                bed.isActive = isActive;
+                bed.commissioningDate = commissioningDate;
+                bed.equipments = equipments;
+                bed.location = location;
+                bed.description = description;
+                bed.notes = notes;
+            });
         }
 
         public static bool DeleteBoardingBed(long id)
@@ -325,34 +285,24 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool UpdateDormitoryGeneralClassConfig(long generalClassId, long? dormitoryId)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                var config = db.Set<DormitoryGeneralClassConfig>().FirstOrDefault(x => x.generalClassId == generalClassId);
+                if (!(dormitoryId > 0))
                 {
-                    var config = db.Set<DormitoryGeneralClassConfig>().FirstOrDefault(x => x.generalClassId == generalClassId);
-                    if (!(dormitoryId > 0))
-                    {
-                        if (config != null)
-                            db.Set<DormitoryGeneralClassConfig>().Remove(config);
-                    }
-                    else if (config == null)
-                    {
-                        db.Set<DormitoryGeneralClassConfig>().Add(new DormitoryGeneralClassConfig { code = GetNextCode(DbTableName.DormitoryGeneralClassConfig), generalClassId = generalClassId, dormitoryId = dormitoryId.Value, createdAt = DateTime.Now });
-                    }
-                    else
-                    {
-                        config.dormitoryId = dormitoryId.Value;
-                        config.updatedAt = DateTime.Now;
-                    }
-                    db.SaveChanges();
+                    if (config != null)
+                        db.Set<DormitoryGeneralClassConfig>().Remove(config);
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                else if (config == null)
+                {
+                    db.Set<DormitoryGeneralClassConfig>().Add(new DormitoryGeneralClassConfig { code = GetNextCode(DbTableName.DormitoryGeneralClassConfig), generalClassId = generalClassId, dormitoryId = dormitoryId.Value, createdAt = DateTime.Now });
+                }
+                else
+                {
+                    config.dormitoryId = dormitoryId.Value;
+                    config.updatedAt = DateTime.Now;
+                }
+            });
         }
 
         #endregion
@@ -384,33 +334,23 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool SaveBoardingReferenceItem<T>(long? id, DbTableName table, string name, string title, bool active, string description, int displayOrder) where T : class, new()
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                var item = id == null ? new T() : db.Set<T>().First(x => EF.Property<long>(x, "id") == id);
+                var entry = id == null ? db.Set<T>().Add(item) : db.Entry(item);
+                if (id == null)
                 {
-                    var item = id == null ? new T() : db.Set<T>().First(x => EF.Property<long>(x, "id") == id);
-                    var entry = id == null ? db.Set<T>().Add(item) : db.Entry(item);
-                    if (id == null)
-                    {
-                        entry.Property("code").CurrentValue = GetNextCode(table);
-                        entry.Property("createdAt").CurrentValue = DateTime.Now;
-                    }
-                    else
-                        entry.Property("updatedAt").CurrentValue = DateTime.Now;
-                    entry.Property("name").CurrentValue = name;
-                    entry.Property("title").CurrentValue = title;
-                    entry.Property("active").CurrentValue = active;
-                    entry.Property("description").CurrentValue = description;
-                    entry.Property("displayOrder").CurrentValue = displayOrder;
-                    db.SaveChanges();
+                    entry.Property("code").CurrentValue = GetNextCode(table);
+                    entry.Property("createdAt").CurrentValue = DateTime.Now;
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                else
+                    entry.Property("updatedAt").CurrentValue = DateTime.Now;
+                entry.Property("name").CurrentValue = name;
+                entry.Property("title").CurrentValue = title;
+                entry.Property("active").CurrentValue = active;
+                entry.Property("description").CurrentValue = description;
+                entry.Property("displayOrder").CurrentValue = displayOrder;
+            });
         }
 
         public static List<DormitoryStatuse> GetDormitoryStatuses()
@@ -444,20 +384,10 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool DeleteBoardingRow<T>(long id) where T : class
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<T>().Remove(db.Set<T>().First(x => EF.Property<long>(x, "id") == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<T>().Remove(db.Set<T>().First(x => EF.Property<long>(x, "id") == id));
+            });
         }
 
         private static long? IdOrNull(long? id)
@@ -497,32 +427,22 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveBoardingFee(long? id, string name, string shortName, BoardingFeeType? feeType, BoardingFeeStatus? status, bool active, int displayOrder, string description, string comments)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var fee = id == null ? new BoardingFee { code = GetNextCode(DbTableName.BoardingFee), createdAt = DateTime.Now } : db.Set<BoardingFee>().First(x => x.id == id);
-                    if (id == null)
-                        db.Set<BoardingFee>().Add(fee);
-                    else
-                        fee.updatedAt = DateTime.Now;
-                    fee.name = name;
-                    fee.shortName = shortName;
-                    fee.feeType = feeType?.GetDbValue()?.ToString();
-                    fee.status = status?.GetDbValue()?.ToString();
-                    fee.active = active;
-                    fee.displayOrder = displayOrder;
-                    fee.description = description;
-                    fee.comments = comments;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var fee = id == null ? new BoardingFee { code = GetNextCode(DbTableName.BoardingFee), createdAt = DateTime.Now } : db.Set<BoardingFee>().First(x => x.id == id);
+                if (id == null)
+                    db.Set<BoardingFee>().Add(fee);
+                else
+                    fee.updatedAt = DateTime.Now;
+                fee.name = name;
+                fee.shortName = shortName;
+                fee.feeType = feeType?.GetDbValue()?.ToString();
+                fee.status = status?.GetDbValue()?.ToString();
+                fee.active = active;
+                fee.displayOrder = displayOrder;
+                fee.description = description;
+                fee.comments = comments;
+            });
         }
 
         public static bool DeleteBoardingFee(long id)
@@ -558,39 +478,29 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveBoardingFeeGeneralClass(long? id, long boardingFeeId, long generalClassId, long schoolYearId, decimal amount, string currency, BoardingFeeGeneralClassStatus? status, bool active, DateTime? startDatePeriod, DateTime? endDatePeriod, DateTime? dueDate, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                long userId = GetDbManagerUserId(db);
+                var bfgc = id == null ? new BoardingFeeGeneralClass { code = GetNextCode(DbTableName.BoardingFeeGeneralClass), createdBy = userId, createdAt = DateTime.Now } : db.Set<BoardingFeeGeneralClass>().First(x => x.id == id);
+                if (id == null)
+                    db.Set<BoardingFeeGeneralClass>().Add(bfgc);
+                else
                 {
-                    long userId = GetDbManagerUserId(db);
-                    var bfgc = id == null ? new BoardingFeeGeneralClass { code = GetNextCode(DbTableName.BoardingFeeGeneralClass), createdBy = userId, createdAt = DateTime.Now } : db.Set<BoardingFeeGeneralClass>().First(x => x.id == id);
-                    if (id == null)
-                        db.Set<BoardingFeeGeneralClass>().Add(bfgc);
-                    else
-                    {
-                        bfgc.updatedBy = userId;
-                        bfgc.updatedAt = DateTime.Now;
-                    }
-                    bfgc.boardingFeeId = boardingFeeId;
-                    bfgc.generalClassId = generalClassId;
-                    bfgc.schoolYearId = schoolYearId;
-                    bfgc.amount = amount;
-                    bfgc.currency = currency;
-                    bfgc.status = status?.GetDbValue()?.ToString();
-                    bfgc.active = active;
-                    bfgc.startDatePeriod = startDatePeriod;
-                    bfgc.endDatePeriod = endDatePeriod;
-                    bfgc.dueDate = dueDate;
-                    bfgc.description = description;
-                    db.SaveChanges();
+                    bfgc.updatedBy = userId;
+                    bfgc.updatedAt = DateTime.Now;
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                bfgc.boardingFeeId = boardingFeeId;
+                bfgc.generalClassId = generalClassId;
+                bfgc.schoolYearId = schoolYearId;
+                bfgc.amount = amount;
+                bfgc.currency = currency;
+                bfgc.status = status?.GetDbValue()?.ToString();
+                bfgc.active = active;
+                bfgc.startDatePeriod = startDatePeriod;
+                bfgc.endDatePeriod = endDatePeriod;
+                bfgc.dueDate = dueDate;
+                bfgc.description = description;
+            });
         }
 
         public static bool DeleteBoardingFeeGeneralClass(long id)
@@ -617,35 +527,25 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool UpdateBoardingFeeInstallment(long id, long bfgcId, string designation, int installmentNo, decimal amount, DateTime? startDatePeriod, DateTime? endDatePeriod, DateTime? dueDate, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                long userId = GetDbManagerUserId(db);
+                var installment = id <= 0 ? new BoardingFeeInstallment { code = GetNextCode(DbTableName.BoardingFeeInstallment), bfgcId = bfgcId, createdBy = userId, createdAt = DateTime.Now } : db.Set<BoardingFeeInstallment>().First(x => x.id == id);
+                if (id <= 0)
+                    db.Set<BoardingFeeInstallment>().Add(installment);
+                else
                 {
-                    long userId = GetDbManagerUserId(db);
-                    var installment = id <= 0 ? new BoardingFeeInstallment { code = GetNextCode(DbTableName.BoardingFeeInstallment), bfgcId = bfgcId, createdBy = userId, createdAt = DateTime.Now } : db.Set<BoardingFeeInstallment>().First(x => x.id == id);
-                    if (id <= 0)
-                        db.Set<BoardingFeeInstallment>().Add(installment);
-                    else
-                    {
-                        installment.updatedBy = userId;
-                        installment.updatedAt = DateTime.Now;
-                    }
-                    installment.designation = designation;
-                    installment.installmentNo = installmentNo;
-                    installment.amount = amount;
-                    installment.startDatePeriod = startDatePeriod;
-                    installment.endDatePeriod = endDatePeriod;
-                    installment.dueDate = dueDate;
-                    installment.description = description;
-                    db.SaveChanges();
+                    installment.updatedBy = userId;
+                    installment.updatedAt = DateTime.Now;
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                installment.designation = designation;
+                installment.installmentNo = installmentNo;
+                installment.amount = amount;
+                installment.startDatePeriod = startDatePeriod;
+                installment.endDatePeriod = endDatePeriod;
+                installment.dueDate = dueDate;
+                installment.description = description;
+            });
         }
 
         public static bool DeleteBoardingFeeInstallment(long id)
@@ -716,36 +616,26 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveBoardingEnrollment(long? id, long enrollmentId, DateTime enrollmentDate, long? dormitoryId, long? dormitoryRoomId, long? boardingBedId, BoardingEnrollmentStatus? status, bool active, string comments)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                long userId = GetDbManagerUserId(db);
+                var enrollment = id == null ? new BoardingEnrollment { code = GetNextCode(DbTableName.BoardingEnrollment), createdBy = userId, createdAt = DateTime.Now } : db.Set<BoardingEnrollment>().First(x => x.id == id);
+                if (id == null)
+                    db.Set<BoardingEnrollment>().Add(enrollment);
+                else
                 {
-                    long userId = GetDbManagerUserId(db);
-                    var enrollment = id == null ? new BoardingEnrollment { code = GetNextCode(DbTableName.BoardingEnrollment), createdBy = userId, createdAt = DateTime.Now } : db.Set<BoardingEnrollment>().First(x => x.id == id);
-                    if (id == null)
-                        db.Set<BoardingEnrollment>().Add(enrollment);
-                    else
-                    {
-                        enrollment.updatedBy = userId;
-                        enrollment.updatedAt = DateTime.Now;
-                    }
-                    enrollment.enrollmentId = enrollmentId;
-                    enrollment.enrollmentDate = enrollmentDate;
-                    enrollment.dormitoryId = IdOrNull(dormitoryId);
-                    enrollment.dormitoryRoomId = IdOrNull(dormitoryRoomId);
-                    enrollment.boardingBedId = IdOrNull(boardingBedId);
-                    enrollment.status = status?.GetDbValue()?.ToString();
-                    enrollment.active = active;
-                    enrollment.comments = comments;
-                    db.SaveChanges();
+                    enrollment.updatedBy = userId;
+                    enrollment.updatedAt = DateTime.Now;
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                enrollment.enrollmentId = enrollmentId;
+                enrollment.enrollmentDate = enrollmentDate;
+                enrollment.dormitoryId = IdOrNull(dormitoryId);
+                enrollment.dormitoryRoomId = IdOrNull(dormitoryRoomId);
+                enrollment.boardingBedId = IdOrNull(boardingBedId);
+                enrollment.status = status?.GetDbValue()?.ToString();
+                enrollment.active = active;
+                enrollment.comments = comments;
+            });
         }
 
         public static bool DeleteBoardingEnrollment(long id)
@@ -784,40 +674,30 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveBoardingAffectation(long? id, long boardingEnrollmentId, long? dormitoryId, long? dormitoryRoomId, long? boardingBedId, long? typeId, DateTime affectationDate, DateTime? startDate, DateTime? expectedEndDate, DateTime? actualEndDate, BoardingAffectationStatus? status, bool active, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                long userId = GetDbManagerUserId(db);
+                var affectation = id == null ? new BoardingAffectation { code = GetNextCode(DbTableName.BoardingAffectation), createdBy = userId, createdAt = DateTime.Now } : db.Set<BoardingAffectation>().First(x => x.id == id);
+                if (id == null)
+                    db.Set<BoardingAffectation>().Add(affectation);
+                else
                 {
-                    long userId = GetDbManagerUserId(db);
-                    var affectation = id == null ? new BoardingAffectation { code = GetNextCode(DbTableName.BoardingAffectation), createdBy = userId, createdAt = DateTime.Now } : db.Set<BoardingAffectation>().First(x => x.id == id);
-                    if (id == null)
-                        db.Set<BoardingAffectation>().Add(affectation);
-                    else
-                    {
-                        affectation.updatedBy = userId;
-                        affectation.updatedAt = DateTime.Now;
-                    }
-                    affectation.boardingEnrollmentId = boardingEnrollmentId;
-                    affectation.dormitoryId = IdOrNull(dormitoryId);
-                    affectation.dormitoryRoomId = IdOrNull(dormitoryRoomId);
-                    affectation.boardingBedId = IdOrNull(boardingBedId);
-                    affectation.typeId = IdOrNull(typeId);
-                    affectation.affectationDate = affectationDate;
-                    affectation.startDate = startDate;
-                    affectation.expectedEndDate = expectedEndDate;
-                    affectation.actualEndDate = actualEndDate;
-                    affectation.status = status?.GetDbValue()?.ToString();
-                    affectation.active = active;
-                    affectation.notes = notes;
-                    db.SaveChanges();
+                    affectation.updatedBy = userId;
+                    affectation.updatedAt = DateTime.Now;
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                affectation.boardingEnrollmentId = boardingEnrollmentId;
+                affectation.dormitoryId = IdOrNull(dormitoryId);
+                affectation.dormitoryRoomId = IdOrNull(dormitoryRoomId);
+                affectation.boardingBedId = IdOrNull(boardingBedId);
+                affectation.typeId = IdOrNull(typeId);
+                affectation.affectationDate = affectationDate;
+                affectation.startDate = startDate;
+                affectation.expectedEndDate = expectedEndDate;
+                affectation.actualEndDate = actualEndDate;
+                affectation.status = status?.GetDbValue()?.ToString();
+                affectation.active = active;
+                affectation.notes = notes;
+            });
         }
 
         public static bool DeleteBoardingAffectation(long id)

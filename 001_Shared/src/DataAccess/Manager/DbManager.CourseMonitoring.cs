@@ -85,28 +85,18 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveCourseCategory(long? id, string title, bool active, string description, int displayOrder)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var category = id == null ? new CourseCategory { code = GetNextCode(DbTableName.CourseCategory), createdAt = DateTime.Now } : db.Set<CourseCategory>().First(x => x.id == id);
-                    category.title = title;
-                    category.active = active;
-                    category.description = description;
-                    category.displayOrder = displayOrder;
-                    if (id == null)
-                        db.Set<CourseCategory>().Add(category);
-                    else
-                        category.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var category = id == null ? new CourseCategory { code = GetNextCode(DbTableName.CourseCategory), createdAt = DateTime.Now } : db.Set<CourseCategory>().First(x => x.id == id);
+                category.title = title;
+                category.active = active;
+                category.description = description;
+                category.displayOrder = displayOrder;
+                if (id == null)
+                    db.Set<CourseCategory>().Add(category);
+                else
+                    category.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeleteCourseCategory(long id)
@@ -134,29 +124,19 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveCourse(long? id, string designation, string abbreviation, long? courseCategoryId, bool isActive, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var course = id == null ? new Course { code = GetNextCode(DbTableName.Course), createdAt = DateTime.Now } : db.Set<Course>().First(x => x.id == id);
-                    course.designation = designation;
-                    course.abbreviation = abbreviation;
-                    course.courseCategoryId = courseCategoryId > 0 ? courseCategoryId : null;
-                    course.isActive = isActive;
-                    course.description = description;
-                    if (id == null)
-                        db.Set<Course>().Add(course);
-                    else
-                        course.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var course = id == null ? new Course { code = GetNextCode(DbTableName.Course), createdAt = DateTime.Now } : db.Set<Course>().First(x => x.id == id);
+                course.designation = designation;
+                course.abbreviation = abbreviation;
+                course.courseCategoryId = courseCategoryId > 0 ? courseCategoryId : null;
+                course.isActive = isActive;
+                course.description = description;
+                if (id == null)
+                    db.Set<Course>().Add(course);
+                else
+                    course.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeleteCourse(long id)
@@ -170,20 +150,10 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         private static bool DeleteCourseMonitoringRows<T>(System.Linq.Expressions.Expression<Func<T, bool>> predicate) where T : class
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<T>().RemoveRange(db.Set<T>().Where(predicate).ToList());
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<T>().RemoveRange(db.Set<T>().Where(predicate).ToList());
+            });
         }
 
         #endregion
@@ -291,34 +261,24 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveLesson(long? id, string fileNo, string subject, DateTime lessonDate, TimeSpan startTime, TimeSpan endTime, long schoolClassId, long followCourseId, long? teacherId, long? classroomId, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var lesson = id == null ? new Lesson { code = GetNextCode(DbTableName.Lesson), createdAt = DateTime.Now } : db.Set<Lesson>().First(x => x.id == id);
-                    lesson.fileNo = fileNo;
-                    lesson.subject = subject;
-                    lesson.lessonDate = lessonDate;
-                    lesson.startTime = startTime;
-                    lesson.endTime = endTime;
-                    lesson.schoolClassId = schoolClassId;
-                    lesson.followCourseId = followCourseId;
-                    lesson.teacherId = teacherId > 0 ? teacherId : null;
-                    lesson.classroomId = classroomId > 0 ? classroomId : null;
-                    lesson.notes = notes;
-                    if (id == null)
-                        db.Set<Lesson>().Add(lesson);
-                    else
-                        lesson.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var lesson = id == null ? new Lesson { code = GetNextCode(DbTableName.Lesson), createdAt = DateTime.Now } : db.Set<Lesson>().First(x => x.id == id);
+                lesson.fileNo = fileNo;
+                lesson.subject = subject;
+                lesson.lessonDate = lessonDate;
+                lesson.startTime = startTime;
+                lesson.endTime = endTime;
+                lesson.schoolClassId = schoolClassId;
+                lesson.followCourseId = followCourseId;
+                lesson.teacherId = teacherId > 0 ? teacherId : null;
+                lesson.classroomId = classroomId > 0 ? classroomId : null;
+                lesson.notes = notes;
+                if (id == null)
+                    db.Set<Lesson>().Add(lesson);
+                else
+                    lesson.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeleteLesson(long id)

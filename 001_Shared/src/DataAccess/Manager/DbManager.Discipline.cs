@@ -62,70 +62,40 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool InsertSanctionType(string title, string description, int displayOrder)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<SanctionType>().Add(new SanctionType
                 {
-                    db.Set<SanctionType>().Add(new SanctionType
-                    {
-                        code = GetNextCode(DbTableName.SanctionType),
-                        title = title,
-                        description = description,
-                        displayOrder = displayOrder,
-                        active = true,
-                        createdAt = DateTime.Now
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.SanctionType),
+                    title = title,
+                    description = description,
+                    displayOrder = displayOrder,
+                    active = true,
+                    createdAt = DateTime.Now
+                });
+            });
         }
 
         public static bool UpdateSanctionType(long id, string title, string description, int displayOrder)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var sanctionType = db.Set<SanctionType>().First(x => x.id == id);
-                    sanctionType.title = title;
-                    sanctionType.description = description;
-                    sanctionType.displayOrder = displayOrder;
-                    sanctionType.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var sanctionType = db.Set<SanctionType>().First(x => x.id == id);
+                sanctionType.title = title;
+                sanctionType.description = description;
+                sanctionType.displayOrder = displayOrder;
+                sanctionType.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeleteSanctionType(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    if (db.Set<Sanction>().Any(x => x.sanctionTypeId == id))
-                        throw new CustomException("Ce type de sanction est utilisé par des sanctions : il ne peut pas être supprimé.", CustomExceptionType.ForeignKeyViolation);
-                    db.Set<SanctionType>().Remove(db.Set<SanctionType>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                if (db.Set<Sanction>().Any(x => x.sanctionTypeId == id))
+                    throw new CustomException("Ce type de sanction est utilisé par des sanctions : il ne peut pas être supprimé.", CustomExceptionType.ForeignKeyViolation);
+                db.Set<SanctionType>().Remove(db.Set<SanctionType>().First(x => x.id == id));
+            });
         }
 
         #endregion
@@ -142,71 +112,41 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertOffenseCategory(string title, string description, int? displayOrder, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<OffenseCategory>().Add(new OffenseCategory
                 {
-                    db.Set<OffenseCategory>().Add(new OffenseCategory
-                    {
-                        code = GetNextCode(DbTableName.OffenseCategory),
-                        title = title,
-                        description = description,
-                        displayOrder = displayOrder,
-                        notes = notes,
-                        createdAt = DateTime.Now
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.OffenseCategory),
+                    title = title,
+                    description = description,
+                    displayOrder = displayOrder,
+                    notes = notes,
+                    createdAt = DateTime.Now
+                });
+            });
         }
 
         public static bool UpdateOffenseCategory(long id, string title, string description, int? displayOrder, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var category = db.Set<OffenseCategory>().First(x => x.id == id);
-                    category.title = title;
-                    category.description = description;
-                    category.displayOrder = displayOrder;
-                    category.notes = notes;
-                    category.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var category = db.Set<OffenseCategory>().First(x => x.id == id);
+                category.title = title;
+                category.description = description;
+                category.displayOrder = displayOrder;
+                category.notes = notes;
+                category.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeleteOffenseCategory(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    if (db.Set<OffenseType>().Any(x => x.offenseCategoryId == id))
-                        throw new CustomException("Cette catégorie a des types d'infraction : supprimez-les d'abord.", CustomExceptionType.ForeignKeyViolation);
-                    db.Set<OffenseCategory>().Remove(db.Set<OffenseCategory>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                if (db.Set<OffenseType>().Any(x => x.offenseCategoryId == id))
+                    throw new CustomException("Cette catégorie a des types d'infraction : supprimez-les d'abord.", CustomExceptionType.ForeignKeyViolation);
+                db.Set<OffenseCategory>().Remove(db.Set<OffenseCategory>().First(x => x.id == id));
+            });
         }
 
         /// <summary>
@@ -225,74 +165,44 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertOffenseType(long offenseCategoryId, string title, string severity, string description, int displayOrder, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<OffenseType>().Add(new OffenseType
                 {
-                    db.Set<OffenseType>().Add(new OffenseType
-                    {
-                        code = GetNextCode(DbTableName.OffenseType),
-                        offenseCategoryId = offenseCategoryId,
-                        title = title,
-                        severity = severity,
-                        description = description,
-                        displayOrder = displayOrder,
-                        notes = notes,
-                        createdAt = DateTime.Now
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.OffenseType),
+                    offenseCategoryId = offenseCategoryId,
+                    title = title,
+                    severity = severity,
+                    description = description,
+                    displayOrder = displayOrder,
+                    notes = notes,
+                    createdAt = DateTime.Now
+                });
+            });
         }
 
         public static bool UpdateOffenseType(long id, string title, string severity, string description, int displayOrder, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var offenseType = db.Set<OffenseType>().First(x => x.id == id);
-                    offenseType.title = title;
-                    offenseType.severity = severity;
-                    offenseType.description = description;
-                    offenseType.displayOrder = displayOrder;
-                    offenseType.notes = notes;
-                    offenseType.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var offenseType = db.Set<OffenseType>().First(x => x.id == id);
+                offenseType.title = title;
+                offenseType.severity = severity;
+                offenseType.description = description;
+                offenseType.displayOrder = displayOrder;
+                offenseType.notes = notes;
+                offenseType.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeleteOffenseType(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    if (db.Set<Offense>().Any(x => x.offenseTypeId == id))
-                        throw new CustomException("Ce type d'infraction est utilisé par des infractions : il ne peut pas être supprimé.", CustomExceptionType.ForeignKeyViolation);
-                    db.Set<OffenseType>().Remove(db.Set<OffenseType>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                if (db.Set<Offense>().Any(x => x.offenseTypeId == id))
+                    throw new CustomException("Ce type d'infraction est utilisé par des infractions : il ne peut pas être supprimé.", CustomExceptionType.ForeignKeyViolation);
+                db.Set<OffenseType>().Remove(db.Set<OffenseType>().First(x => x.id == id));
+            });
         }
 
         #endregion
@@ -340,57 +250,37 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertOffense(long enrollmentId, long offenseTypeId, DateTime date, string location, string reportedBy, string description, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<Offense>().Add(new Offense
                 {
-                    db.Set<Offense>().Add(new Offense
-                    {
-                        code = GetNextCode(DbTableName.Offense),
-                        enrollmentId = enrollmentId,
-                        offenseTypeId = offenseTypeId,
-                        date = date,
-                        location = location,
-                        reportedBy = reportedBy,
-                        description = description,
-                        notes = notes,
-                        createdAt = DateTime.Now
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.Offense),
+                    enrollmentId = enrollmentId,
+                    offenseTypeId = offenseTypeId,
+                    date = date,
+                    location = location,
+                    reportedBy = reportedBy,
+                    description = description,
+                    notes = notes,
+                    createdAt = DateTime.Now
+                });
+            });
         }
 
         public static bool UpdateOffense(long id, long enrollmentId, long offenseTypeId, DateTime date, string location, string reportedBy, string description, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var offense = db.Set<Offense>().First(x => x.id == id);
-                    offense.enrollmentId = enrollmentId;
-                    offense.offenseTypeId = offenseTypeId;
-                    offense.date = date;
-                    offense.location = location;
-                    offense.reportedBy = reportedBy;
-                    offense.description = description;
-                    offense.notes = notes;
-                    offense.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var offense = db.Set<Offense>().First(x => x.id == id);
+                offense.enrollmentId = enrollmentId;
+                offense.offenseTypeId = offenseTypeId;
+                offense.date = date;
+                offense.location = location;
+                offense.reportedBy = reportedBy;
+                offense.description = description;
+                offense.notes = notes;
+                offense.updatedAt = DateTime.Now;
+            });
         }
 
         /// <summary>
@@ -462,74 +352,44 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertSanction(long offenseId, long? sanctionTypeId, DateTime date, string duration, string description, bool isSuccessFollowed, string comments)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<Sanction>().Add(new Sanction
                 {
-                    db.Set<Sanction>().Add(new Sanction
-                    {
-                        code = GetNextCode(DbTableName.Sanction),
-                        offenseId = offenseId,
-                        sanctionTypeId = sanctionTypeId > 0 ? sanctionTypeId : null,
-                        date = date,
-                        duration = duration,
-                        description = description,
-                        isSuccessFollowed = isSuccessFollowed,
-                        comments = comments,
-                        createdAt = DateTime.Now
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.Sanction),
+                    offenseId = offenseId,
+                    sanctionTypeId = sanctionTypeId > 0 ? sanctionTypeId : null,
+                    date = date,
+                    duration = duration,
+                    description = description,
+                    isSuccessFollowed = isSuccessFollowed,
+                    comments = comments,
+                    createdAt = DateTime.Now
+                });
+            });
         }
 
         public static bool UpdateSanction(long id, long? sanctionTypeId, DateTime date, string duration, string description, bool isSuccessFollowed, string comments)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var sanction = db.Set<Sanction>().First(x => x.id == id);
-                    sanction.sanctionTypeId = sanctionTypeId > 0 ? sanctionTypeId : null;
-                    sanction.date = date;
-                    sanction.duration = duration;
-                    sanction.description = description;
-                    sanction.isSuccessFollowed = isSuccessFollowed;
-                    sanction.comments = comments;
-                    sanction.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var sanction = db.Set<Sanction>().First(x => x.id == id);
+                sanction.sanctionTypeId = sanctionTypeId > 0 ? sanctionTypeId : null;
+                sanction.date = date;
+                sanction.duration = duration;
+                sanction.description = description;
+                sanction.isSuccessFollowed = isSuccessFollowed;
+                sanction.comments = comments;
+                sanction.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeleteSanction(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<Sanction>().Remove(db.Set<Sanction>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<Sanction>().Remove(db.Set<Sanction>().First(x => x.id == id));
+            });
         }
 
         #endregion
@@ -567,76 +427,46 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertStudentAttendanceBook(string title, DateTime? startDate, DateTime? endDate, long schoolYearId, bool isActive, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<StudentAttendanceBook>().Add(new StudentAttendanceBook
                 {
-                    db.Set<StudentAttendanceBook>().Add(new StudentAttendanceBook
-                    {
-                        code = GetNextCode(DbTableName.StudentAttendanceBook),
-                        title = title,
-                        startDate = startDate,
-                        endDate = endDate,
-                        schoolYearId = schoolYearId,
-                        isActive = isActive,
-                        description = description,
-                        createdAt = DateTime.Now,
-                        createdBy = Session.ConnectedUser.id
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.StudentAttendanceBook),
+                    title = title,
+                    startDate = startDate,
+                    endDate = endDate,
+                    schoolYearId = schoolYearId,
+                    isActive = isActive,
+                    description = description,
+                    createdAt = DateTime.Now,
+                    createdBy = Session.ConnectedUser.id
+                });
+            });
         }
 
         public static bool UpdateStudentAttendanceBook(long id, string title, DateTime? startDate, DateTime? endDate, bool isActive, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var book = db.Set<StudentAttendanceBook>().First(x => x.id == id);
-                    book.title = title;
-                    book.startDate = startDate;
-                    book.endDate = endDate;
-                    book.isActive = isActive;
-                    book.description = description;
-                    book.updatedAt = DateTime.Now;
-                    book.updatedBy = Session.ConnectedUser.id;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var book = db.Set<StudentAttendanceBook>().First(x => x.id == id);
+                book.title = title;
+                book.startDate = startDate;
+                book.endDate = endDate;
+                book.isActive = isActive;
+                book.description = description;
+                book.updatedAt = DateTime.Now;
+                book.updatedBy = Session.ConnectedUser.id;
+            });
         }
 
         public static bool DeleteStudentAttendanceBook(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    if (db.Set<StudentAttendanceBookDetail>().Any(x => x.attendanceBookId == id))
-                        throw new CustomException("Ce registre a des journaux : supprimez-les d'abord.", CustomExceptionType.ForeignKeyViolation);
-                    db.Set<StudentAttendanceBook>().Remove(db.Set<StudentAttendanceBook>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                if (db.Set<StudentAttendanceBookDetail>().Any(x => x.attendanceBookId == id))
+                    throw new CustomException("Ce registre a des journaux : supprimez-les d'abord.", CustomExceptionType.ForeignKeyViolation);
+                db.Set<StudentAttendanceBook>().Remove(db.Set<StudentAttendanceBook>().First(x => x.id == id));
+            });
         }
 
         /// <summary>
@@ -668,56 +498,36 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertStudentAttendanceBookDetail(long attendanceBookId, string title, DateTime attendanceDate, TimeSpan? arrivalTime, TimeSpan? departureTime, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<StudentAttendanceBookDetail>().Add(new StudentAttendanceBookDetail
                 {
-                    db.Set<StudentAttendanceBookDetail>().Add(new StudentAttendanceBookDetail
-                    {
-                        code = GetNextCode(DbTableName.StudentAttendanceBookDetail),
-                        attendanceBookId = attendanceBookId,
-                        title = title,
-                        attendanceDate = attendanceDate,
-                        arrivalTime = arrivalTime,
-                        departureTime = departureTime,
-                        description = description,
-                        createdAt = DateTime.Now,
-                        createdBy = Session.ConnectedUser.id
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.StudentAttendanceBookDetail),
+                    attendanceBookId = attendanceBookId,
+                    title = title,
+                    attendanceDate = attendanceDate,
+                    arrivalTime = arrivalTime,
+                    departureTime = departureTime,
+                    description = description,
+                    createdAt = DateTime.Now,
+                    createdBy = Session.ConnectedUser.id
+                });
+            });
         }
 
         public static bool UpdateStudentAttendanceBookDetail(long id, string title, DateTime attendanceDate, TimeSpan? arrivalTime, TimeSpan? departureTime, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var detail = db.Set<StudentAttendanceBookDetail>().First(x => x.id == id);
-                    detail.title = title;
-                    detail.attendanceDate = attendanceDate;
-                    detail.arrivalTime = arrivalTime;
-                    detail.departureTime = departureTime;
-                    detail.description = description;
-                    detail.updatedAt = DateTime.Now;
-                    detail.updatedBy = Session.ConnectedUser.id;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var detail = db.Set<StudentAttendanceBookDetail>().First(x => x.id == id);
+                detail.title = title;
+                detail.attendanceDate = attendanceDate;
+                detail.arrivalTime = arrivalTime;
+                detail.departureTime = departureTime;
+                detail.description = description;
+                detail.updatedAt = DateTime.Now;
+                detail.updatedBy = Session.ConnectedUser.id;
+            });
         }
 
         /// <summary>
@@ -787,58 +597,38 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool InsertStudentAttendanceSchoolClass(long schoolClassId, long attendanceBookDetailId, string notes, long? id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                if (db.Set<StudentAttendanceSchoolClass>().Any(x => x.abdId == attendanceBookDetailId && x.schoolClassId == schoolClassId && x.id != (id ?? 0)))
+                    throw new CustomException("Cette classe est déjà liée à ce journal.", CustomExceptionType.ExistingEntity);
+                if (id == null)
                 {
-                    if (db.Set<StudentAttendanceSchoolClass>().Any(x => x.abdId == attendanceBookDetailId && x.schoolClassId == schoolClassId && x.id != (id ?? 0)))
-                        throw new CustomException("Cette classe est déjà liée à ce journal.", CustomExceptionType.ExistingEntity);
-                    if (id == null)
+                    db.Set<StudentAttendanceSchoolClass>().Add(new StudentAttendanceSchoolClass
                     {
-                        db.Set<StudentAttendanceSchoolClass>().Add(new StudentAttendanceSchoolClass
-                        {
-                            code = GetNextCode(DbTableName.StudentAttendanceSchoolClass),
-                            schoolClassId = schoolClassId,
-                            abdId = attendanceBookDetailId,
-                            isActive = true,
-                            notes = notes,
-                            createdAt = DateTime.Now
-                        });
-                    }
-                    else
-                    {
-                        var link = db.Set<StudentAttendanceSchoolClass>().First(x => x.id == id);
-                        link.schoolClassId = schoolClassId;
-                        link.notes = notes;
-                        link.updatedAt = DateTime.Now;
-                    }
-                    db.SaveChanges();
+                        code = GetNextCode(DbTableName.StudentAttendanceSchoolClass),
+                        schoolClassId = schoolClassId,
+                        abdId = attendanceBookDetailId,
+                        isActive = true,
+                        notes = notes,
+                        createdAt = DateTime.Now
+                    });
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                else
+                {
+                    var link = db.Set<StudentAttendanceSchoolClass>().First(x => x.id == id);
+                    link.schoolClassId = schoolClassId;
+                    link.notes = notes;
+                    link.updatedAt = DateTime.Now;
+                }
+            });
         }
 
         public static bool DeleteStudentAttendanceSchoolClass(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<StudentAttendanceSchoolClass>().Remove(db.Set<StudentAttendanceSchoolClass>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<StudentAttendanceSchoolClass>().Remove(db.Set<StudentAttendanceSchoolClass>().First(x => x.id == id));
+            });
         }
 
         #endregion
@@ -919,26 +709,16 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool UpdatePresenceStudentPointing(long id, PresenceStudentPointingType pointingType, string justification, DateTime? justificationDate, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var pointing = db.Set<PresenceStudentPointing>().First(x => x.id == id);
-                    pointing.pointingType = pointingType.GetDbValue()?.ToString();
-                    pointing.justification = justification;
-                    pointing.justificationDate = justificationDate;
-                    pointing.notes = notes;
-                    pointing.updatedAt = DateTime.Now;
-                    pointing.updatedBy = Session.ConnectedUser.id;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var pointing = db.Set<PresenceStudentPointing>().First(x => x.id == id);
+                pointing.pointingType = pointingType.GetDbValue()?.ToString();
+                pointing.justification = justification;
+                pointing.justificationDate = justificationDate;
+                pointing.notes = notes;
+                pointing.updatedAt = DateTime.Now;
+                pointing.updatedBy = Session.ConnectedUser.id;
+            });
         }
 
         /// <summary>

@@ -72,27 +72,17 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveExpenseCategory(long? id, string name, bool isActive, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var category = id == null ? new ExpenseCategory { code = GetNextCode(DbTableName.ExpenseCategory), createdAt = DateTime.Now } : db.Set<ExpenseCategory>().First(x => x.id == id);
-                    category.name = name;
-                    category.isActive = isActive;
-                    category.description = description;
-                    if (id == null)
-                        db.Set<ExpenseCategory>().Add(category);
-                    else
-                        category.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var category = id == null ? new ExpenseCategory { code = GetNextCode(DbTableName.ExpenseCategory), createdAt = DateTime.Now } : db.Set<ExpenseCategory>().First(x => x.id == id);
+                category.name = name;
+                category.isActive = isActive;
+                category.description = description;
+                if (id == null)
+                    db.Set<ExpenseCategory>().Add(category);
+                else
+                    category.updatedAt = DateTime.Now;
+            });
         }
 
         /// <summary>
@@ -150,38 +140,28 @@ namespace Shared.DataAccess.Manager
 
         private static bool SaveExpense(long? id, decimal amount, decimal taxAmount, decimal taxRate, string currency, decimal? exchangeRate, string referenceInfos, DateTime? expenseDate, string paymentMethod, long? bankAccountId, long expenseCategoryId, string wording, string status, string attachment, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var expense = id == null ? new Expense { code = GetNextCode(DbTableName.Expense), createdAt = DateTime.Now } : db.Set<Expense>().First(x => x.id == id);
-                    expense.amount = amount;
-                    expense.taxAmount = taxAmount;
-                    expense.taxRate = taxRate;
-                    expense.currency = currency;
-                    expense.exchangeRate = exchangeRate ?? 0;
-                    expense.referenceInfos = referenceInfos;
-                    expense.expenseDate = expenseDate ?? DateTime.Today;
-                    expense.paymentMethod = paymentMethod;
-                    expense.bankAccountId = bankAccountId > 0 ? bankAccountId : null;
-                    expense.expenseCategoryId = expenseCategoryId;
-                    expense.wording = wording;
-                    expense.status = status;
-                    expense.receipt = attachment;
-                    expense.description = description;
-                    if (id == null)
-                        db.Set<Expense>().Add(expense);
-                    else
-                        expense.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var expense = id == null ? new Expense { code = GetNextCode(DbTableName.Expense), createdAt = DateTime.Now } : db.Set<Expense>().First(x => x.id == id);
+                expense.amount = amount;
+                expense.taxAmount = taxAmount;
+                expense.taxRate = taxRate;
+                expense.currency = currency;
+                expense.exchangeRate = exchangeRate ?? 0;
+                expense.referenceInfos = referenceInfos;
+                expense.expenseDate = expenseDate ?? DateTime.Today;
+                expense.paymentMethod = paymentMethod;
+                expense.bankAccountId = bankAccountId > 0 ? bankAccountId : null;
+                expense.expenseCategoryId = expenseCategoryId;
+                expense.wording = wording;
+                expense.status = status;
+                expense.receipt = attachment;
+                expense.description = description;
+                if (id == null)
+                    db.Set<Expense>().Add(expense);
+                else
+                    expense.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeleteExpense(long expenseId)
@@ -191,20 +171,10 @@ namespace Shared.DataAccess.Manager
 
         private static bool DeleteExpenseRows<T>(System.Linq.Expressions.Expression<Func<T, bool>> predicate) where T : class
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<T>().RemoveRange(db.Set<T>().Where(predicate).ToList());
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<T>().RemoveRange(db.Set<T>().Where(predicate).ToList());
+            });
         }
 
         #endregion

@@ -77,25 +77,15 @@ namespace Shared.DataAccess.Manager
 
         public static bool UpdateEmployeeType(long id, string name, string normalizedName, string description, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var employeeType = db.Set<EmployeeType>().First(x => x.id == id);
-                    employeeType.name = name;
-                    employeeType.normalizedName = normalizedName;
-                    employeeType.description = description;
-                    employeeType.notes = notes;
-                    employeeType.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var employeeType = db.Set<EmployeeType>().First(x => x.id == id);
+                employeeType.name = name;
+                employeeType.normalizedName = normalizedName;
+                employeeType.description = description;
+                employeeType.notes = notes;
+                employeeType.updatedAt = DateTime.Now;
+            });
         }
 
         /// <summary>
@@ -103,20 +93,10 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool DeleteEmployeeType(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<EmployeeType>().Remove(db.Set<EmployeeType>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<EmployeeType>().Remove(db.Set<EmployeeType>().First(x => x.id == id));
+            });
         }
 
         /// <summary>
@@ -272,36 +252,26 @@ namespace Shared.DataAccess.Manager
             TimeSpan? expectedExitTime, TimeSpan? exitTime, TimeSpan? lateTime, TimeSpan? workedTime, TimeSpan? expectedBreakDuration, TimeSpan? breakDuration,
             TimeSpan? overTime, string justification, DateTime? justificationDate, string observation)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var record = db.Set<EmployeeAttendanceRecord>().First(x => x.id == id);
-                    record.pointingType = pointingType;
-                    record.expectedEntryTime = expectedEntryTime;
-                    record.entryTime = entryTime;
-                    record.expectedExitTime = expectedExitTime;
-                    record.exitTime = exitTime;
-                    record.latetime = lateTime;
-                    record.workedtime = workedTime;
-                    record.expectedBreakDuration = expectedBreakDuration;
-                    record.breakDuration = breakDuration;
-                    record.overtime = overTime;
-                    record.hasJustification = justification != null;
-                    record.justificationReason = justification;
-                    record.justificationDate = justificationDate;
-                    record.observation = observation;
-                    record.updatedAt = DateTime.Now;
-                    record.updatedBy = Session.ConnectedUser.id;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var record = db.Set<EmployeeAttendanceRecord>().First(x => x.id == id);
+                record.pointingType = pointingType;
+                record.expectedEntryTime = expectedEntryTime;
+                record.entryTime = entryTime;
+                record.expectedExitTime = expectedExitTime;
+                record.exitTime = exitTime;
+                record.latetime = lateTime;
+                record.workedtime = workedTime;
+                record.expectedBreakDuration = expectedBreakDuration;
+                record.breakDuration = breakDuration;
+                record.overtime = overTime;
+                record.hasJustification = justification != null;
+                record.justificationReason = justification;
+                record.justificationDate = justificationDate;
+                record.observation = observation;
+                record.updatedAt = DateTime.Now;
+                record.updatedBy = Session.ConnectedUser.id;
+            });
         }
 
         /// <summary>
@@ -329,53 +299,33 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertLeaveType(string name, string title, bool active, string description, int displayOrder)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<LeaveType>().Add(new LeaveType
                 {
-                    db.Set<LeaveType>().Add(new LeaveType
-                    {
-                        code = GetNextCode(DbTableName.LeaveType),
-                        name = name,
-                        title = title,
-                        active = active,
-                        description = description,
-                        displayOrder = displayOrder,
-                        createdAt = DateTime.Now
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.LeaveType),
+                    name = name,
+                    title = title,
+                    active = active,
+                    description = description,
+                    displayOrder = displayOrder,
+                    createdAt = DateTime.Now
+                });
+            });
         }
 
         public static bool UpdateLeaveType(long id, string name, string title, bool active, string description, int displayOrder)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var leaveType = db.Set<LeaveType>().First(x => x.id == id);
-                    leaveType.name = name;
-                    leaveType.title = title;
-                    leaveType.active = active;
-                    leaveType.description = description;
-                    leaveType.displayOrder = displayOrder;
-                    leaveType.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var leaveType = db.Set<LeaveType>().First(x => x.id == id);
+                leaveType.name = name;
+                leaveType.title = title;
+                leaveType.active = active;
+                leaveType.description = description;
+                leaveType.displayOrder = displayOrder;
+                leaveType.updatedAt = DateTime.Now;
+            });
         }
 
         /// <summary>
@@ -383,20 +333,10 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool DeleteLeaveType(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<LeaveType>().Remove(db.Set<LeaveType>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<LeaveType>().Remove(db.Set<LeaveType>().First(x => x.id == id));
+            });
         }
 
         public static List<PublicHoliday> GetPublicHolidays()
@@ -417,62 +357,32 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertPublicHoliday(string name, int day, int month, int duration, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<PublicHoliday>().Add(new PublicHoliday(GetNextCode(DbTableName.PublicHoliday), DateTime.Now, day, month, name, description, duration));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<PublicHoliday>().Add(new PublicHoliday(GetNextCode(DbTableName.PublicHoliday), DateTime.Now, day, month, name, description, duration));
+            });
         }
 
         public static bool UpdatePublicHoliday(long id, string name, int day, int month, int duration, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var publicHoliday = db.Set<PublicHoliday>().First(x => x.id == id);
-                    publicHoliday.name = name;
-                    publicHoliday.day = day;
-                    publicHoliday.month = month;
-                    publicHoliday.duration = duration;
-                    publicHoliday.description = description;
-                    publicHoliday.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var publicHoliday = db.Set<PublicHoliday>().First(x => x.id == id);
+                publicHoliday.name = name;
+                publicHoliday.day = day;
+                publicHoliday.month = month;
+                publicHoliday.duration = duration;
+                publicHoliday.description = description;
+                publicHoliday.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeletePublicHoliday(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<PublicHoliday>().Remove(db.Set<PublicHoliday>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<PublicHoliday>().Remove(db.Set<PublicHoliday>().First(x => x.id == id));
+            });
         }
 
         #endregion
@@ -533,63 +443,43 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertPayPeriod(string designation, DateTime startDate, DateTime endDate, bool closed, int? totalWorkableDays, int? daysWorked, int? publicHolidays, int? nonWorkableDays, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<PayPeriod>().Add(new PayPeriod
                 {
-                    db.Set<PayPeriod>().Add(new PayPeriod
-                    {
-                        code = GetNextCode(DbTableName.PayPeriod),
-                        designation = designation,
-                        startDate = startDate,
-                        endDate = endDate,
-                        closed = closed,
-                        totalWorkableDays = totalWorkableDays,
-                        daysWorked = daysWorked,
-                        publicHolidays = publicHolidays,
-                        nonWorkableDays = nonWorkableDays,
-                        notes = notes,
-                        createdAt = DateTime.Now,
-                        createdBy = Session.ConnectedUser.id
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.PayPeriod),
+                    designation = designation,
+                    startDate = startDate,
+                    endDate = endDate,
+                    closed = closed,
+                    totalWorkableDays = totalWorkableDays,
+                    daysWorked = daysWorked,
+                    publicHolidays = publicHolidays,
+                    nonWorkableDays = nonWorkableDays,
+                    notes = notes,
+                    createdAt = DateTime.Now,
+                    createdBy = Session.ConnectedUser.id
+                });
+            });
         }
 
         public static bool UpdatePayPeriod(long id, string designation, DateTime startDate, DateTime endDate, bool closed, int? totalWorkableDays, int? daysWorked, int? publicHolidays, int? nonWorkableDays, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var payPeriod = db.Set<PayPeriod>().First(x => x.id == id);
-                    payPeriod.designation = designation;
-                    payPeriod.startDate = startDate;
-                    payPeriod.endDate = endDate;
-                    payPeriod.closed = closed;
-                    payPeriod.totalWorkableDays = totalWorkableDays;
-                    payPeriod.daysWorked = daysWorked;
-                    payPeriod.publicHolidays = publicHolidays;
-                    payPeriod.nonWorkableDays = nonWorkableDays;
-                    payPeriod.notes = notes;
-                    payPeriod.updatedAt = DateTime.Now;
-                    payPeriod.updatedBy = Session.ConnectedUser.id;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var payPeriod = db.Set<PayPeriod>().First(x => x.id == id);
+                payPeriod.designation = designation;
+                payPeriod.startDate = startDate;
+                payPeriod.endDate = endDate;
+                payPeriod.closed = closed;
+                payPeriod.totalWorkableDays = totalWorkableDays;
+                payPeriod.daysWorked = daysWorked;
+                payPeriod.publicHolidays = publicHolidays;
+                payPeriod.nonWorkableDays = nonWorkableDays;
+                payPeriod.notes = notes;
+                payPeriod.updatedAt = DateTime.Now;
+                payPeriod.updatedBy = Session.ConnectedUser.id;
+            });
         }
 
         /// <summary>

@@ -39,69 +39,39 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool InsertDeweyClassification(string deweyCode, string category, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<DeweyClassification>().Add(new DeweyClassification
                 {
-                    db.Set<DeweyClassification>().Add(new DeweyClassification
-                    {
-                        code = GetNextCode(DbTableName.DeweyClassification),
-                        deweyCode = deweyCode,
-                        category = category,
-                        description = description,
-                        createdAt = DateTime.Now
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.DeweyClassification),
+                    deweyCode = deweyCode,
+                    category = category,
+                    description = description,
+                    createdAt = DateTime.Now
+                });
+            });
         }
 
         public static bool UpdateDeweyClassification(long id, string deweyCode, string category, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var classification = db.Set<DeweyClassification>().First(x => x.id == id);
-                    classification.deweyCode = deweyCode;
-                    classification.category = category;
-                    classification.description = description;
-                    classification.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var classification = db.Set<DeweyClassification>().First(x => x.id == id);
+                classification.deweyCode = deweyCode;
+                classification.category = category;
+                classification.description = description;
+                classification.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeleteDeweyClassification(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    if (db.Set<Book>().Any(x => x.deweyId == id))
-                        throw new CustomException("Des livres sont rangés dans cette classe : elle ne peut pas être supprimée.", CustomExceptionType.ForeignKeyViolation);
-                    db.Set<DeweyClassification>().Remove(db.Set<DeweyClassification>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                if (db.Set<Book>().Any(x => x.deweyId == id))
+                    throw new CustomException("Des livres sont rangés dans cette classe : elle ne peut pas être supprimée.", CustomExceptionType.ForeignKeyViolation);
+                db.Set<DeweyClassification>().Remove(db.Set<DeweyClassification>().First(x => x.id == id));
+            });
         }
 
         #endregion
@@ -129,81 +99,51 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertBook(string title, string authors, string publishers, string publicationTime, string isbn, string language, int nbCopies, long? deweyId, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<Book>().Add(new Book
                 {
-                    db.Set<Book>().Add(new Book
-                    {
-                        code = GetNextCode(DbTableName.Book),
-                        title = title,
-                        authors = authors,
-                        publishers = publishers,
-                        publicationTime = publicationTime,
-                        isbn = isbn,
-                        language = language,
-                        nbCopies = nbCopies,
-                        deweyId = deweyId > 0 ? deweyId : null,
-                        description = description,
-                        createdAt = DateTime.Now
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.Book),
+                    title = title,
+                    authors = authors,
+                    publishers = publishers,
+                    publicationTime = publicationTime,
+                    isbn = isbn,
+                    language = language,
+                    nbCopies = nbCopies,
+                    deweyId = deweyId > 0 ? deweyId : null,
+                    description = description,
+                    createdAt = DateTime.Now
+                });
+            });
         }
 
         public static bool UpdateBook(long id, string title, string authors, string publishers, string publicationTime, string isbn, string language, int nbCopies, long? deweyId, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var book = db.Set<Book>().First(x => x.id == id);
-                    book.title = title;
-                    book.authors = authors;
-                    book.publishers = publishers;
-                    book.publicationTime = publicationTime;
-                    book.isbn = isbn;
-                    book.language = language;
-                    book.nbCopies = nbCopies;
-                    book.deweyId = deweyId > 0 ? deweyId : null;
-                    book.description = description;
-                    book.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var book = db.Set<Book>().First(x => x.id == id);
+                book.title = title;
+                book.authors = authors;
+                book.publishers = publishers;
+                book.publicationTime = publicationTime;
+                book.isbn = isbn;
+                book.language = language;
+                book.nbCopies = nbCopies;
+                book.deweyId = deweyId > 0 ? deweyId : null;
+                book.description = description;
+                book.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeleteBook(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    if (db.Set<IssueBook>().Any(x => x.bookId == id))
-                        throw new CustomException("Ce livre a des prêts : il ne peut pas être supprimé.", CustomExceptionType.ForeignKeyViolation);
-                    db.Set<Book>().Remove(db.Set<Book>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                if (db.Set<IssueBook>().Any(x => x.bookId == id))
+                    throw new CustomException("Ce livre a des prêts : il ne peut pas être supprimé.", CustomExceptionType.ForeignKeyViolation);
+                db.Set<Book>().Remove(db.Set<Book>().First(x => x.id == id));
+            });
         }
 
         #endregion
@@ -267,31 +207,21 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool InsertIssueBook(long enrollmentId, long bookId, DateTime issueDate, DateTime? expectedReturnDate, string observation)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<IssueBook>().Add(new IssueBook
                 {
-                    db.Set<IssueBook>().Add(new IssueBook
-                    {
-                        code = GetNextCode(DbTableName.IssueBook),
-                        enrollmentId = enrollmentId,
-                        bookId = bookId,
-                        issueDate = issueDate,
-                        expectedReturnDate = expectedReturnDate,
-                        Status = IssueBookStatus.Issued,
-                        issuedBy = Session.ConnectedUser.id,
-                        observation = observation,
-                        createdAt = DateTime.Now
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.IssueBook),
+                    enrollmentId = enrollmentId,
+                    bookId = bookId,
+                    issueDate = issueDate,
+                    expectedReturnDate = expectedReturnDate,
+                    Status = IssueBookStatus.Issued,
+                    issuedBy = Session.ConnectedUser.id,
+                    observation = observation,
+                    createdAt = DateTime.Now
+                });
+            });
         }
 
         /// <summary>
@@ -300,47 +230,27 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool UpdateIssueBook(long id, DateTime? expectedReturnDate, DateTime? actualReturnDate, string observation)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var issueBook = db.Set<IssueBook>().First(x => x.id == id);
-                    issueBook.expectedReturnDate = expectedReturnDate;
-                    if (actualReturnDate != null && issueBook.actualReturnDate == null)
-                        issueBook.returnedBy = Session.ConnectedUser.id;
-                    else if (actualReturnDate == null)
-                        issueBook.returnedBy = null;
-                    issueBook.actualReturnDate = actualReturnDate;
-                    issueBook.Status = actualReturnDate != null ? IssueBookStatus.Returned : IssueBookStatus.Issued;
-                    issueBook.observation = observation;
-                    issueBook.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var issueBook = db.Set<IssueBook>().First(x => x.id == id);
+                issueBook.expectedReturnDate = expectedReturnDate;
+                if (actualReturnDate != null && issueBook.actualReturnDate == null)
+                    issueBook.returnedBy = Session.ConnectedUser.id;
+                else if (actualReturnDate == null)
+                    issueBook.returnedBy = null;
+                issueBook.actualReturnDate = actualReturnDate;
+                issueBook.Status = actualReturnDate != null ? IssueBookStatus.Returned : IssueBookStatus.Issued;
+                issueBook.observation = observation;
+                issueBook.updatedAt = DateTime.Now;
+            });
         }
 
         public static bool DeleteIssueBook(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<IssueBook>().Remove(db.Set<IssueBook>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<IssueBook>().Remove(db.Set<IssueBook>().First(x => x.id == id));
+            });
         }
 
         #endregion

@@ -496,30 +496,6 @@ namespace Shared.DataAccess.Manager
         public static decimal? GetCurrentExchangeRateUSD() => GetCurrentExchangeRate("CDF")?.rate;
 
         /// <summary>
-        /// Runs the changes in one transaction and saves them; an error is shown to the user
-        /// (ExceptionLogger.Log) and gives false.
-        /// </summary>
-        private static bool Save(Action<TorsatixContext> changes)
-        {
-            try
-            {
-                using (var db = new TorsatixContext())
-                using (var transaction = db.Database.BeginTransaction())
-                {
-                    changes(db);
-                    db.SaveChanges();
-                    transaction.Commit();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
-        }
-
-        /// <summary>
         /// Codes for rows added in one transaction, which GetNextCode (another connection) does
         /// not see yet: the first of a table from GetNextCode, the next ones counted on from it.
         /// </summary>

@@ -133,54 +133,34 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool InsertBusSubscription(long enrollmentId, long bsfblId, DateTime subscriptionDate, decimal amountPaid, BusSubscriptionStatus status, string observation)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<BusSubscription>().Add(new BusSubscription
                 {
-                    db.Set<BusSubscription>().Add(new BusSubscription
-                    {
-                        code = GetNextCode(DbTableName.BusSubscription),
-                        enrollmentId = enrollmentId,
-                        bsfblId = bsfblId,
-                        subscriptionDate = subscriptionDate,
-                        amountPaid = amountPaid,
-                        SubscriptionStatus = status,
-                        observation = observation,
-                        createdAt = DateTime.Now,
-                        createdBy = Session.ConnectedUser.id
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.BusSubscription),
+                    enrollmentId = enrollmentId,
+                    bsfblId = bsfblId,
+                    subscriptionDate = subscriptionDate,
+                    amountPaid = amountPaid,
+                    SubscriptionStatus = status,
+                    observation = observation,
+                    createdAt = DateTime.Now,
+                    createdBy = Session.ConnectedUser.id
+                });
+            });
         }
 
         public static bool UpdateBusSubscription(long id, DateTime subscriptionDate, BusSubscriptionStatus status, string observation)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var busSubscription = db.Set<BusSubscription>().First(x => x.id == id);
-                    busSubscription.subscriptionDate = subscriptionDate;
-                    busSubscription.SubscriptionStatus = status;
-                    busSubscription.observation = observation;
-                    busSubscription.updatedAt = DateTime.Now;
-                    busSubscription.updatedBy = Session.ConnectedUser.id;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var busSubscription = db.Set<BusSubscription>().First(x => x.id == id);
+                busSubscription.subscriptionDate = subscriptionDate;
+                busSubscription.SubscriptionStatus = status;
+                busSubscription.observation = observation;
+                busSubscription.updatedAt = DateTime.Now;
+                busSubscription.updatedBy = Session.ConnectedUser.id;
+            });
         }
 
         /// <summary>
@@ -264,59 +244,39 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertBusSubscriptionFeePeriod(string period, long schoolYearId, DateTime? startDate, DateTime? endDate, DateTime? dueDate, bool active, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<BusSubscriptionFeePeriod>().Add(new BusSubscriptionFeePeriod
                 {
-                    db.Set<BusSubscriptionFeePeriod>().Add(new BusSubscriptionFeePeriod
-                    {
-                        code = GetNextCode(DbTableName.BusSubscriptionFeePeriod),
-                        period = period,
-                        schoolYearId = schoolYearId,
-                        startDate = startDate,
-                        endDate = endDate,
-                        dueDate = dueDate,
-                        active = active,
-                        description = description,
-                        createdAt = DateTime.Now,
-                        createdBy = Session.ConnectedUser.id
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.BusSubscriptionFeePeriod),
+                    period = period,
+                    schoolYearId = schoolYearId,
+                    startDate = startDate,
+                    endDate = endDate,
+                    dueDate = dueDate,
+                    active = active,
+                    description = description,
+                    createdAt = DateTime.Now,
+                    createdBy = Session.ConnectedUser.id
+                });
+            });
         }
 
         public static bool UpdateBusSubscriptionFeePeriod(long id, string period, long schoolYearId, DateTime? startDate, DateTime? endDate, DateTime? dueDate, bool active, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var item = db.Set<BusSubscriptionFeePeriod>().First(x => x.id == id);
-                    item.period = period;
-                    item.schoolYearId = schoolYearId;
-                    item.startDate = startDate;
-                    item.endDate = endDate;
-                    item.dueDate = dueDate;
-                    item.active = active;
-                    item.description = description;
-                    item.updatedAt = DateTime.Now;
-                    item.updatedBy = Session.ConnectedUser.id;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var item = db.Set<BusSubscriptionFeePeriod>().First(x => x.id == id);
+                item.period = period;
+                item.schoolYearId = schoolYearId;
+                item.startDate = startDate;
+                item.endDate = endDate;
+                item.dueDate = dueDate;
+                item.active = active;
+                item.description = description;
+                item.updatedAt = DateTime.Now;
+                item.updatedBy = Session.ConnectedUser.id;
+            });
         }
 
         /// <summary>
@@ -324,22 +284,12 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool DeleteBusSubscriptionFeePeriod(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    if (db.Set<BusSubscriptionFeeBusLine>().Any(x => x.bsfPeriodId == id))
-                        throw new CustomException("Cette période a des frais de ligne de bus : supprimez-les d'abord.", CustomExceptionType.Argument);
-                    db.Set<BusSubscriptionFeePeriod>().Remove(db.Set<BusSubscriptionFeePeriod>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                if (db.Set<BusSubscriptionFeeBusLine>().Any(x => x.bsfPeriodId == id))
+                    throw new CustomException("Cette période a des frais de ligne de bus : supprimez-les d'abord.", CustomExceptionType.Argument);
+                db.Set<BusSubscriptionFeePeriod>().Remove(db.Set<BusSubscriptionFeePeriod>().First(x => x.id == id));
+            });
         }
 
         /// <summary>
@@ -445,53 +395,33 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertBusLine(string name, string lineNumber, string route, bool active, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                db.Set<BusLine>().Add(new BusLine
                 {
-                    db.Set<BusLine>().Add(new BusLine
-                    {
-                        code = GetNextCode(DbTableName.BusLine),
-                        name = name,
-                        lineNumber = lineNumber,
-                        route = route,
-                        active = active,
-                        description = description,
-                        createdAt = DateTime.Now
-                    });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                    code = GetNextCode(DbTableName.BusLine),
+                    name = name,
+                    lineNumber = lineNumber,
+                    route = route,
+                    active = active,
+                    description = description,
+                    createdAt = DateTime.Now
+                });
+            });
         }
 
         public static bool UpdateBusLine(long id, string name, string lineNumber, string route, bool active, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var busLine = db.Set<BusLine>().First(x => x.id == id);
-                    busLine.name = name;
-                    busLine.lineNumber = lineNumber;
-                    busLine.route = route;
-                    busLine.active = active;
-                    busLine.description = description;
-                    busLine.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var busLine = db.Set<BusLine>().First(x => x.id == id);
+                busLine.name = name;
+                busLine.lineNumber = lineNumber;
+                busLine.route = route;
+                busLine.active = active;
+                busLine.description = description;
+                busLine.updatedAt = DateTime.Now;
+            });
         }
 
         /// <summary>
@@ -555,20 +485,10 @@ namespace Shared.DataAccess.Manager
 
         public static bool DeleteBusLineVehicle(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<BusLineVehicle>().Remove(db.Set<BusLineVehicle>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<BusLineVehicle>().Remove(db.Set<BusLineVehicle>().First(x => x.id == id));
+            });
         }
 
         /// <summary>
@@ -584,20 +504,10 @@ namespace Shared.DataAccess.Manager
 
         public static bool DeleteBusSchedule(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<BusSchedule>().Remove(db.Set<BusSchedule>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<BusSchedule>().Remove(db.Set<BusSchedule>().First(x => x.id == id));
+            });
         }
 
         #endregion
@@ -617,41 +527,21 @@ namespace Shared.DataAccess.Manager
 
         public static bool InsertBusStop(string stopName, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<BusStop>().Add(new BusStop { code = GetNextCode(DbTableName.BusStop), stopName = stopName, description = description, createdAt = DateTime.Now });
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<BusStop>().Add(new BusStop { code = GetNextCode(DbTableName.BusStop), stopName = stopName, description = description, createdAt = DateTime.Now });
+            });
         }
 
         public static bool UpdateBusStop(long id, string stopName, string description)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var busStop = db.Set<BusStop>().First(x => x.id == id);
-                    busStop.stopName = stopName;
-                    busStop.description = description;
-                    busStop.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var busStop = db.Set<BusStop>().First(x => x.id == id);
+                busStop.stopName = stopName;
+                busStop.description = description;
+                busStop.updatedAt = DateTime.Now;
+            });
         }
 
         /// <summary>
@@ -659,20 +549,10 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool DeleteBusStop(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<BusStop>().First(x => x.id == id).deletedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<BusStop>().First(x => x.id == id).deletedAt = DateTime.Now;
+            });
         }
 
         #endregion
@@ -728,50 +608,30 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool InsertVehicle(Vehicle vehicle)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    vehicle.code = GetNextCode(DbTableName.Vehicle);
-                    vehicle.createdAt = DateTime.Now;
-                    db.Set<Vehicle>().Add(vehicle);
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                vehicle.code = GetNextCode(DbTableName.Vehicle);
+                vehicle.createdAt = DateTime.Now;
+                db.Set<Vehicle>().Add(vehicle);
+            });
         }
 
         public static bool UpdateVehicle(Vehicle vehicle)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var item = db.Set<Vehicle>().First(x => x.id == vehicle.id);
-                    item.vehicleNumber = vehicle.vehicleNumber;
-                    item.registrationNumber = vehicle.registrationNumber;
-                    item.vehicleType = vehicle.vehicleType;
-                    item.capacity = vehicle.capacity;
-                    item.dateOfService = vehicle.dateOfService;
-                    item.brand = vehicle.brand;
-                    item.model = vehicle.model;
-                    item.active = vehicle.active;
-                    item.description = vehicle.description;
-                    item.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                var item = db.Set<Vehicle>().First(x => x.id == vehicle.id);
+                item.vehicleNumber = vehicle.vehicleNumber;
+                item.registrationNumber = vehicle.registrationNumber;
+                item.vehicleType = vehicle.vehicleType;
+                item.capacity = vehicle.capacity;
+                item.dateOfService = vehicle.dateOfService;
+                item.brand = vehicle.brand;
+                item.model = vehicle.model;
+                item.active = vehicle.active;
+                item.description = vehicle.description;
+                item.updatedAt = DateTime.Now;
+            });
         }
 
         /// <summary>
@@ -819,53 +679,33 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool UpdateDriverVehicle(DriverVehicle driverVehicle)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                var item = db.Set<DriverVehicle>().FirstOrDefault(x => x.id == driverVehicle.id);
+                if (item == null)
                 {
-                    var item = db.Set<DriverVehicle>().FirstOrDefault(x => x.id == driverVehicle.id);
-                    if (item == null)
-                    {
-                        item = new DriverVehicle { code = GetNextCode(DbTableName.DriverVehicle), createdAt = DateTime.Now };
-                        db.Set<DriverVehicle>().Add(item);
-                    }
-                    else
-                        item.updatedAt = DateTime.Now;
-                    item.driverId = driverVehicle.driverId;
-                    item.vehicleId = driverVehicle.vehicleId;
-                    item.driverRole = driverVehicle.driverRole;
-                    item.isMainDriver = driverVehicle.isMainDriver;
-                    item.status = driverVehicle.status;
-                    item.assignmentDate = driverVehicle.assignmentDate;
-                    item.endDate = driverVehicle.endDate;
-                    item.observation = driverVehicle.observation;
-                    db.SaveChanges();
+                    item = new DriverVehicle { code = GetNextCode(DbTableName.DriverVehicle), createdAt = DateTime.Now };
+                    db.Set<DriverVehicle>().Add(item);
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                else
+                    item.updatedAt = DateTime.Now;
+                item.driverId = driverVehicle.driverId;
+                item.vehicleId = driverVehicle.vehicleId;
+                item.driverRole = driverVehicle.driverRole;
+                item.isMainDriver = driverVehicle.isMainDriver;
+                item.status = driverVehicle.status;
+                item.assignmentDate = driverVehicle.assignmentDate;
+                item.endDate = driverVehicle.endDate;
+                item.observation = driverVehicle.observation;
+            });
         }
 
         public static bool DeleteDriverVehicle(long id)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    db.Set<DriverVehicle>().Remove(db.Set<DriverVehicle>().First(x => x.id == id));
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<DriverVehicle>().Remove(db.Set<DriverVehicle>().First(x => x.id == id));
+            });
         }
 
         #endregion

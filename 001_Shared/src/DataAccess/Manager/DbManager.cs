@@ -259,40 +259,30 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool InsertSchoolYear(short startYear, short endYear, DateTime startDate, DateTime endDate, bool currentSchoolYear)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    if (db.Set<SchoolYear>().Any(x => x.startYear == startYear && x.endYear == endYear))
-                        throw new CustomException($"L'année scolaire {startYear} - {endYear} existe déjà.", CustomExceptionType.ExistingEntity);
+                if (db.Set<SchoolYear>().Any(x => x.startYear == startYear && x.endYear == endYear))
+                    throw new CustomException($"L'année scolaire {startYear} - {endYear} existe déjà.", CustomExceptionType.ExistingEntity);
 
-                    if (currentSchoolYear)
+                if (currentSchoolYear)
+                {
+                    foreach (var item in db.Set<SchoolYear>().Where(x => x.isActive == true).ToList())
                     {
-                        foreach (var item in db.Set<SchoolYear>().Where(x => x.isActive == true).ToList())
-                        {
-                            item.isActive = false;
-                            item.updatedAt = DateTime.Now;
-                        }
+                        item.isActive = false;
+                        item.updatedAt = DateTime.Now;
                     }
-                    db.Set<SchoolYear>().Add(new SchoolYear
-                    {
-                        code = $"{startYear}-{endYear}",
-                        startYear = startYear,
-                        endYear = endYear,
-                        startDate = startDate,
-                        endDate = endDate,
-                        isActive = currentSchoolYear,
-                        createdAt = DateTime.Now
-                    });
-                    db.SaveChanges();
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.Set<SchoolYear>().Add(new SchoolYear
+                {
+                    code = $"{startYear}-{endYear}",
+                    startYear = startYear,
+                    endYear = endYear,
+                    startDate = startDate,
+                    endDate = endDate,
+                    isActive = currentSchoolYear,
+                    createdAt = DateTime.Now
+                });
+            });
         }
 
         public static List<SchoolYearSchoolYearSubdivision> GetSchoolYearSchoolYearSubdivisions(long schoolYearId)
@@ -314,29 +304,20 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool InsertSchoolYearSchoolYearSubdivision(int subdivisionNo, long schoolYearId, long schoolYearSubdivisionId)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                if (!db.Set<SchoolYearSchoolYearSubdivision>().Any(x => x.schoolYearId == schoolYearId && x.schoolYearSubdivisionId == schoolYearSubdivisionId && x.subdivisionNo == subdivisionNo))
                 {
-                    if (!db.Set<SchoolYearSchoolYearSubdivision>().Any(x => x.schoolYearId == schoolYearId && x.schoolYearSubdivisionId == schoolYearSubdivisionId && x.subdivisionNo == subdivisionNo))
+                    db.Set<SchoolYearSchoolYearSubdivision>().Add(new SchoolYearSchoolYearSubdivision
                     {
-                        db.Set<SchoolYearSchoolYearSubdivision>().Add(new SchoolYearSchoolYearSubdivision
-                        {
-                            subdivisionNo = subdivisionNo,
-                            schoolYearId = schoolYearId,
-                            schoolYearSubdivisionId = schoolYearSubdivisionId,
-                            createdAt = DateTime.Now
-                        });
-                        db.SaveChanges();
-                    }
+                        subdivisionNo = subdivisionNo,
+                        schoolYearId = schoolYearId,
+                        schoolYearSubdivisionId = schoolYearSubdivisionId,
+                        createdAt = DateTime.Now
+                    });
+                    db.SaveChanges();
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+            });
         }
 
         public static List<GeneralClassEvaluationPeriod> GetGeneralClassEvaluationPeriods(long? schoolYearId = null, long? generalClassId = null)
@@ -362,34 +343,25 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool InsertGeneralClassEvaluationPeriod(long generalClassId, long schoolYearSubdivisionId, int subdivisionNo, long schoolYearEvaluationPeriodId, long schoolYearId)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var subdivision = db.Set<SchoolYearSchoolYearSubdivision>()
-                        .FirstOrDefault(x => x.schoolYearId == schoolYearId && x.schoolYearSubdivisionId == schoolYearSubdivisionId && x.subdivisionNo == subdivisionNo);
-                    if (subdivision == null)
-                        throw new CustomException("Subdivision de l'année scolaire introuvable.", CustomExceptionType.EntityNotFound);
+                var subdivision = db.Set<SchoolYearSchoolYearSubdivision>()
+                    .FirstOrDefault(x => x.schoolYearId == schoolYearId && x.schoolYearSubdivisionId == schoolYearSubdivisionId && x.subdivisionNo == subdivisionNo);
+                if (subdivision == null)
+                    throw new CustomException("Subdivision de l'année scolaire introuvable.", CustomExceptionType.EntityNotFound);
 
-                    if (!db.Set<GeneralClassEvaluationPeriod>().Any(x => x.generalClassId == generalClassId && x.sysySubdivisionId == subdivision.id && x.schoolYearEvaluationPeriodId == schoolYearEvaluationPeriodId))
+                if (!db.Set<GeneralClassEvaluationPeriod>().Any(x => x.generalClassId == generalClassId && x.sysySubdivisionId == subdivision.id && x.schoolYearEvaluationPeriodId == schoolYearEvaluationPeriodId))
+                {
+                    db.Set<GeneralClassEvaluationPeriod>().Add(new GeneralClassEvaluationPeriod
                     {
-                        db.Set<GeneralClassEvaluationPeriod>().Add(new GeneralClassEvaluationPeriod
-                        {
-                            generalClassId = generalClassId,
-                            sysySubdivisionId = subdivision.id,
-                            schoolYearEvaluationPeriodId = schoolYearEvaluationPeriodId,
-                            createdAt = DateTime.Now
-                        });
-                        db.SaveChanges();
-                    }
+                        generalClassId = generalClassId,
+                        sysySubdivisionId = subdivision.id,
+                        schoolYearEvaluationPeriodId = schoolYearEvaluationPeriodId,
+                        createdAt = DateTime.Now
+                    });
+                    db.SaveChanges();
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+            });
         }
 
         /// <summary>
@@ -421,44 +393,34 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool UpdateOCCs(long schoolYearId, Dictionary<long, int?> items)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                var configs = db.Set<OccupationClassConfig>().Where(x => x.schoolYearId == schoolYearId).ToList();
+                foreach (var item in items)
                 {
-                    var configs = db.Set<OccupationClassConfig>().Where(x => x.schoolYearId == schoolYearId).ToList();
-                    foreach (var item in items)
+                    var config = configs.FirstOrDefault(x => x.schoolClassId == item.Key);
+                    if (item.Value == null)
                     {
-                        var config = configs.FirstOrDefault(x => x.schoolClassId == item.Key);
-                        if (item.Value == null)
-                        {
-                            if (config != null)
-                                db.Set<OccupationClassConfig>().Remove(config);
-                        }
-                        else if (config == null)
-                        {
-                            db.Set<OccupationClassConfig>().Add(new OccupationClassConfig
-                            {
-                                schoolClassId = item.Key,
-                                schoolYearId = schoolYearId,
-                                studentsMaxNumber = item.Value.Value,
-                                createdAt = DateTime.Now
-                            });
-                        }
-                        else if (config.studentsMaxNumber != item.Value.Value)
-                        {
-                            config.studentsMaxNumber = item.Value.Value;
-                            config.updatedAt = DateTime.Now;
-                        }
+                        if (config != null)
+                            db.Set<OccupationClassConfig>().Remove(config);
                     }
-                    db.SaveChanges();
+                    else if (config == null)
+                    {
+                        db.Set<OccupationClassConfig>().Add(new OccupationClassConfig
+                        {
+                            schoolClassId = item.Key,
+                            schoolYearId = schoolYearId,
+                            studentsMaxNumber = item.Value.Value,
+                            createdAt = DateTime.Now
+                        });
+                    }
+                    else if (config.studentsMaxNumber != item.Value.Value)
+                    {
+                        config.studentsMaxNumber = item.Value.Value;
+                        config.updatedAt = DateTime.Now;
+                    }
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+            });
         }
 
         #endregion
@@ -742,31 +704,21 @@ namespace Shared.DataAccess.Manager
 
         public static bool UpdateTeachingCourse(long id, long? teacherId, TeachingCourseStatus status, bool active, DateTime? startDate, DateTime? endDate, long? classroomId, string notes)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
-                {
-                    var teachingCourse = db.Set<TeachingCourse>().FirstOrDefault(x => x.id == id);
-                    if (teachingCourse == null)
-                        throw new CustomException("Enseignement de cours introuvable.", CustomExceptionType.EntityNotFound);
+                var teachingCourse = db.Set<TeachingCourse>().FirstOrDefault(x => x.id == id);
+                if (teachingCourse == null)
+                    throw new CustomException("Enseignement de cours introuvable.", CustomExceptionType.EntityNotFound);
 
-                    teachingCourse.teacherId = teacherId > 0 ? teacherId : null;
-                    teachingCourse.courseStatus = status.GetDbValue()?.ToString();
-                    teachingCourse.active = active;
-                    teachingCourse.startDate = startDate;
-                    teachingCourse.endDate = endDate;
-                    teachingCourse.classroomId = classroomId > 0 ? classroomId : null;
-                    teachingCourse.notes = notes;
-                    teachingCourse.updatedAt = DateTime.Now;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                teachingCourse.teacherId = teacherId > 0 ? teacherId : null;
+                teachingCourse.courseStatus = status.GetDbValue()?.ToString();
+                teachingCourse.active = active;
+                teachingCourse.startDate = startDate;
+                teachingCourse.endDate = endDate;
+                teachingCourse.classroomId = classroomId > 0 ? classroomId : null;
+                teachingCourse.notes = notes;
+                teachingCourse.updatedAt = DateTime.Now;
+            });
         }
 
         /// <summary>
@@ -935,82 +887,72 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool UpdateShedules(long schoolClassId, Dictionary<long, Tuple<long?, long?, long?, long?, long?, long?, long?>> items, long schoolYearId, bool withTeachingIds, bool createCourseSchedule)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                var courseSchedule = db.Set<CourseSchedule>().Where(x => x.schoolYearId == schoolYearId && x.isActive).OrderByDescending(x => x.scheduleDate).ThenByDescending(x => x.id).FirstOrDefault();
+                if (courseSchedule == null)
                 {
-                    var courseSchedule = db.Set<CourseSchedule>().Where(x => x.schoolYearId == schoolYearId && x.isActive).OrderByDescending(x => x.scheduleDate).ThenByDescending(x => x.id).FirstOrDefault();
-                    if (courseSchedule == null)
+                    if (!createCourseSchedule)
+                        throw new CustomException("Aucun horaire de cours actif pour cette année scolaire.", CustomExceptionType.EntityNotFound);
+                    courseSchedule = new CourseSchedule
                     {
-                        if (!createCourseSchedule)
-                            throw new CustomException("Aucun horaire de cours actif pour cette année scolaire.", CustomExceptionType.EntityNotFound);
-                        courseSchedule = new CourseSchedule
-                        {
-                            scheduleDate = DateTime.Today,
-                            isActive = true,
-                            schoolYearId = schoolYearId,
-                            updatedBy = GetDbManagerUserId(db),
-                            createdAt = DateTime.Now
-                        };
-                        db.Set<CourseSchedule>().Add(courseSchedule);
-                        db.SaveChanges();
-                    }
-
-                    var teachingCourses = (from tc in db.Set<TeachingCourse>()
-                                           join fc in db.Set<FollowCourse>() on tc.followCourseId equals fc.id
-                                           where tc.schoolClassId == schoolClassId && fc.schoolYearId == schoolYearId
-                                           select new { tc.id, fc.courseId }).ToList();
-                    var teachingCourseIds = teachingCourses.Select(x => x.id).ToList();
-                    long scheduleId = courseSchedule.id;
-                    var existing = db.Set<TeachingSchedule>().Where(x => x.courseScheduleId == scheduleId && teachingCourseIds.Contains(x.teachingCourseId)).ToList();
-
-                    foreach (var item in items)
-                    {
-                        var days = new[] { item.Value.Item1, item.Value.Item2, item.Value.Item3, item.Value.Item4, item.Value.Item5, item.Value.Item6, item.Value.Item7 };
-                        for (int day = 1; day <= 7; day++)
-                        {
-                            long? value = days[day - 1];
-                            long? teachingCourseId = null;
-                            if (value > 0)
-                            {
-                                teachingCourseId = withTeachingIds
-                                    ? teachingCourses.FirstOrDefault(x => x.id == value)?.id
-                                    : teachingCourses.FirstOrDefault(x => x.courseId == value)?.id;
-                            }
-                            var slot = existing.Where(x => x.schedulePeriodId == item.Key && x.daySchedule == day).ToList();
-                            if (teachingCourseId == null)
-                            {
-                                db.Set<TeachingSchedule>().RemoveRange(slot);
-                            }
-                            else if (slot.Count == 0)
-                            {
-                                db.Set<TeachingSchedule>().Add(new TeachingSchedule
-                                {
-                                    teachingCourseId = teachingCourseId.Value,
-                                    courseScheduleId = scheduleId,
-                                    daySchedule = day,
-                                    schedulePeriodId = item.Key,
-                                    isActive = true,
-                                    createdAt = DateTime.Now
-                                });
-                            }
-                            else
-                            {
-                                slot[0].teachingCourseId = teachingCourseId.Value;
-                                slot[0].updatedAt = DateTime.Now;
-                                db.Set<TeachingSchedule>().RemoveRange(slot.Skip(1));
-                            }
-                        }
-                    }
+                        scheduleDate = DateTime.Today,
+                        isActive = true,
+                        schoolYearId = schoolYearId,
+                        updatedBy = GetDbManagerUserId(db),
+                        createdAt = DateTime.Now
+                    };
+                    db.Set<CourseSchedule>().Add(courseSchedule);
                     db.SaveChanges();
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+
+                var teachingCourses = (from tc in db.Set<TeachingCourse>()
+                                       join fc in db.Set<FollowCourse>() on tc.followCourseId equals fc.id
+                                       where tc.schoolClassId == schoolClassId && fc.schoolYearId == schoolYearId
+                                       select new { tc.id, fc.courseId }).ToList();
+                var teachingCourseIds = teachingCourses.Select(x => x.id).ToList();
+                long scheduleId = courseSchedule.id;
+                var existing = db.Set<TeachingSchedule>().Where(x => x.courseScheduleId == scheduleId && teachingCourseIds.Contains(x.teachingCourseId)).ToList();
+
+                foreach (var item in items)
+                {
+                    var days = new[] { item.Value.Item1, item.Value.Item2, item.Value.Item3, item.Value.Item4, item.Value.Item5, item.Value.Item6, item.Value.Item7 };
+                    for (int day = 1; day <= 7; day++)
+                    {
+                        long? value = days[day - 1];
+                        long? teachingCourseId = null;
+                        if (value > 0)
+                        {
+                            teachingCourseId = withTeachingIds
+                                ? teachingCourses.FirstOrDefault(x => x.id == value)?.id
+                                : teachingCourses.FirstOrDefault(x => x.courseId == value)?.id;
+                        }
+                        var slot = existing.Where(x => x.schedulePeriodId == item.Key && x.daySchedule == day).ToList();
+                        if (teachingCourseId == null)
+                        {
+                            db.Set<TeachingSchedule>().RemoveRange(slot);
+                        }
+                        else if (slot.Count == 0)
+                        {
+                            db.Set<TeachingSchedule>().Add(new TeachingSchedule
+                            {
+                                teachingCourseId = teachingCourseId.Value,
+                                courseScheduleId = scheduleId,
+                                daySchedule = day,
+                                schedulePeriodId = item.Key,
+                                isActive = true,
+                                createdAt = DateTime.Now
+                            });
+                        }
+                        else
+                        {
+                            slot[0].teachingCourseId = teachingCourseId.Value;
+                            slot[0].updatedAt = DateTime.Now;
+                            db.Set<TeachingSchedule>().RemoveRange(slot.Skip(1));
+                        }
+                    }
+                }
+            });
         }
 
         #endregion
@@ -1633,6 +1575,30 @@ namespace Shared.DataAccess.Manager
             if (!ReferenceEquals(connectedUser, null) && connectedUser.id > 0)
                 return connectedUser.id;
             return db.Set<User>().OrderBy(x => x.id).Select(x => x.id).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Runs the changes in one transaction and saves them; an error is shown to the user
+        /// (ExceptionLogger.Log) and gives false.
+        /// </summary>
+        private static bool Save(Action<TorsatixContext> changes)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                using (var transaction = db.Database.BeginTransaction())
+                {
+                    changes(db);
+                    db.SaveChanges();
+                    transaction.Commit();
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
         }
 
         #endregion
