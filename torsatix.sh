@@ -19,6 +19,8 @@ pg_ctlcluster "$version" main start 2>/dev/null || true
 su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='torsatix'\"" | grep -q 1 \
   || su postgres -c "psql -qc \"CREATE ROLE torsatix LOGIN CREATEDB PASSWORD 'torsatix'\""
 
+# The program is French: it writes and reads dates in the French culture, which Mono takes from LANG.
+export LANG=fr_FR.UTF-8
 case "${1:-test}" in
   test) xvfb-run -a dotnet test Torsatix.slnx --blame-hang-timeout 10m ;;
   start)

@@ -72,6 +72,19 @@ namespace Tests.Boarding
             Assert.Equal(new[] { 35m }, lines.Items<BoardingFeePayDetail>().Select(x => x.amountPaid));
             screen.Press("btnChooseEnrollment");
             Assert.Equal(boarder.code, Opened<vfBoardingEnrollment>().Get<TextBox>("tbCode").Text);
+
+            // The reopened payment, in a window of the size the main window gives it (too short to show a line), takes two more
+            // lines, the second added while the first line is the current one.
+            screen.Size = new Size(928, 386);
+            screen.Modal<wfBoardingFeePayDetail>("btnAddPayDetail", d => d.Get<NumericUpDown>("nudAmountPaid").Value = 35);
+            lines.Select(x => x == lines.Rows[0].DataBoundItem);
+            screen.Modal<wfBoardingFeePayDetail>("btnAddPayDetail", d => d.Get<NumericUpDown>("nudAmountPaid").Value = 30);
+            Assert.Equal(new[] { 30m, 35m, 35m }, lines.Items<BoardingFeePayDetail>().Select(x => x.amountPaid));
+            Assert.Contains("Opération effectuée avec succès.", MessageBoxes.Answer(() => { screen.Get<Button>("btnValidate").PerformClick(); Application.DoEvents(); }));
+            pay = Rows<BoardingFeePay>(x => x.id == pay.id).Single();
+            Assert.Equal((100m, "completed"), (pay.amountPaid, pay.status));
+            using (var receipt = Opened<pfBoardingFeePay>())
+                Assert.Equal(new[] { 30m, 35m, 35m }, receipt.Get<BoardingFeePay>("_boardingFeePay").BoardingFeePayDetails.Select(x => x.amountPaid).OrderBy(x => x));
         }
     }
 }

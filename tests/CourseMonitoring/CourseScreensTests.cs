@@ -68,7 +68,7 @@ namespace Tests.CourseMonitoring
             Assert.Equal(new[] { "Opération effectuée avec succès." }, form.Press("btnAdd"));
 
             var follow = Rows<FollowCourse>(x => x.courseId == course.id && x.schoolYearId == year.id).Single();
-            Assert.Equal((20.0, (double?)40.0), (follow.maxPeriod, follow.maxExam));
+            Assert.Equal((20.0, (double?)40.0, "FC"), (follow.maxPeriod, follow.maxExam, follow.code.Substring(0, 2)));
             Assert.Single(Rows<TeachingCourse>(x => x.followCourseId == follow.id && x.schoolClassId == schoolClass.id));
             Assert.Contains(form.Get<DataGridView>("dgvItems").Items<FollowCourse>(), x => x.id == follow.id);
         }
@@ -109,15 +109,19 @@ namespace Tests.CourseMonitoring
             form.Press("btnGenerate");
             var grid = form.Get<DataGridView>("dgvItems");
             var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Tag == period.id);
-            row.Cells[1].Value = ((DataGridViewComboBoxColumn)grid.Columns[1]).Items.Cast<object>().Single(x => x.ToString() == "TS-Latin");
+            row.Cells[1].Value = row.Cells[2].Value = ((DataGridViewComboBoxColumn)grid.Columns[1]).Items.Cast<object>().Single(x => x.ToString() == "TS-Latin");
             Assert.Equal(new[] { "Opération effectuée avec succès." }, form.Press("btnValidate"));
 
-            var slot = Rows<TeachingSchedule>(x => x.teachingCourseId == tc.id).Single();
-            Assert.Equal((1, period.id), (slot.daySchedule, slot.schedulePeriodId));
+            // Each slot, and the course schedule made for the year, gets its own code.
+            var slots = Rows<TeachingSchedule>(x => x.teachingCourseId == tc.id).OrderBy(x => x.daySchedule).ToList();
+            var slot = slots[0];
+            Assert.Equal((1, period.id, 2), (slot.daySchedule, slot.schedulePeriodId, slots.Select(x => x.code).Distinct().Count(x => x != null)));
+            Assert.NotNull(Rows<CourseSchedule>(x => x.id == slot.courseScheduleId).Single().code);
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Tag == period.id).Cells[1];
             form.Press("btnDetail");
             var detail = Opened<vfTeachingSchedule>();
             Assert.Contains("TS-Latin", detail.Get<TableLayoutPanel>("tlpItems").Controls.OfType<TextBox>().Select(x => x.Text));
+            Assert.Contains(slot.code, detail.Get<TableLayoutPanel>("tlpItems").Controls.OfType<TextBox>().Select(x => x.Text));
             detail.Close();
         }
 

@@ -46,7 +46,8 @@ namespace Tests.Expense
             Assert.Equal(PaymentMethod.MobilePayments, form.Get<ComboBox>("cbPaymentMethod").SelectedValue);
             form.Get<NumericUpDown>("nudAmount").Value = 12000;
             form.Press("btnValidate");
-            Assert.Equal(12000m, Rows<ExpenseRow>(x => x.id == expense.id).Single().amount);
+            // The date, written back in the culture's short form and read as day/month/year, stays as it was.
+            Assert.Equal((12000m, new DateTime(2024, 4, 3)), Rows<ExpenseRow>(x => x.id == expense.id).Select(x => (x.amount, x.expenseDate)).Single());
 
             form.Get<TabControl>("tabControl").SelectedIndex = 0;
             form.Get<DataGridView>("dgvData").Select(x => ((ExpenseRow)x).id == expense.id);

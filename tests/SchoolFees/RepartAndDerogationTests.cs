@@ -60,7 +60,6 @@ namespace Tests.SchoolFees
 
             // The enrolment and guardian choosers belong to the main window; they call back these.
             form.LoadEnrollment(DbManager.GetEnrollment(enrollment.id));
-            form.LoadGuardian(guardian);
             form.Press("btnChooseFee");
             var chooser = Sf.Opened<wfChooseFee>();
             chooser.Get<DataGridView>("dgvFees").Select(x => ((Fee)x).id == fee.id);
@@ -70,13 +69,16 @@ namespace Tests.SchoolFees
             Assert.Contains("Opération effectuée avec succès.", form.Press("btnValidate"));
 
             var derogation = Ui.Rows<FeePaymentDerogation>(x => x.enrollmentId == enrollment.id).Single();
-            Assert.Equal((feeAssociation.id, guardian.id, "Orphelin"), (derogation.feeAssociationId, derogation.guardianId.Value, derogation.reason));
+            Assert.Equal((feeAssociation.id, null, "Orphelin"), (derogation.feeAssociationId, derogation.guardianId, derogation.reason));
+            // Saved without a sponsor, it opens with its dates and reason, and takes one.
             list.Get<DataGridView>("dgvDerogations").Select(x => ((FeePaymentDerogation)x).id == derogation.id);
             list.Press("btnUpdate");
             var edit = Sf.Opened<ufFeePaymentDerogation>();
+            Assert.Equal((Sf.Today.AddDays(30).ToString("dd/MM/yyyy"), "Orphelin"), (edit.Get<MaskedTextBox>("mtbExpirationDate").Text, edit.Get<TextBox>("tbReason").Text));
+            edit.LoadGuardian(guardian);
             edit.Get<TextBox>("tbReason").Text = "Bourse";
             Assert.Contains("Opération effectuée avec succès.", edit.Press("btnValidate"));
-            Assert.Equal("Bourse", Ui.Rows<FeePaymentDerogation>(x => x.id == derogation.id).Single().reason);
+            Assert.Equal((guardian.id, "Bourse"), Ui.Rows<FeePaymentDerogation>(x => x.id == derogation.id).Select(x => (x.guardianId.Value, x.reason)).Single());
         }
 
         [Fact]

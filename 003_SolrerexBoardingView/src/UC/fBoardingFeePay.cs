@@ -382,7 +382,10 @@ public partial class fBoardingFeePay : Form
     }
     public void LoadBoardingFeePayDetail(Shared.DataAccess.Entity.BoardingFeePayDetail pBoardingFeePayDetail)
     {
-        BindingList<Shared.DataAccess.Entity.BoardingFeePayDetail> items = dgvPayDetails.DataSource as BindingList<Shared.DataAccess.Entity.BoardingFeePayDetail> ?? new();
+        // A copy, bound afresh below: a line inserted into the bound list makes Mono's grid scroll
+        // to a row it does not hold yet (when the grid is too short to show every line), which
+        // throws before the dialog closes.
+        BindingList<Shared.DataAccess.Entity.BoardingFeePayDetail> items = new((dgvPayDetails.DataSource as BindingList<Shared.DataAccess.Entity.BoardingFeePayDetail>)?.ToList() ?? new());
 
         // IndexOf goes through BoardingFeePayDetail equality. A match replaces that row in place;
         // any other item is inserted at the top.

@@ -41,16 +41,18 @@ namespace Shared.DataAccess.Manager
 
         /// <summary>
         /// The next free code of a table: its initials (or the prefix given) followed by a
-        /// four-digit number, one more than the rows it holds, skipping codes already used.
+        /// four-digit number, one more than the rows it holds, skipping codes already used. Given
+        /// the context of a running transaction, it also sees the rows that transaction saved.
         /// </summary>
-        public static string GetNextCode(DbTableName table, string prefix = null)
+        public static string GetNextCode(DbTableName table, string prefix = null, TorsatixContext context = null)
         {
             string name = table.ToString().Replace("_", "");
             prefix ??= new string(table.ToString().Where(char.IsUpper).ToArray()) is { Length: > 0 } initials ? initials : name.Substring(0, Math.Min(3, name.Length)).ToUpper();
             var entityType = typeof(User).Assembly.GetTypes().FirstOrDefault(t => t.Namespace == typeof(User).Namespace
                 && (string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase) || string.Equals(t.Name + "s", name, StringComparison.OrdinalIgnoreCase)));
-            using (var db = new TorsatixContext())
+            using (var own = context == null ? new TorsatixContext() : null)
             {
+                var db = context ?? own;
                 var codes = new HashSet<string>();
                 if (entityType?.GetProperty("code") != null && db.Model.FindEntityType(entityType) != null)
                 {
@@ -620,6 +622,7 @@ namespace Shared.DataAccess.Manager
                     {
                         followCourse = new FollowCourse
                         {
+                            code = GetNextCode(DbTableName.FollowCourse),
                             generalClassId = generalClassId,
                             courseId = courseId,
                             schoolYearId = schoolYearId,
@@ -896,6 +899,7 @@ namespace Shared.DataAccess.Manager
                         throw new CustomException("Aucun horaire de cours actif pour cette année scolaire.", CustomExceptionType.EntityNotFound);
                     courseSchedule = new CourseSchedule
                     {
+                        code = GetNextCode(DbTableName.CourseSchedule),
                         scheduleDate = DateTime.Today,
                         isActive = true,
                         schoolYearId = schoolYearId,
@@ -936,6 +940,7 @@ namespace Shared.DataAccess.Manager
                         {
                             db.Set<TeachingSchedule>().Add(new TeachingSchedule
                             {
+                                code = GetNextCode(DbTableName.TeachingSchedule, context: db),
                                 teachingCourseId = teachingCourseId.Value,
                                 courseScheduleId = scheduleId,
                                 daySchedule = day,
@@ -943,6 +948,8 @@ namespace Shared.DataAccess.Manager
                                 isActive = true,
                                 createdAt = DateTime.Now
                             });
+                            // Saved at once, so that the next slot's code sees this one.
+                            db.SaveChanges();
                         }
                         else
                         {

@@ -131,7 +131,7 @@ namespace Solrerex.SchoolFeesPerception.View.Update
 
                     cbEnrollment.DataSource = new List<Enrollment> { _feePaymentDerogation.Enrollment };
                     cbFee.DataSource = new List<Fee> { _feePaymentDerogation.FeeAssociation.Fee };
-                    cbGuardian.DataSource = new List<Guardian> { _feePaymentDerogation.Guardian };
+                    cbGuardian.DataSource = new List<Guardian> { _feePaymentDerogation.Guardian ?? new Guardian { IsNull = true } };
 
                     mtbApprovalDate.Text = _feePaymentDerogation.approvalDate.ToString("dd/MM/yyyy");
                     mtbExpirationDate.Text = _feePaymentDerogation.expirationDate.ToString("dd/MM/yyyy");
