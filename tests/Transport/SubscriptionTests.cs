@@ -2,7 +2,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Reporting.Forms;
 using Shared.Common.Enumeration;
+using Shared.Common.Extension;
 using Shared.DataAccess.Entity;
+using Shared.DataAccess.Manager;
 using Solrerex.TMS.View.Create;
 using Solrerex.Transport.View.Create;
 using Solrerex.Transport.View.Delete;
@@ -10,6 +12,7 @@ using Solrerex.Transport.View.Detail;
 using Solrerex.Transport.View.UC;
 using Solrerex.Transport.View.Update;
 using Solrerex.Transport.View.Wizard.Choose;
+using Torsatix.View.Detail;
 using Torsatix.View.Wizard.ChooseDialogs;
 using Xunit;
 using static Tests.Transport.Tr;
@@ -73,15 +76,49 @@ namespace Tests.Transport
 
             form.Get<NumericUpDown>("nudAmountPaid").Value = 0;
             Assert.Equal(new[] { "Montant payé incorrect." }, form.Press("btnValidate"));
-            Assert.Empty(Rows<BusSubscriptionPay>(x => x.subscriptionId == subscription.id));
+            Assert.Single(Rows<BusSubscriptionPay>(x => x.subscriptionId == subscription.id));
 
             form.Get<NumericUpDown>("nudAmountPaid").Value = 25;
             Assert.Contains("Opération effectuée avec succès.", form.Press("btnValidate"));
-            Assert.Equal(25, Rows<BusSubscriptionPay>(x => x.subscriptionId == subscription.id).Single().amountPaid);
+            Assert.Equal(new[] { 40m, 25m }, Rows<BusSubscriptionPay>(x => x.subscriptionId == subscription.id).OrderBy(x => x.id).Select(x => x.amountPaid));
             Assert.Equal(65, Rows<BusSubscription>(x => x.id == subscription.id).Single().amountPaid);
             Opened<pfBusSubscription>().Close();
             screen.Get<DataGridView>("dgvSubscriptions").Select(x => ((BusSubscription)x).id == subscription.id);
-            Assert.Equal(new[] { 25m }, screen.Get<DataGridView>("dgvPays").Items<BusSubscriptionPay>().Select(x => x.amountPaid));
+            Assert.Equal(new[] { 40m, 25m }, screen.Get<DataGridView>("dgvPays").Items<BusSubscriptionPay>().Select(x => x.amountPaid));
+        }
+
+        [Fact]
+        public void PupilFile_ShowsThePaidAndRemainingOfTheTransportScreens_AfterThePaymentAtSubscriptionAndAnother()
+        {
+            var (student, _, fee) = Pupil("TR-S3", amount: 50);
+            using var form = Show(new afBusSubscription(student));
+            form.LoadBusSubscriptionFeePeriod(DbManager.GetBusSubscriptionFeePeriod(fee.bsfPeriodId));
+            form.LoadBusLine(DbManager.GetBusLine(fee.busLineId));
+            form.Get<ComboBox>("cbBusSubscriptFeeBusLine").SelectedIndex = 1;
+            form.Get<NumericUpDown>("nudAmountPaid").Value = 20;
+            Assert.Contains("Opération effectuée avec succès.", form.Press("btnValidate", DialogResult.Yes));
+
+            using var screen = Show(new fBusSubscriptionPay());
+            var grid = screen.Get<DataGridView>("dgvSubscriptions");
+            long id = grid.Items<BusSubscription>().Single(x => x.bsfblId == fee.id).id;
+            grid.Select(x => ((BusSubscription)x).id == id);
+            screen.Press("btnPay");
+            var pay = Opened<afBusSubscriptionPay>();
+            Assert.Equal(30, pay.Get<NumericUpDown>("nudAmountPaid").Value);
+            pay.Get<NumericUpDown>("nudAmountPaid").Value = 10;
+            Assert.Contains("Opération effectuée avec succès.", pay.Press("btnValidate"));
+            Opened<pfBusSubscription>().Close();
+            grid.Select(x => ((BusSubscription)x).id == id);
+            screen.Press("btnPay");
+            using (var next = Opened<afBusSubscriptionPay>())
+                Assert.Equal(20, next.Get<NumericUpDown>("nudAmountPaid").Value);
+            Assert.Equal(30m.FormatCurrency("USD"), grid.Items<BusSubscription>().Single(x => x.id == id).AmountPaidStr);
+
+            using var file = Show(new vfStudent(student));
+            file.Get<TabControl>("tabControl").SelectedTab = file.Get<TabPage>("tpTransport");
+            Application.DoEvents();
+            var row = file.Get<ListView>("lvSubscriptions").Items.Cast<ListViewItem>().Single(x => Equals(x.Tag, id));
+            Assert.Equal(new[] { 30m.FormatCurrency("USD"), 20m.FormatCurrency("USD") }, new[] { row.SubItems[5].Text, row.SubItems[6].Text });
         }
 
         [Fact]

@@ -128,14 +128,15 @@ namespace Shared.DataAccess.Manager
         }
 
         /// <summary>
-        /// Subscribes an enrollment to a line fee. amountPaid is what the pupil pays at once; it is
-        /// the subscription's running total of payments (see InsertBusSubscriptionPay).
+        /// Subscribes an enrollment to a line fee. amountPaid is what the pupil pays at once: it is
+        /// the subscription's first payment and starts its running total of payments (see
+        /// InsertBusSubscriptionPay).
         /// </summary>
         public static bool InsertBusSubscription(long enrollmentId, long bsfblId, DateTime subscriptionDate, decimal amountPaid, BusSubscriptionStatus status, string observation)
         {
             return Save(db =>
             {
-                db.Set<BusSubscription>().Add(new BusSubscription
+                var busSubscription = new BusSubscription
                 {
                     code = GetNextCode(DbTableName.BusSubscription),
                     enrollmentId = enrollmentId,
@@ -146,7 +147,10 @@ namespace Shared.DataAccess.Manager
                     observation = observation,
                     createdAt = DateTime.Now,
                     createdBy = Session.ConnectedUser.id
-                });
+                };
+                if (amountPaid > 0)
+                    busSubscription.BusSubscriptionPays.Add(NewBusSubscriptionPay(db.Set<BusSubscriptionFeeBusLine>().First(x => x.id == bsfblId).currency, amountPaid, subscriptionDate));
+                db.Set<BusSubscription>().Add(busSubscription);
             });
         }
 
@@ -175,42 +179,41 @@ namespace Shared.DataAccess.Manager
         }
 
         /// <summary>
-        /// Records a payment in the currency of the line fee, with its USD and CDF values at the
-        /// current USD rate, and adds it to the subscription's amount paid.
+        /// Records a payment and adds it to the subscription's amount paid.
         /// </summary>
         public static bool InsertBusSubscriptionPay(long busSubscriptionId, decimal amountPaid, DateTime paymentDate)
         {
-            try
+            return Save(db =>
             {
-                decimal rate = GetCurrentExchangeRateUSD().GetValueOrDefault();
-                using (var db = new TorsatixContext())
-                {
-                    var busSubscription = db.Set<BusSubscription>().Include(x => x.BusSubscriptionFeeBusLine).First(x => x.id == busSubscriptionId);
-                    bool inCdf = busSubscription.BusSubscriptionFeeBusLine.currency == "CDF";
-                    db.Set<BusSubscriptionPay>().Add(new BusSubscriptionPay
-                    {
-                        code = GetNextCode(DbTableName.BusSubscriptionPay),
-                        subscriptionId = busSubscriptionId,
-                        amountPaid = amountPaid,
-                        amountPaidUSD = inCdf ? (rate > 0 ? Math.Round(amountPaid / rate, 2) : 0) : amountPaid,
-                        amountPaidCDF = inCdf ? amountPaid : amountPaid * rate,
-                        exchangeRate = rate,
-                        paymentDate = paymentDate,
-                        createdAt = DateTime.Now,
-                        createdBy = Session.ConnectedUser.id
-                    });
-                    busSubscription.amountPaid = busSubscription.amountPaid.GetValueOrDefault() + amountPaid;
-                    busSubscription.updatedAt = DateTime.Now;
-                    busSubscription.updatedBy = Session.ConnectedUser.id;
-                    db.SaveChanges();
-                }
-                return true;
-            }
-            catch (Exception e)
+                var busSubscription = db.Set<BusSubscription>().Include(x => x.BusSubscriptionFeeBusLine).First(x => x.id == busSubscriptionId);
+                var busSubscriptionPay = NewBusSubscriptionPay(busSubscription.BusSubscriptionFeeBusLine.currency, amountPaid, paymentDate);
+                busSubscriptionPay.subscriptionId = busSubscriptionId;
+                db.Set<BusSubscriptionPay>().Add(busSubscriptionPay);
+                busSubscription.amountPaid = busSubscription.amountPaid.GetValueOrDefault() + amountPaid;
+                busSubscription.updatedAt = DateTime.Now;
+                busSubscription.updatedBy = Session.ConnectedUser.id;
+            });
+        }
+
+        /// <summary>
+        /// A payment in the currency of the line fee, with its USD and CDF values at the current USD
+        /// rate.
+        /// </summary>
+        private static BusSubscriptionPay NewBusSubscriptionPay(string currency, decimal amountPaid, DateTime paymentDate)
+        {
+            decimal rate = GetCurrentExchangeRateUSD().GetValueOrDefault();
+            bool inCdf = currency == "CDF";
+            return new BusSubscriptionPay
             {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                code = GetNextCode(DbTableName.BusSubscriptionPay),
+                amountPaid = amountPaid,
+                amountPaidUSD = inCdf ? (rate > 0 ? Math.Round(amountPaid / rate, 2) : 0) : amountPaid,
+                amountPaidCDF = inCdf ? amountPaid : amountPaid * rate,
+                exchangeRate = rate,
+                paymentDate = paymentDate,
+                createdAt = DateTime.Now,
+                createdBy = Session.ConnectedUser.id
+            };
         }
 
         #endregion
@@ -483,6 +486,26 @@ namespace Shared.DataAccess.Manager
             }
         }
 
+        public static bool InsertBusLineVehicle(long busLineId, long vehicleId, DateTime? assignmentDate, DateTime? endDate)
+        {
+            return Save(db =>
+            {
+                db.Set<BusLineVehicle>().Add(new BusLineVehicle { code = GetNextCode(DbTableName.BusLineVehicle), busLineId = busLineId, vehicleId = vehicleId, active = true, assignmentDate = assignmentDate, endDate = endDate, createdAt = DateTime.Now });
+            });
+        }
+
+        public static bool UpdateBusLineVehicle(long id, long vehicleId, DateTime? assignmentDate, DateTime? endDate)
+        {
+            return Save(db =>
+            {
+                var item = db.Set<BusLineVehicle>().First(x => x.id == id);
+                item.vehicleId = vehicleId;
+                item.assignmentDate = assignmentDate;
+                item.endDate = endDate;
+                item.updatedAt = DateTime.Now;
+            });
+        }
+
         public static bool DeleteBusLineVehicle(long id)
         {
             return Save(db =>
@@ -502,12 +525,76 @@ namespace Shared.DataAccess.Manager
             }
         }
 
+        public static bool InsertBusSchedule(long busLineId, int daySchedule, TimeSpan timeSchedule, BusScheduleServiceType? serviceType)
+        {
+            return Save(db =>
+            {
+                db.Set<BusSchedule>().Add(new BusSchedule { code = GetNextCode(DbTableName.BusSchedule), busLineId = busLineId, daySchedule = daySchedule, timeSchedule = timeSchedule, ServiceType = serviceType, active = true, createdAt = DateTime.Now });
+            });
+        }
+
+        public static bool UpdateBusSchedule(long id, int daySchedule, TimeSpan timeSchedule, BusScheduleServiceType? serviceType)
+        {
+            return Save(db =>
+            {
+                var item = db.Set<BusSchedule>().First(x => x.id == id);
+                item.daySchedule = daySchedule;
+                item.timeSchedule = timeSchedule;
+                item.ServiceType = serviceType;
+                item.updatedAt = DateTime.Now;
+            });
+        }
+
         public static bool DeleteBusSchedule(long id)
         {
             return Save(db =>
             {
                 db.Set<BusSchedule>().Remove(db.Set<BusSchedule>().First(x => x.id == id));
             });
+        }
+
+        /// <summary>
+        /// The stops of a line in their order, with the stop.
+        /// </summary>
+        public static List<BusLineStop> GetBusLineStops(long busLineId)
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<BusLineStop>().Include(x => x.BusStop).Where(x => x.busLineId == busLineId).OrderBy(x => x.stopOrder).ThenBy(x => x.id).ToList();
+            }
+        }
+
+        public static bool InsertBusLineStop(long busLineId, long busStopId, int stopOrder)
+        {
+            return Save(db =>
+            {
+                db.Set<BusLineStop>().Add(new BusLineStop { code = GetNextCode(DbTableName.BusLineStop), busLineId = busLineId, busStopId = busStopId, stopOrder = stopOrder, createdAt = DateTime.Now });
+                SetFirstAndLastStops(db, busLineId);
+            });
+        }
+
+        public static bool UpdateBusLineStop(long id, long busStopId, int stopOrder)
+        {
+            return Save(db =>
+            {
+                var item = db.Set<BusLineStop>().First(x => x.id == id);
+                item.busStopId = busStopId;
+                item.stopOrder = stopOrder;
+                item.updatedAt = DateTime.Now;
+                SetFirstAndLastStops(db, item.busLineId);
+            });
+        }
+
+        /// <summary>
+        /// Makes the line's first and last stops those of its lowest and highest order.
+        /// </summary>
+        private static void SetFirstAndLastStops(TorsatixContext db, long busLineId)
+        {
+            db.SaveChanges();
+            var stopIds = db.Set<BusLineStop>().Where(x => x.busLineId == busLineId).OrderBy(x => x.stopOrder).ThenBy(x => x.id).Select(x => x.busStopId).ToList();
+            var busLine = db.Set<BusLine>().First(x => x.id == busLineId);
+            busLine.firstStopId = stopIds.First();
+            busLine.lastStopId = stopIds.Last();
         }
 
         #endregion

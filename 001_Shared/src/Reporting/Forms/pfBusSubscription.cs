@@ -53,10 +53,6 @@ namespace Reporting.Forms
                 Line("Statut : " + subscription.StatusStr, font, 34F);
 
                 Line("Paiements", boldFont);
-                // The amount paid at subscription is the part of the total that no payment row holds.
-                decimal paidAtSubscription = subscription.amountPaid.GetValueOrDefault() - subscription.BusSubscriptionPays.Sum(p => p.amountPaid);
-                if (paidAtSubscription > 0)
-                    Line($"{subscription.subscriptionDate:dd/MM/yyyy}   {subscription.code}   {paidAtSubscription.FormatCurrency(fee.currency)}", font);
                 foreach (var pay in subscription.BusSubscriptionPays.OrderBy(p => p.paymentDate).ThenBy(p => p.id))
                     Line($"{pay.paymentDate:dd/MM/yyyy}   {pay.code}   {pay.amountPaid.FormatCurrency(fee.currency)}", font);
                 y += 12F;
