@@ -113,6 +113,78 @@ namespace Shared.DataAccess.Manager
             }
         }
 
+        public static bool InsertEmployee(string registrationNumber, string lastName, string middleName, string firstName, Gender? gender, DateTime? birthDate, string phone, string email,
+            long employeeTypeId, DateTime? hiringDate, HiringStatus? hiringStatus, long? departmentId, long? jobPositionId)
+        {
+            return SaveEmployee(null, registrationNumber, lastName, middleName, firstName, gender, birthDate, phone, email, employeeTypeId, hiringDate, hiringStatus, departmentId, jobPositionId);
+        }
+
+        public static bool UpdateEmployee(long id, string registrationNumber, string lastName, string middleName, string firstName, Gender? gender, DateTime? birthDate, string phone, string email,
+            long employeeTypeId, DateTime? hiringDate, HiringStatus? hiringStatus, long? departmentId, long? jobPositionId)
+        {
+            return SaveEmployee(id, registrationNumber, lastName, middleName, firstName, gender, birthDate, phone, email, employeeTypeId, hiringDate, hiringStatus, departmentId, jobPositionId);
+        }
+
+        /// <summary>
+        /// Inserts (id null) or updates an employee with the main department membership and job
+        /// position that the payroll reads: changed in place, or removed when no department is given.
+        /// </summary>
+        private static bool SaveEmployee(long? id, string registrationNumber, string lastName, string middleName, string firstName, Gender? gender, DateTime? birthDate, string phone, string email,
+            long employeeTypeId, DateTime? hiringDate, HiringStatus? hiringStatus, long? departmentId, long? jobPositionId)
+        {
+            return Save(db =>
+            {
+                var employee = id == null ? new Employee { code = GetNextCode(DbTableName.Employee), createdAt = DateTime.Now } : db.Set<Employee>().First(x => x.id == id);
+                if (id == null)
+                    db.Set<Employee>().Add(employee);
+                else
+                    employee.updatedAt = DateTime.Now;
+                employee.registrationNumber = registrationNumber;
+                employee.lastName = lastName;
+                employee.middleName = middleName;
+                employee.firstName = firstName;
+                employee.gender = gender?.GetDbValue()?.ToString();
+                employee.birthDate = birthDate;
+                employee.phone = phone;
+                employee.email = email;
+                employee.employeeTypeId = employeeTypeId;
+                employee.hiringDate = hiringDate;
+                employee.hiringStatus = hiringStatus?.GetDbValue()?.ToString();
+
+                var membership = db.Set<EmployeeDepartment>().FirstOrDefault(x => x.employeeId == id && x.isMainDepartment && x.isActive);
+                if (departmentId == null)
+                {
+                    if (membership != null)
+                        db.Set<EmployeeDepartment>().Remove(membership);
+                    return;
+                }
+                if (membership == null)
+                {
+                    membership = new EmployeeDepartment { code = GetNextCode(DbTableName.EmployeeDepartment), Employee = employee, isActive = true, isMainDepartment = true, startDate = hiringDate ?? DateTime.Today, createdAt = DateTime.Now };
+                    db.Set<EmployeeDepartment>().Add(membership);
+                }
+                else
+                    membership.updatedAt = DateTime.Now;
+                membership.departmentId = departmentId.Value;
+                membership.jobId = jobPositionId;
+            });
+        }
+
+        /// <summary>
+        /// Deletes the employee with its department memberships; refused while the employee has
+        /// attendance records, pay or leaves.
+        /// </summary>
+        public static bool DeleteEmployee(long id)
+        {
+            return Save(db =>
+            {
+                if (db.Set<EmployeeAttendanceRecord>().Any(x => x.employeeId == id) || db.Set<RemunerationItem>().Any(x => x.employeeId == id) || db.Set<Leave>().Any(x => x.employeeId == id))
+                    throw new CustomException("Cet employé a des enregistrements (présences, paies ou congés) : il ne peut pas être supprimé.", CustomExceptionType.ForeignKeyViolation);
+                db.Set<EmployeeDepartment>().RemoveRange(db.Set<EmployeeDepartment>().Where(x => x.employeeId == id));
+                db.Set<Employee>().Remove(db.Set<Employee>().First(x => x.id == id));
+            });
+        }
+
         /// <summary>
         /// Number of employees per employee type (types without employees included).
         /// </summary>
@@ -152,18 +224,124 @@ namespace Shared.DataAccess.Manager
             }
         }
 
+        public static bool InsertDepartment(string name, string abbreviation, DepartmentStatus? status, string description)
+        {
+            return Save(db =>
+            {
+                db.Set<Department>().Add(new Department
+                {
+                    code = GetNextCode(DbTableName.Department),
+                    name = name,
+                    abbreviation = abbreviation,
+                    status = status?.GetDbValue()?.ToString(),
+                    description = description,
+                    createdAt = DateTime.Now
+                });
+            });
+        }
+
+        public static bool UpdateDepartment(long id, string name, string abbreviation, DepartmentStatus? status, string description)
+        {
+            return Save(db =>
+            {
+                var department = db.Set<Department>().First(x => x.id == id);
+                department.name = name;
+                department.abbreviation = abbreviation;
+                department.status = status?.GetDbValue()?.ToString();
+                department.description = description;
+                department.updatedAt = DateTime.Now;
+            });
+        }
+
+        public static bool DeleteDepartment(long id)
+        {
+            return Save(db =>
+            {
+                if (db.Set<JobPosition>().Any(x => x.departmentId == id) || db.Set<EmployeeDepartment>().Any(x => x.departmentId == id))
+                    throw new CustomException("Ce département a des postes ou des employés : il ne peut pas être supprimé.", CustomExceptionType.ForeignKeyViolation);
+                db.Set<Department>().Remove(db.Set<Department>().First(x => x.id == id));
+            });
+        }
+
         /// <summary>
-        /// Job positions with their department, of one department (&lt;= 0 or null: all).
+        /// Job positions with their department and salaries, of one department (&lt;= 0 or null: all).
         /// </summary>
         public static List<JobPosition> GetJobPositions(long? departmentId = null)
         {
             using (var db = new TorsatixContext())
             {
-                var query = db.Set<JobPosition>().Include(x => x.Department).AsQueryable();
+                var query = db.Set<JobPosition>().Include(x => x.Department).Include(x => x.JobPositionSalaries).AsQueryable();
                 if (departmentId > 0)
                     query = query.Where(x => x.departmentId == departmentId);
                 return query.OrderBy(x => x.title).ThenBy(x => x.id).ToList();
             }
+        }
+
+        public static bool InsertJobPosition(string title, long departmentId, int positionLevel, string description, string currency, decimal baseSalary, decimal? transportAllowances,
+            decimal? housingAllowances, decimal? familyAllowances, decimal? otherBenefits, decimal? bonuses, DateTime salaryStartDate)
+        {
+            return SaveJobPosition(null, title, departmentId, positionLevel, description, currency, baseSalary, transportAllowances, housingAllowances, familyAllowances, otherBenefits, bonuses, salaryStartDate);
+        }
+
+        public static bool UpdateJobPosition(long id, string title, long departmentId, int positionLevel, string description, string currency, decimal baseSalary, decimal? transportAllowances,
+            decimal? housingAllowances, decimal? familyAllowances, decimal? otherBenefits, decimal? bonuses, DateTime salaryStartDate)
+        {
+            return SaveJobPosition(id, title, departmentId, positionLevel, description, currency, baseSalary, transportAllowances, housingAllowances, familyAllowances, otherBenefits, bonuses, salaryStartDate);
+        }
+
+        /// <summary>
+        /// Inserts (id null) or updates a job position with its current salary (the latest one),
+        /// which the payroll reads: changed in place, or added when the position has none.
+        /// </summary>
+        private static bool SaveJobPosition(long? id, string title, long departmentId, int positionLevel, string description, string currency, decimal baseSalary, decimal? transportAllowances,
+            decimal? housingAllowances, decimal? familyAllowances, decimal? otherBenefits, decimal? bonuses, DateTime salaryStartDate)
+        {
+            return Save(db =>
+            {
+                var jobPosition = id == null ? new JobPosition { code = GetNextCode(DbTableName.JobPosition), isActive = true, createdAt = DateTime.Now } : db.Set<JobPosition>().First(x => x.id == id);
+                if (id == null)
+                    db.Set<JobPosition>().Add(jobPosition);
+                else
+                    jobPosition.updatedAt = DateTime.Now;
+                jobPosition.title = title;
+                jobPosition.departmentId = departmentId;
+                jobPosition.positionLevel = positionLevel;
+                jobPosition.description = description;
+
+                var salary = db.Set<JobPositionSalary>().Where(x => x.positionId == id).OrderByDescending(x => x.startDate).FirstOrDefault();
+                if (salary == null)
+                {
+                    salary = new JobPositionSalary { code = GetNextCode(DbTableName.JobPositionSalary), JobPosition = jobPosition, createdAt = DateTime.Now, createdBy = Session.ConnectedUser.id };
+                    db.Set<JobPositionSalary>().Add(salary);
+                }
+                else
+                {
+                    salary.updatedAt = DateTime.Now;
+                    salary.updatedBy = Session.ConnectedUser.id;
+                }
+                salary.startDate = salaryStartDate;
+                salary.currency = currency;
+                salary.baseSalary = baseSalary;
+                salary.transportAllowances = transportAllowances;
+                salary.housingAllowances = housingAllowances;
+                salary.familyAllowances = familyAllowances;
+                salary.otherBenefits = otherBenefits;
+                salary.bonuses = bonuses;
+            });
+        }
+
+        /// <summary>
+        /// Deletes the job position with its salaries; refused while an employee holds it.
+        /// </summary>
+        public static bool DeleteJobPosition(long id)
+        {
+            return Save(db =>
+            {
+                if (db.Set<EmployeeDepartment>().Any(x => x.jobId == id))
+                    throw new CustomException("Ce poste est occupé par des employés : il ne peut pas être supprimé.", CustomExceptionType.ForeignKeyViolation);
+                db.Set<JobPositionSalary>().RemoveRange(db.Set<JobPositionSalary>().Where(x => x.positionId == id));
+                db.Set<JobPosition>().Remove(db.Set<JobPosition>().First(x => x.id == id));
+            });
         }
 
         #endregion
