@@ -35,8 +35,8 @@ namespace Tests.HumanResource
         {
             var (log, employee) = LogAndEmployee("AT-Kabeya");
             using var list = Show(new fEmployeeAttendanceLog());
-            list.Get<DataGridView>("dgvLogs").ClearSelection();
-            list.Press("btnNew");
+            list.Press("btnNew1");
+            list.Press("btnNewRecord");
             var form = Opened<wfEmployeeAttendanceRecord>();
 
             form.Press("btnChooseAttendance");
@@ -70,7 +70,7 @@ namespace Tests.HumanResource
             Assert.Equal(new[] { new TimeSpan(8, 0, 0) }, records.Items<EmployeeAttendanceRecordDTO>().Where(x => x.Employee.id == employee.id).Select(x => x.EntryTime.Value));
 
             records.Select(x => ((EmployeeAttendanceRecordDTO)x).Employee.id == employee.id);
-            list.Press("btnUpdate");
+            list.Press("btnUpdateRecord");
             var form = Opened<wfEmployeeAttendanceRecord>();
             form.Press("btnChooseEmployee");
             Assert.Equal("AT-Mbuyi Test", Opened<vfEmployee>().Get<TextBox>("tbFullName").Text);

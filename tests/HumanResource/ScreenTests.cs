@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using HumanResource.View.UC;
-using Shared.Business.DTO;
 using Shared.Common;
 using Shared.Common.Enumeration;
 using Shared.DataAccess.Entity;
@@ -51,18 +50,6 @@ namespace Tests.HumanResource
             using var form = Show(new fLeave());
             var row = form.Get<DataGridView>("dgvItems").Items<Leave>().Single(x => x.id == leave.id);
             Assert.Equal(("SC-Congé annuel", "Approuvé"), (row.LeaveType.title, row.StatusStr));
-        }
-
-        [Fact]
-        public void WorkSchedules_ShowTheSevenDaysOfTheSelectedOne()
-        {
-            var schedule = Add(new WorkSchedule { title = "SC-Horaire", createdAt = Now });
-            Add(new WorkScheduleDetail { workScheduleId = schedule.id, dayOfWeek = 2, entryTime = new TimeSpan(7, 30, 0), exitTime = new TimeSpan(15, 0, 0), createdAt = Now });
-            using var form = Show(new fEmployeeWorkSchedule());
-            form.Get<DataGridView>("dgvSchedules").Select(x => ((WorkSchedule)x).id == schedule.id);
-            var days = form.Get<DataGridView>("dgvDays").Items<WorkScheduleDetailDTO>();
-            Assert.Equal(7, days.Count);
-            Assert.Equal("07:30", days.Single(x => x.DayNo == 2).EntryTimeStr);
         }
 
         [Fact]

@@ -211,7 +211,9 @@ namespace Shared.Common.DataTables
 				var dt = new DataTable();
 				dt.Columns.AddRange(new DataColumn[]
 				{
-						new DataColumn("value", typeof(LeaveStatus)),
+						// object, not the enum type: Mono keeps an enum column's values as numbers, which
+						// SelectedValue would not match.
+						new DataColumn("value", typeof(object)),
 						new DataColumn("display", typeof(string)),
 				});
 				dt.Rows.Add(new object[] { null, "---" });

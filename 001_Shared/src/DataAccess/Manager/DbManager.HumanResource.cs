@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
+using Shared.Business.DTO;
 using Shared.Common;
 using Shared.Common.Enumeration;
 using Shared.Common.Extension;
@@ -178,6 +179,56 @@ namespace Shared.DataAccess.Manager
             }
         }
 
+        public static bool InsertEmployeeAttendanceLog(string title, DateTime attendanceDate, TimeSpan? expectedEntryTime, TimeSpan? expectedExitTime, bool holiday, bool weekend, string description, string notes)
+        {
+            return Save(db =>
+            {
+                db.Set<EmployeeAttendanceLog>().Add(new EmployeeAttendanceLog
+                {
+                    code = GetNextCode(DbTableName.EmployeeAttendanceLog),
+                    title = title,
+                    attendanceDate = attendanceDate,
+                    expectedEntryTime = expectedEntryTime,
+                    expectedExitTime = expectedExitTime,
+                    holiday = holiday,
+                    weekend = weekend,
+                    description = description,
+                    notes = notes,
+                    createdAt = DateTime.Now,
+                    createdBy = Session.ConnectedUser.id
+                });
+            });
+        }
+
+        public static bool UpdateEmployeeAttendanceLog(long id, string title, DateTime attendanceDate, TimeSpan? expectedEntryTime, TimeSpan? expectedExitTime, bool holiday, bool weekend, string description, string notes)
+        {
+            return Save(db =>
+            {
+                var log = db.Set<EmployeeAttendanceLog>().First(x => x.id == id);
+                log.title = title;
+                log.attendanceDate = attendanceDate;
+                log.expectedEntryTime = expectedEntryTime;
+                log.expectedExitTime = expectedExitTime;
+                log.holiday = holiday;
+                log.weekend = weekend;
+                log.description = description;
+                log.notes = notes;
+                log.updatedAt = DateTime.Now;
+                log.updatedBy = Session.ConnectedUser.id;
+            });
+        }
+
+        /// <summary>
+        /// Fails (logged, false) while the log still holds attendance records.
+        /// </summary>
+        public static bool DeleteEmployeeAttendanceLog(long id)
+        {
+            return Save(db =>
+            {
+                db.Set<EmployeeAttendanceLog>().Remove(db.Set<EmployeeAttendanceLog>().First(x => x.id == id));
+            });
+        }
+
         /// <summary>
         /// The record of an employee in an attendance log, with the log, the employee and the users
         /// who created and updated it; or null.
@@ -285,6 +336,102 @@ namespace Shared.DataAccess.Manager
             }
         }
 
+        /// <summary>
+        /// The work schedule with its employees (EmployeeWorkSchedules.Employee), or null.
+        /// </summary>
+        public static WorkSchedule GetWorkSchedule(long id)
+        {
+            using (var db = new TorsatixContext())
+            {
+                return db.Set<WorkSchedule>().Include(x => x.EmployeeWorkSchedules).ThenInclude(x => x.Employee).FirstOrDefault(x => x.id == id);
+            }
+        }
+
+        public static bool InsertWorkSchedule(string title, string description, string notes, IEnumerable<WorkScheduleDetailDTO> days, IEnumerable<long> employeeIds)
+        {
+            return SaveWorkSchedule(null, title, description, notes, days, employeeIds);
+        }
+
+        public static bool UpdateWorkSchedule(long id, string title, string description, string notes, IEnumerable<WorkScheduleDetailDTO> days, IEnumerable<long> employeeIds)
+        {
+            return SaveWorkSchedule(id, title, description, notes, days, employeeIds);
+        }
+
+        /// <summary>
+        /// Writes the schedule, one row per day that has an entry or exit time (a day left without
+        /// both loses its row), and gives it to exactly these employees. Saved row by row:
+        /// GetNextCode counts the codes already stored.
+        /// </summary>
+        private static bool SaveWorkSchedule(long? id, string title, string description, string notes, IEnumerable<WorkScheduleDetailDTO> days, IEnumerable<long> employeeIds)
+        {
+            try
+            {
+                using (var db = new TorsatixContext())
+                {
+                    var schedule = id == null ? db.Set<WorkSchedule>().Add(new WorkSchedule { code = GetNextCode(DbTableName.WorkSchedule), createdAt = DateTime.Now }).Entity : db.Set<WorkSchedule>().First(x => x.id == id);
+                    if (id != null)
+                        schedule.updatedAt = DateTime.Now;
+                    schedule.title = title;
+                    schedule.description = description;
+                    schedule.notes = notes;
+                    db.SaveChanges();
+
+                    var details = db.Set<WorkScheduleDetail>().Where(x => x.workScheduleId == schedule.id).ToList();
+                    foreach (var day in days)
+                    {
+                        var detail = details.FirstOrDefault(x => x.dayOfWeek == day.DayNo);
+                        if (day.EntryTime == null && day.ExitTime == null)
+                        {
+                            if (detail != null)
+                                db.Set<WorkScheduleDetail>().Remove(detail);
+                        }
+                        else
+                        {
+                            if (detail == null)
+                                detail = db.Set<WorkScheduleDetail>().Add(new WorkScheduleDetail { code = GetNextCode(DbTableName.WorkScheduleDetail), workScheduleId = schedule.id, dayOfWeek = day.DayNo, createdAt = DateTime.Now }).Entity;
+                            else
+                                detail.updatedAt = DateTime.Now;
+                            detail.entryTime = day.EntryTime;
+                            detail.exitTime = day.ExitTime;
+                            detail.breakDuration = day.BreakDuration;
+                            detail.breakStartTime = day.BreakStartTime;
+                            detail.breakEndTime = day.BreakEndTime;
+                            detail.notes = day.Notes;
+                        }
+                        db.SaveChanges();
+                    }
+
+                    var links = db.Set<EmployeeWorkSchedule>().Where(x => x.scheduleId == schedule.id).ToList();
+                    db.Set<EmployeeWorkSchedule>().RemoveRange(links.Where(x => !employeeIds.Contains(x.employeeId)));
+                    db.SaveChanges();
+                    foreach (var employeeId in employeeIds.Where(e => !links.Any(x => x.employeeId == e)))
+                    {
+                        db.Set<EmployeeWorkSchedule>().Add(new EmployeeWorkSchedule { code = GetNextCode(DbTableName.EmployeeWorkSchedule), employeeId = employeeId, scheduleId = schedule.id, createdAt = DateTime.Now });
+                        db.SaveChanges();
+                    }
+                }
+                return true;
+            }
+            catch (Exception e)
+            {
+                ExceptionLogger.Log(e);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the schedule with its days; its employees lose it.
+        /// </summary>
+        public static bool DeleteWorkSchedule(long id)
+        {
+            return Save(db =>
+            {
+                db.Set<EmployeeWorkSchedule>().RemoveRange(db.Set<EmployeeWorkSchedule>().Where(x => x.scheduleId == id));
+                db.Set<WorkScheduleDetail>().RemoveRange(db.Set<WorkScheduleDetail>().Where(x => x.workScheduleId == id));
+                db.Set<WorkSchedule>().Remove(db.Set<WorkSchedule>().First(x => x.id == id));
+            });
+        }
+
         #endregion
 
         #region Ressources humaines - Congés et jours fériés
@@ -336,6 +483,49 @@ namespace Shared.DataAccess.Manager
             return Save(db =>
             {
                 db.Set<LeaveType>().Remove(db.Set<LeaveType>().First(x => x.id == id));
+            });
+        }
+
+        public static bool InsertLeave(long employeeId, long leaveTypeId, DateTime startDate, DateTime endDate, LeaveStatus status, string reason)
+        {
+            return Save(db =>
+            {
+                db.Set<Leave>().Add(new Leave
+                {
+                    code = GetNextCode(DbTableName.Leave),
+                    employeeId = employeeId,
+                    leaveTypeId = leaveTypeId,
+                    startDate = startDate,
+                    endDate = endDate,
+                    Status = status,
+                    reason = reason,
+                    createdAt = DateTime.Now,
+                    createdBy = Session.ConnectedUser.id
+                });
+            });
+        }
+
+        public static bool UpdateLeave(long id, long employeeId, long leaveTypeId, DateTime startDate, DateTime endDate, LeaveStatus status, string reason)
+        {
+            return Save(db =>
+            {
+                var leave = db.Set<Leave>().First(x => x.id == id);
+                leave.employeeId = employeeId;
+                leave.leaveTypeId = leaveTypeId;
+                leave.startDate = startDate;
+                leave.endDate = endDate;
+                leave.Status = status;
+                leave.reason = reason;
+                leave.updatedAt = DateTime.Now;
+                leave.updatedBy = Session.ConnectedUser.id;
+            });
+        }
+
+        public static bool DeleteLeave(long id)
+        {
+            return Save(db =>
+            {
+                db.Set<Leave>().Remove(db.Set<Leave>().First(x => x.id == id));
             });
         }
 

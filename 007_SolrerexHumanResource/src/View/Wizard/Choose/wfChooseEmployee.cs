@@ -58,6 +58,16 @@ namespace Solrerex.HumanResource.View.Wizard.Choose
 
                 switch (_appUI)
                 {
+                    case AppUI.Leave:
+                        ((global::HumanResource.View.UC.fLeave)_callerForm).LoadEmployee(employee);
+                        Close();
+                        break;
+
+                    case AppUI.EmployeeWorkSchedule:
+                        ((global::HumanResource.View.UC.fEmployeeWorkSchedule)_callerForm).LoadEmployee(employee);
+                        Close();
+                        break;
+
                     case AppUI.EmployeeAttendanceRecord:
                         ((wfEmployeeAttendanceRecord)_callerForm).LoadEmployee(employee);
                         Close();
