@@ -537,64 +537,54 @@ namespace Shared.DataAccess.Manager
 
         /// <summary>
         /// Writes the schedule, one row per day that has an entry or exit time (a day left without
-        /// both loses its row), and gives it to exactly these employees. Saved row by row:
-        /// GetNextCode counts the codes already stored.
+        /// both loses its row), and gives it to exactly these employees. Each new row is saved at
+        /// once, so that GetNextCode, given the transaction's context, sees the codes already given.
         /// </summary>
         private static bool SaveWorkSchedule(long? id, string title, string description, string notes, IEnumerable<WorkScheduleDetailDTO> days, IEnumerable<long> employeeIds)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                var schedule = id == null ? db.Set<WorkSchedule>().Add(new WorkSchedule { code = GetNextCode(DbTableName.WorkSchedule), createdAt = DateTime.Now }).Entity : db.Set<WorkSchedule>().First(x => x.id == id);
+                if (id != null)
+                    schedule.updatedAt = DateTime.Now;
+                schedule.title = title;
+                schedule.description = description;
+                schedule.notes = notes;
+                db.SaveChanges();
+
+                var details = db.Set<WorkScheduleDetail>().Where(x => x.workScheduleId == schedule.id).ToList();
+                foreach (var day in days)
                 {
-                    var schedule = id == null ? db.Set<WorkSchedule>().Add(new WorkSchedule { code = GetNextCode(DbTableName.WorkSchedule), createdAt = DateTime.Now }).Entity : db.Set<WorkSchedule>().First(x => x.id == id);
-                    if (id != null)
-                        schedule.updatedAt = DateTime.Now;
-                    schedule.title = title;
-                    schedule.description = description;
-                    schedule.notes = notes;
-                    db.SaveChanges();
-
-                    var details = db.Set<WorkScheduleDetail>().Where(x => x.workScheduleId == schedule.id).ToList();
-                    foreach (var day in days)
+                    var detail = details.FirstOrDefault(x => x.dayOfWeek == day.DayNo);
+                    if (day.EntryTime == null && day.ExitTime == null)
                     {
-                        var detail = details.FirstOrDefault(x => x.dayOfWeek == day.DayNo);
-                        if (day.EntryTime == null && day.ExitTime == null)
-                        {
-                            if (detail != null)
-                                db.Set<WorkScheduleDetail>().Remove(detail);
-                        }
+                        if (detail != null)
+                            db.Set<WorkScheduleDetail>().Remove(detail);
+                    }
+                    else
+                    {
+                        if (detail == null)
+                            detail = db.Set<WorkScheduleDetail>().Add(new WorkScheduleDetail { code = GetNextCode(DbTableName.WorkScheduleDetail, context: db), workScheduleId = schedule.id, dayOfWeek = day.DayNo, createdAt = DateTime.Now }).Entity;
                         else
-                        {
-                            if (detail == null)
-                                detail = db.Set<WorkScheduleDetail>().Add(new WorkScheduleDetail { code = GetNextCode(DbTableName.WorkScheduleDetail), workScheduleId = schedule.id, dayOfWeek = day.DayNo, createdAt = DateTime.Now }).Entity;
-                            else
-                                detail.updatedAt = DateTime.Now;
-                            detail.entryTime = day.EntryTime;
-                            detail.exitTime = day.ExitTime;
-                            detail.breakDuration = day.BreakDuration;
-                            detail.breakStartTime = day.BreakStartTime;
-                            detail.breakEndTime = day.BreakEndTime;
-                            detail.notes = day.Notes;
-                        }
-                        db.SaveChanges();
+                            detail.updatedAt = DateTime.Now;
+                        detail.entryTime = day.EntryTime;
+                        detail.exitTime = day.ExitTime;
+                        detail.breakDuration = day.BreakDuration;
+                        detail.breakStartTime = day.BreakStartTime;
+                        detail.breakEndTime = day.BreakEndTime;
+                        detail.notes = day.Notes;
                     }
-
-                    var links = db.Set<EmployeeWorkSchedule>().Where(x => x.scheduleId == schedule.id).ToList();
-                    db.Set<EmployeeWorkSchedule>().RemoveRange(links.Where(x => !employeeIds.Contains(x.employeeId)));
                     db.SaveChanges();
-                    foreach (var employeeId in employeeIds.Where(e => !links.Any(x => x.employeeId == e)))
-                    {
-                        db.Set<EmployeeWorkSchedule>().Add(new EmployeeWorkSchedule { code = GetNextCode(DbTableName.EmployeeWorkSchedule), employeeId = employeeId, scheduleId = schedule.id, createdAt = DateTime.Now });
-                        db.SaveChanges();
-                    }
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+
+                var links = db.Set<EmployeeWorkSchedule>().Where(x => x.scheduleId == schedule.id).ToList();
+                db.Set<EmployeeWorkSchedule>().RemoveRange(links.Where(x => !employeeIds.Contains(x.employeeId)));
+                foreach (var employeeId in employeeIds.Where(e => !links.Any(x => x.employeeId == e)))
+                {
+                    db.Set<EmployeeWorkSchedule>().Add(new EmployeeWorkSchedule { code = GetNextCode(DbTableName.EmployeeWorkSchedule, context: db), employeeId = employeeId, scheduleId = schedule.id, createdAt = DateTime.Now });
+                    db.SaveChanges();
+                }
+            });
         }
 
         /// <summary>
