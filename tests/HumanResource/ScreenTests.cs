@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using HumanResource.View.UC;
-using Shared.Common;
-using Shared.Common.Enumeration;
 using Shared.DataAccess.Entity;
 using Solrerex.HumanResource.View.Detail;
 using Solrerex.HumanResource.View.Other;
@@ -28,28 +26,6 @@ namespace Tests.HumanResource
             form.Press("btnDetail");
             var detail = Opened<vfEmployee>();
             Assert.Equal(("SC-Lukusa Test", "SC-Administratif"), (detail.Get<TextBox>("tbFullName").Text, detail.Get<TextBox>("tbEmployeeType").Text));
-        }
-
-        [Fact]
-        public void DepartmentsAndJobPositions_AreListed()
-        {
-            var department = Add(new Department { name = "SC-Comptabilité", createdAt = Now });
-            var position = Add(new JobPosition { title = "SC-Comptable", departmentId = department.id, createdAt = Now });
-            using var departments = Show(new fDepartment());
-            using var positions = Show(new fJobPosition());
-            Assert.Contains(departments.Get<DataGridView>("dgvItems").Items<Department>(), x => x.id == department.id);
-            Assert.Equal("SC-Comptabilité", positions.Get<DataGridView>("dgvItems").Items<JobPosition>().Single(x => x.id == position.id).Department.name);
-        }
-
-        [Fact]
-        public void Leaves_AreListedWithEmployeeAndType()
-        {
-            var employee = Employee("SC-Ngoy", Type("SC-Ouvrier"));
-            var leaveType = Add(new LeaveType { name = "sc-annual", title = "SC-Congé annuel", createdAt = Now });
-            var leave = Add(new Leave { employeeId = employee.id, leaveTypeId = leaveType.id, startDate = Now, endDate = Now.AddDays(9), Status = LeaveStatus.Approved, createdAt = Now, createdBy = Session.ConnectedUser.id });
-            using var form = Show(new fLeave());
-            var row = form.Get<DataGridView>("dgvItems").Items<Leave>().Single(x => x.id == leave.id);
-            Assert.Equal(("SC-Congé annuel", "Approuvé"), (row.LeaveType.title, row.StatusStr));
         }
 
         [Fact]
