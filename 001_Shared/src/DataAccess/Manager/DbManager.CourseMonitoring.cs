@@ -166,34 +166,25 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool InsertTeachingCourses(long followCourseId)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                var followCourse = db.Set<FollowCourse>().First(x => x.id == followCourseId);
+                var taughtClassIds = db.Set<TeachingCourse>().Where(x => x.followCourseId == followCourseId).Select(x => x.schoolClassId).ToList();
+                var classIds = db.Set<SchoolClass>().Where(x => x.generalClassId == followCourse.generalClassId && !taughtClassIds.Contains(x.id)).Select(x => x.id).ToList();
+                foreach (var classId in classIds)
                 {
-                    var followCourse = db.Set<FollowCourse>().First(x => x.id == followCourseId);
-                    var taughtClassIds = db.Set<TeachingCourse>().Where(x => x.followCourseId == followCourseId).Select(x => x.schoolClassId).ToList();
-                    var classIds = db.Set<SchoolClass>().Where(x => x.generalClassId == followCourse.generalClassId && !taughtClassIds.Contains(x.id)).Select(x => x.id).ToList();
-                    foreach (var classId in classIds)
+                    db.Set<TeachingCourse>().Add(new TeachingCourse
                     {
-                        db.Set<TeachingCourse>().Add(new TeachingCourse
-                        {
-                            code = GetNextCode(DbTableName.TeachingCourse),
-                            followCourseId = followCourseId,
-                            schoolClassId = classId,
-                            Status = TeachingCourseStatus.Planned,
-                            active = true,
-                            createdAt = DateTime.Now
-                        });
-                        db.SaveChanges();
-                    }
+                        code = GetNextCode(DbTableName.TeachingCourse, context: db),
+                        followCourseId = followCourseId,
+                        schoolClassId = classId,
+                        Status = TeachingCourseStatus.Planned,
+                        active = true,
+                        createdAt = DateTime.Now
+                    });
+                    db.SaveChanges();
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+            });
         }
 
         /// <summary>
@@ -352,66 +343,57 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool UpdateTeachingCourseEvaluation(long teachingCourseId, string wording, long evaluationPeriodId, DateTime evaluationDate, TeachingCourseEvaluationType evaluationType, double totalPoints, string notes, IEnumerable<TeachingCourseEvaluationQuestionDTO> questions, long? id = null)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                TeachingCourseEvaluation evaluation;
+                if (id == null)
                 {
-                    TeachingCourseEvaluation evaluation;
-                    if (id == null)
+                    evaluation = new TeachingCourseEvaluation
                     {
-                        evaluation = new TeachingCourseEvaluation
-                        {
-                            code = GetNextCode(DbTableName.TeachingCourseEvaluation),
-                            teachingCourseId = teachingCourseId,
-                            teacherId = db.Set<TeachingCourse>().Where(x => x.id == teachingCourseId).Select(x => x.teacherId).First(),
-                            createdAt = DateTime.Now
-                        };
-                        db.Set<TeachingCourseEvaluation>().Add(evaluation);
+                        code = GetNextCode(DbTableName.TeachingCourseEvaluation, context: db),
+                        teachingCourseId = teachingCourseId,
+                        teacherId = db.Set<TeachingCourse>().Where(x => x.id == teachingCourseId).Select(x => x.teacherId).First(),
+                        createdAt = DateTime.Now
+                    };
+                    db.Set<TeachingCourseEvaluation>().Add(evaluation);
+                }
+                else
+                {
+                    evaluation = db.Set<TeachingCourseEvaluation>().First(x => x.id == id);
+                    evaluation.updatedAt = DateTime.Now;
+                }
+                evaluation.wording = wording;
+                evaluation.evaluationPeriodId = evaluationPeriodId;
+                evaluation.evaluationDate = evaluationDate;
+                evaluation.EvaluationType = evaluationType;
+                evaluation.totalPoints = totalPoints;
+                evaluation.notes = notes;
+                db.SaveChanges();
+
+                var stored = db.Set<TeachingCourseEvaluationQuestion>().Where(x => x.evaluationId == evaluation.id).ToList();
+                var codes = questions.Select(x => x.Code).ToList();
+                var removedIds = stored.Where(x => !codes.Contains(x.code)).Select(x => x.id).ToList();
+                db.Set<TeachingCourseEvaluationAnswer>().RemoveRange(db.Set<TeachingCourseEvaluationAnswer>().Where(x => removedIds.Contains(x.questionId)).ToList());
+                db.Set<TeachingCourseEvaluationQuestion>().RemoveRange(stored.Where(x => removedIds.Contains(x.id)));
+                db.SaveChanges();
+
+                foreach (var dto in questions)
+                {
+                    var question = stored.FirstOrDefault(x => x.code != null && x.code == dto.Code && !removedIds.Contains(x.id));
+                    if (question == null)
+                    {
+                        question = new TeachingCourseEvaluationQuestion { code = GetNextCode(DbTableName.TeachingCourseEvaluationQuestion, context: db), evaluationId = evaluation.id, createdAt = DateTime.Now };
+                        db.Set<TeachingCourseEvaluationQuestion>().Add(question);
                     }
                     else
-                    {
-                        evaluation = db.Set<TeachingCourseEvaluation>().First(x => x.id == id);
-                        evaluation.updatedAt = DateTime.Now;
-                    }
-                    evaluation.wording = wording;
-                    evaluation.evaluationPeriodId = evaluationPeriodId;
-                    evaluation.evaluationDate = evaluationDate;
-                    evaluation.EvaluationType = evaluationType;
-                    evaluation.totalPoints = totalPoints;
-                    evaluation.notes = notes;
+                        question.updatedAt = DateTime.Now;
+                    question.questionNo = dto.QuestionNo;
+                    question.points = dto.Points;
+                    question.questionText = dto.QuestionText;
+                    question.questionAnswer = dto.QuestionAnswer;
                     db.SaveChanges();
-
-                    var stored = db.Set<TeachingCourseEvaluationQuestion>().Where(x => x.evaluationId == evaluation.id).ToList();
-                    var codes = questions.Select(x => x.Code).ToList();
-                    var removedIds = stored.Where(x => !codes.Contains(x.code)).Select(x => x.id).ToList();
-                    db.Set<TeachingCourseEvaluationAnswer>().RemoveRange(db.Set<TeachingCourseEvaluationAnswer>().Where(x => removedIds.Contains(x.questionId)).ToList());
-                    db.Set<TeachingCourseEvaluationQuestion>().RemoveRange(stored.Where(x => removedIds.Contains(x.id)));
-                    db.SaveChanges();
-
-                    foreach (var dto in questions)
-                    {
-                        var question = stored.FirstOrDefault(x => x.code != null && x.code == dto.Code && !removedIds.Contains(x.id));
-                        if (question == null)
-                        {
-                            question = new TeachingCourseEvaluationQuestion { code = GetNextCode(DbTableName.TeachingCourseEvaluationQuestion), evaluationId = evaluation.id, createdAt = DateTime.Now };
-                            db.Set<TeachingCourseEvaluationQuestion>().Add(question);
-                        }
-                        else
-                            question.updatedAt = DateTime.Now;
-                        question.questionNo = dto.QuestionNo;
-                        question.points = dto.Points;
-                        question.questionText = dto.QuestionText;
-                        question.questionAnswer = dto.QuestionAnswer;
-                        db.SaveChanges();
-                    }
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+            });
         }
 
         /// <summary>
@@ -420,54 +402,45 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool UpdateTeachingCourseEvaluationResults(long evaluationId, Dictionary<long, Dictionary<long, double?>> points)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                foreach (var student in points)
                 {
-                    foreach (var student in points)
+                    var result = db.Set<TeachingCourseEvaluationResult>().FirstOrDefault(x => x.evaluationId == evaluationId && x.studentId == student.Key);
+                    if (result == null)
                     {
-                        var result = db.Set<TeachingCourseEvaluationResult>().FirstOrDefault(x => x.evaluationId == evaluationId && x.studentId == student.Key);
-                        if (result == null)
-                        {
-                            result = new TeachingCourseEvaluationResult { code = GetNextCode(DbTableName.TeachingCourseEvaluationResult), evaluationId = evaluationId, studentId = student.Key, createdAt = DateTime.Now };
-                            db.Set<TeachingCourseEvaluationResult>().Add(result);
-                            db.SaveChanges();
-                        }
-                        else
-                            result.updatedAt = DateTime.Now;
-                        var answers = db.Set<TeachingCourseEvaluationAnswer>().Where(x => x.resultId == result.id).ToList();
-                        foreach (var question in student.Value)
-                        {
-                            var answer = answers.FirstOrDefault(x => x.questionId == question.Key);
-                            if (question.Value == null)
-                            {
-                                if (answer != null)
-                                    db.Set<TeachingCourseEvaluationAnswer>().Remove(answer);
-                                continue;
-                            }
-                            if (answer == null)
-                            {
-                                answer = new TeachingCourseEvaluationAnswer { code = GetNextCode(DbTableName.TeachingCourseEvaluationAnswer), resultId = result.id, questionId = question.Key, createdAt = DateTime.Now };
-                                db.Set<TeachingCourseEvaluationAnswer>().Add(answer);
-                            }
-                            else
-                                answer.updatedAt = DateTime.Now;
-                            answer.obtainedPoints = question.Value.Value;
-                            db.SaveChanges();
-                        }
-                        result.obtainedPoints = student.Value.Values.Sum(x => x ?? 0);
-                        result.gradingDate = DateTime.Now;
-                        result.status = TeachingCourseEvaluationResultStatus.Graded.FormatItem(true);
+                        result = new TeachingCourseEvaluationResult { code = GetNextCode(DbTableName.TeachingCourseEvaluationResult, context: db), evaluationId = evaluationId, studentId = student.Key, createdAt = DateTime.Now };
+                        db.Set<TeachingCourseEvaluationResult>().Add(result);
                         db.SaveChanges();
                     }
+                    else
+                        result.updatedAt = DateTime.Now;
+                    var answers = db.Set<TeachingCourseEvaluationAnswer>().Where(x => x.resultId == result.id).ToList();
+                    foreach (var question in student.Value)
+                    {
+                        var answer = answers.FirstOrDefault(x => x.questionId == question.Key);
+                        if (question.Value == null)
+                        {
+                            if (answer != null)
+                                db.Set<TeachingCourseEvaluationAnswer>().Remove(answer);
+                            continue;
+                        }
+                        if (answer == null)
+                        {
+                            answer = new TeachingCourseEvaluationAnswer { code = GetNextCode(DbTableName.TeachingCourseEvaluationAnswer, context: db), resultId = result.id, questionId = question.Key, createdAt = DateTime.Now };
+                            db.Set<TeachingCourseEvaluationAnswer>().Add(answer);
+                        }
+                        else
+                            answer.updatedAt = DateTime.Now;
+                        answer.obtainedPoints = question.Value.Value;
+                        db.SaveChanges();
+                    }
+                    result.obtainedPoints = student.Value.Values.Sum(x => x ?? 0);
+                    result.gradingDate = DateTime.Now;
+                    result.status = TeachingCourseEvaluationResultStatus.Graded.FormatItem(true);
+                    db.SaveChanges();
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+            });
         }
 
         #endregion

@@ -728,51 +728,42 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool UpdatePresencesStudentPointing(long attendanceBookDetailId, Dictionary<long, bool> presences)
         {
-            try
+            var enrollmentIds = presences.Keys.ToList();
+            return Save(db =>
             {
-                var enrollmentIds = presences.Keys.ToList();
-                using (var db = new TorsatixContext())
+                var pointings = db.Set<PresenceStudentPointing>().Where(x => x.attendanceBookDetailId == attendanceBookDetailId && enrollmentIds.Contains(x.enrollmentId)).ToList();
+                foreach (var presence in presences)
                 {
-                    var pointings = db.Set<PresenceStudentPointing>().Where(x => x.attendanceBookDetailId == attendanceBookDetailId && enrollmentIds.Contains(x.enrollmentId)).ToList();
-                    foreach (var presence in presences)
+                    var pointing = pointings.FirstOrDefault(x => x.enrollmentId == presence.Key);
+                    if (pointing == null)
                     {
-                        var pointing = pointings.FirstOrDefault(x => x.enrollmentId == presence.Key);
-                        if (pointing == null)
+                        // Saved at once, so that the next code, read in this transaction, follows it.
+                        db.Set<PresenceStudentPointing>().Add(new PresenceStudentPointing
                         {
-                            // Saved one by one: each code is the next one of the saved rows.
-                            db.Set<PresenceStudentPointing>().Add(new PresenceStudentPointing
-                            {
-                                code = GetNextCode(DbTableName.PresenceStudentPointing),
-                                pointingDate = DateTime.Now,
-                                enrollmentId = presence.Key,
-                                attendanceBookDetailId = attendanceBookDetailId,
-                                pointingType = presence.Value ? "P" : "A",
-                                pointingWith = "manual",
-                                createdAt = DateTime.Now,
-                                createdBy = Session.ConnectedUser.id
-                            });
+                            code = GetNextCode(DbTableName.PresenceStudentPointing, context: db),
+                            pointingDate = DateTime.Now,
+                            enrollmentId = presence.Key,
+                            attendanceBookDetailId = attendanceBookDetailId,
+                            pointingType = presence.Value ? "P" : "A",
+                            pointingWith = "manual",
+                            createdAt = DateTime.Now,
+                            createdBy = Session.ConnectedUser.id
+                        });
+                        db.SaveChanges();
+                    }
+                    else
+                    {
+                        string type = presence.Value ? "P" : pointing.pointingType?.Trim() == "J" ? "J" : "A";
+                        if (pointing.pointingType?.Trim() != type)
+                        {
+                            pointing.pointingType = type;
+                            pointing.updatedAt = DateTime.Now;
+                            pointing.updatedBy = Session.ConnectedUser.id;
                             db.SaveChanges();
-                        }
-                        else
-                        {
-                            string type = presence.Value ? "P" : pointing.pointingType?.Trim() == "J" ? "J" : "A";
-                            if (pointing.pointingType?.Trim() != type)
-                            {
-                                pointing.pointingType = type;
-                                pointing.updatedAt = DateTime.Now;
-                                pointing.updatedBy = Session.ConnectedUser.id;
-                                db.SaveChanges();
-                            }
                         }
                     }
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+            });
         }
 
         #endregion

@@ -316,52 +316,43 @@ namespace Shared.DataAccess.Manager
         /// </summary>
         public static bool UpdateBusSubscriptionFeeBusLines(long bsfPeriodId, List<BusSubscriptionFeeBusLine> items, string currency)
         {
-            try
+            return Save(db =>
             {
-                using (var db = new TorsatixContext())
+                var keptIds = items.Where(x => x.id > 0).Select(x => x.id).ToList();
+                var removed = db.Set<BusSubscriptionFeeBusLine>().Where(x => x.bsfPeriodId == bsfPeriodId && !keptIds.Contains(x.id)).ToList();
+                var removedIds = removed.Select(x => x.id).ToList();
+                if (db.Set<BusSubscription>().Any(x => removedIds.Contains(x.bsfblId)))
+                    throw new CustomException("Un frais décoché a des souscriptions : il ne peut pas être supprimé.", CustomExceptionType.Argument);
+                db.Set<BusSubscriptionFeeBusLine>().RemoveRange(removed);
+                var existing = db.Set<BusSubscriptionFeeBusLine>().Where(x => keptIds.Contains(x.id)).ToList();
+                foreach (var item in items)
                 {
-                    var keptIds = items.Where(x => x.id > 0).Select(x => x.id).ToList();
-                    var removed = db.Set<BusSubscriptionFeeBusLine>().Where(x => x.bsfPeriodId == bsfPeriodId && !keptIds.Contains(x.id)).ToList();
-                    var removedIds = removed.Select(x => x.id).ToList();
-                    if (db.Set<BusSubscription>().Any(x => removedIds.Contains(x.bsfblId)))
-                        throw new CustomException("Un frais décoché a des souscriptions : il ne peut pas être supprimé.", CustomExceptionType.Argument);
-                    db.Set<BusSubscriptionFeeBusLine>().RemoveRange(removed);
-                    var existing = db.Set<BusSubscriptionFeeBusLine>().Where(x => keptIds.Contains(x.id)).ToList();
-                    foreach (var item in items)
+                    var row = existing.FirstOrDefault(x => x.id == item.id);
+                    if (row == null)
                     {
-                        var row = existing.FirstOrDefault(x => x.id == item.id);
-                        if (row == null)
+                        // What came before is saved first, so that the next code, read in this transaction, follows it.
+                        db.SaveChanges();
+                        row = new BusSubscriptionFeeBusLine
                         {
-                            // Saved one by one, so that each new fee gets its own next code.
-                            db.SaveChanges();
-                            row = new BusSubscriptionFeeBusLine
-                            {
-                                code = GetNextCode(DbTableName.BusSubscriptionFeeBusLine),
-                                bsfPeriodId = bsfPeriodId,
-                                busLineId = item.busLineId,
-                                active = true,
-                                createdAt = DateTime.Now,
-                                createdBy = Session.ConnectedUser.id
-                            };
-                            db.Set<BusSubscriptionFeeBusLine>().Add(row);
-                        }
-                        else
-                        {
-                            row.updatedAt = DateTime.Now;
-                            row.updatedBy = Session.ConnectedUser.id;
-                        }
-                        row.amount = item.amount;
-                        row.currency = currency;
+                            code = GetNextCode(DbTableName.BusSubscriptionFeeBusLine, context: db),
+                            bsfPeriodId = bsfPeriodId,
+                            busLineId = item.busLineId,
+                            active = true,
+                            createdAt = DateTime.Now,
+                            createdBy = Session.ConnectedUser.id
+                        };
+                        db.Set<BusSubscriptionFeeBusLine>().Add(row);
                     }
-                    db.SaveChanges();
+                    else
+                    {
+                        row.updatedAt = DateTime.Now;
+                        row.updatedBy = Session.ConnectedUser.id;
+                    }
+                    row.amount = item.amount;
+                    row.currency = currency;
                 }
-                return true;
-            }
-            catch (Exception e)
-            {
-                ExceptionLogger.Log(e);
-                return false;
-            }
+                db.SaveChanges();
+            });
         }
 
         #endregion
