@@ -8,6 +8,7 @@ need=()
 command -v mono >/dev/null || need+=(mono-complete)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
 command -v pg_ctlcluster >/dev/null || need+=(postgresql)
+command -v localedef >/dev/null || need+=(locales)
 if [ ${#need[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
@@ -20,6 +21,8 @@ su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='torsatix'\"" |
   || su postgres -c "psql -qc \"CREATE ROLE torsatix LOGIN CREATEDB PASSWORD 'torsatix'\""
 
 # The program is French: it writes and reads dates in the French culture, which Mono takes from LANG.
+# The C library must know that locale too, or GTK falls back to C and the test host can crash at exit.
+locale -a | grep -qx fr_FR.utf8 || localedef -i fr_FR -c -f UTF-8 fr_FR.UTF-8
 export LANG=fr_FR.UTF-8
 case "${1:-test}" in
   test) xvfb-run -a dotnet test Torsatix.slnx --blame-hang-timeout 10m ;;
