@@ -21,11 +21,20 @@ su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='torsatix'\"" |
   || su postgres -c "psql -qc \"CREATE ROLE torsatix LOGIN CREATEDB PASSWORD 'torsatix'\""
 
 # The program is French: it writes and reads dates in the French culture, which Mono takes from LANG.
-# The C library must know that locale too, or GTK falls back to C and the test host can crash at exit.
+# The C library must know that locale too, or GTK warns and falls back to C.
 locale -a | grep -qx fr_FR.utf8 || localedef -i fr_FR -c -f UTF-8 fr_FR.UTF-8
 export LANG=fr_FR.UTF-8
 case "${1:-test}" in
-  test) xvfb-run -a dotnet test Torsatix.slnx --blame-hang-timeout 10m ;;
+  test)
+    # Mono's WinForms now and then crashes natively ("double free or corruption") in a long run, even
+    # after every test has passed: a crashed test host gets the whole run once more, with no gdb backtrace.
+    export MONO_DEBUG=no-gdb-backtrace
+    log=$(mktemp)
+    for _ in 1 2; do
+      xvfb-run -a dotnet test Torsatix.slnx --blame-hang-timeout 5m 2>&1 | tee "$log" && exit 0
+      grep -qE "Plantage du processus hôte|host process crashed" "$log" || exit 1
+    done
+    exit 1 ;;
   start)
     dotnet build Torsatix.slnx -v q -nologo
     cd 012_TorsatixView/bin/Debug/net48
