@@ -1,11 +1,15 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using HumanResource.View.UC;
+using Shared.Common;
+using Shared.Common.Enumeration;
 using Shared.DataAccess.Entity;
 using Solrerex.HumanResource.View.Detail;
 using Solrerex.HumanResource.View.Other;
 using Solrerex.HumanResource.View.UC;
+using Solrerex.HumanResource.View.Wizard.Choose;
 using Xunit;
 using static Tests.Ui;
 
@@ -68,6 +72,39 @@ namespace Tests.HumanResource
             using var form = Show(new fHRStat());
             int Count(string grid) => form.Get<DataGridView>(grid).Rows.Cast<DataGridViewRow>().Where(r => (string)r.Cells[0].Value == "SC-Stat").Select(r => (int)r.Cells[1].Value).Single();
             Assert.Equal((2, 2), (Count("dgvByType"), Count("dgvByDepartment")));
+        }
+
+        [Fact]
+        public void HRLists_DrawTheTextOfTheirUnselectedRows()
+        {
+            var type = Type("SC-Couleur");
+            var department = Add(new Department { name = "SC-Couleur", createdAt = Now });
+            Add(new JobPosition { title = "SC-Couleur", departmentId = department.id, createdAt = Now });
+            Add(new LeaveType { name = "sc-colour", title = "SC-Couleur", createdAt = Now });
+            Add(new PublicHoliday { name = "SC-Couleur", day = 2, month = 2, createdAt = Now });
+            var period = Add(new PayPeriod { designation = "SC-Couleur", startDate = Now, endDate = Now, createdAt = Now, createdBy = Session.ConnectedUser.id });
+            var remuneration = Add(new Remuneration { code = "SC-Couleur", payPeriodId = period.id, createdAt = Now, createdBy = Session.ConnectedUser.id });
+            var employee = Employee("SC-Couleur", type);
+            Add(new EmployeeDepartment { employeeId = employee.id, departmentId = department.id, isActive = true, startDate = Now, createdAt = Now });
+            Add(new RemunerationItem { code = "SC-Couleur", employeeId = employee.id, remunerationId = remuneration.id, currency = "USD", createdAt = Now, createdBy = Session.ConnectedUser.id });
+            Add(new EmployeeAttendanceLog { code = "SC-Couleur", title = "SC-Couleur", attendanceDate = Now, createdAt = Now, createdBy = Session.ConnectedUser.id });
+
+            var grids = new (Form form, string grid)[]
+            {
+                (new fEmployee(), "dgvItems"), (new fLeaveType(), "dgvItems"), (new fPayPeriod(), "dgvItems"), (new fDepartment(), "dgvItems"),
+                (new fJobPosition(), "dgvItems"), (new fPublicHoliday(), "dgvItems"), (new fRemuneration(), "dgvRemunerations"), (new fRemuneration(), "dgvItems"),
+                (new fHRStat(), "dgvByType"), (new fHRStat(), "dgvByDepartment"),
+                (new wfChooseEmployee(AppUI.Leave, null, null), "dgvEmployees"), (new wfChooseEmployeeAttendanceLog(AppUI.EmployeeAttendanceRecord, null, null), "dgvLogs"),
+            };
+            foreach (var (form, name) in grids)
+            {
+                using var shown = Show(form);
+                var grid = form.Get<DataGridView>(name);
+                if (form is fRemuneration && name == "dgvItems")
+                    form.Get<DataGridView>("dgvRemunerations").Select(x => ((Remuneration)x).id == remuneration.id);
+                grid.ClearSelection();
+                Assert.NotEqual(Color.Empty, grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible).InheritedStyle.ForeColor);
+            }
         }
     }
 }

@@ -119,6 +119,7 @@ namespace Solrerex.HumanResource.View.Other
             this.Column1,
             this.Column2});
             dataGridViewCellStyle1.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = SystemColors.ControlText;
             dataGridViewCellStyle1.SelectionBackColor = Color.DarkGray;
             dataGridViewCellStyle1.SelectionForeColor = SystemColors.ControlText;
             this.dgvByType.DefaultCellStyle = dataGridViewCellStyle1;

@@ -113,6 +113,7 @@ namespace HumanResource.View.UC
             this.lHead.Padding = new Padding(8);
             this.lHead.Text = "Rémunérations";
             dataGridViewCellStyle1.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = SystemColors.ControlText;
             dataGridViewCellStyle1.SelectionBackColor = Color.DarkGray;
             dataGridViewCellStyle1.SelectionForeColor = SystemColors.ControlText;
             // 

@@ -117,6 +117,7 @@ namespace Solrerex.HumanResource.View.Wizard.Choose
             this.Column3,
             this.Column4});
             dataGridViewCellStyle1.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = SystemColors.ControlText;
             dataGridViewCellStyle1.SelectionBackColor = Color.DarkGray;
             dataGridViewCellStyle1.SelectionForeColor = SystemColors.ControlText;
             this.dgvLogs.DefaultCellStyle = dataGridViewCellStyle1;
