@@ -62,7 +62,7 @@ namespace Tests.SharedTests
         }
 
         /// <summary>A source year with a follow course taught in a timetable, two subdivisions, an evaluation period and an occupancy; then the new year cloned from it.</summary>
-        private static (SchoolYear year, SchoolClass schoolClass, long subdivisionId, long periodId, long schedulePeriodId) CloneYear(short start)
+        private static (SchoolYear year, SchoolClass schoolClass, long subdivisionId, long periodId, long schedulePeriodId) CloneYear(short start, bool current = true)
         {
             var source = Year(start);
             var schoolClass = SchoolClass();
@@ -78,16 +78,16 @@ namespace Tests.SharedTests
             Add(new OccupationClassConfig { schoolClassId = schoolClass.id, schoolYearId = source.id, studentsMaxNumber = 30, createdAt = Now });
 
             bool inserted = false;
-            Assert.Empty(MessageBoxes.Answer(() => inserted = BLL.InsertSchoolYear((short)(start + 1), (short)(start + 2), new DateTime(start + 1, 9, 1), new DateTime(start + 2, 7, 2), true, source.id, true, true, true, true, true)));
+            Assert.Empty(MessageBoxes.Answer(() => inserted = BLL.InsertSchoolYear((short)(start + 1), (short)(start + 2), new DateTime(start + 1, 9, 1), new DateTime(start + 2, 7, 2), current, source.id, true, true, true, true, true)));
             Assert.True(inserted);
-            return (DbManager.GetCurrentSchoolYear(), schoolClass, subdivision.id, period.id, schedulePeriod.id);
+            return (DbManager.GetSchoolYears().Single(x => x.startYear == start + 1), schoolClass, subdivision.id, period.id, schedulePeriod.id);
         }
 
         [Fact]
         public void InsertSchoolYear_BecomesCurrentWithTheSourceYearsCoursesSubdivisionsPeriodsAndOccupancy()
         {
             var (year, schoolClass, subdivisionId, periodId, _) = CloneYear(1990);
-            Assert.Equal(((short)1991, (short)1992), (year.startYear, year.endYear));
+            Assert.Equal(((short)1991, (short)1992, (bool?)true), (year.startYear, year.endYear, year.isActive));
             using var db = new TorsatixContext();
             var follow = db.Set<FollowCourse>().Single(x => x.schoolYearId == year.id);
             Assert.Equal((schoolClass.generalClassId, 20.0, (double?)40, false, true), (follow.generalClassId, follow.maxPeriod, follow.maxExam, follow.withoutExam, follow.isOptionWeighted));
@@ -95,6 +95,15 @@ namespace Tests.SharedTests
             Assert.Single(db.Set<GeneralClassEvaluationPeriod>().Where(x => x.generalClassId == schoolClass.generalClassId && x.schoolYearEvaluationPeriodId == periodId
                 && x.SchoolYearSchoolYearSubdivision.schoolYearId == year.id && x.SchoolYearSchoolYearSubdivision.subdivisionNo == 1));
             Assert.Equal(30, db.Set<OccupationClassConfig>().Single(x => x.schoolYearId == year.id && x.schoolClassId == schoolClass.id).studentsMaxNumber);
+        }
+
+        [Fact]
+        public void InsertSchoolYear_NotMadeCurrent_StillReceivesTheSourceYearsCourses()
+        {
+            var (year, schoolClass, _, _, _) = CloneYear(1986, false);
+            Assert.False(year.isActive);
+            using var db = new TorsatixContext();
+            Assert.Equal(schoolClass.generalClassId, db.Set<FollowCourse>().Single(x => x.schoolYearId == year.id).generalClassId);
         }
 
         [Fact]

@@ -138,11 +138,10 @@ namespace Shared.Business.Service
                     if (_cloningSchoolYearId.HasValue && _cloningSchoolYearId.Value > 0)
                     {
                         var cloningSchoolYear = DbManager.GetSchoolYear(_cloningSchoolYearId.Value);
-                        // The copy targets whatever year the database reports as current after the
-                        // insert, not a year identified by the new dates. If no current year is
-                        // found, nothing is cloned.
-                        var currentSchoolYear = DbManager.GetCurrentSchoolYear();
-                        if (cloningSchoolYear != null && currentSchoolYear != null)
+                        // The copy targets the year just inserted, found by its start and end
+                        // years, whether or not it is marked current.
+                        var newSchoolYear = DbManager.GetSchoolYears().FirstOrDefault(x => x.startYear == _startYear && x.endYear == _endYear);
+                        if (cloningSchoolYear != null && newSchoolYear != null)
                         {
                             if (_cloneFollowCourse)
                             {
@@ -154,7 +153,7 @@ namespace Shared.Business.Service
                                         // the target year with the same limits and flags. Its
                                         // teaching courses are then matched by school class and
                                         // course.
-                                        var newFollowCourse = DbManager.InsertFollowCourse(oldFollow.generalClassId, oldFollow.courseId, currentSchoolYear.id, oldFollow.maxPeriod, oldFollow.maxExam, oldFollow.withoutExam, oldFollow.isOptionWeighted);
+                                        var newFollowCourse = DbManager.InsertFollowCourse(oldFollow.generalClassId, oldFollow.courseId, newSchoolYear.id, oldFollow.maxPeriod, oldFollow.maxExam, oldFollow.withoutExam, oldFollow.isOptionWeighted);
                                         foreach (var oldTeaching in DbManager.GetTeachingsCourses(cloningSchoolYear.id, null, oldFollow.generalClassId, oldFollow.courseId, null, null))
                                         {
                                             var newTeacing = DbManager.GetTeachingCourse(oldTeaching.schoolClassId, oldFollow.courseId, newFollowCourse.schoolYearId);
@@ -204,7 +203,7 @@ namespace Shared.Business.Service
                                             {
                                                 // Schedules are written per class, using course ids
                                                 // rather than teaching ids, for the target year.
-                                                _ = DbManager.UpdateShedules(item.SchoolClass.id, items, currentSchoolYear.id, false, true);
+                                                _ = DbManager.UpdateShedules(item.SchoolClass.id, items, newSchoolYear.id, false, true);
                                             }
                                             catch { }
                                         }
@@ -222,7 +221,7 @@ namespace Shared.Business.Service
                                         {
                                             // Subdivisions keep their number and subdivision type
                                             // and are attached to the target year.
-                                            _ = DbManager.InsertSchoolYearSchoolYearSubdivision(item.subdivisionNo, currentSchoolYear.id, item.schoolYearSubdivisionId);
+                                            _ = DbManager.InsertSchoolYearSchoolYearSubdivision(item.subdivisionNo, newSchoolYear.id, item.schoolYearSubdivisionId);
                                         }
                                         catch { }
                                     }
@@ -240,7 +239,7 @@ namespace Shared.Business.Service
                                             // Evaluation periods are re-created from the
                                             // subdivision type and number of the source row rather
                                             // than its subdivision row id.
-                                            _ = DbManager.InsertGeneralClassEvaluationPeriod(item.generalClassId, item.SchoolYearSchoolYearSubdivision.schoolYearSubdivisionId, item.SchoolYearSchoolYearSubdivision.subdivisionNo, item.schoolYearEvaluationPeriodId, currentSchoolYear.id);
+                                            _ = DbManager.InsertGeneralClassEvaluationPeriod(item.generalClassId, item.SchoolYearSchoolYearSubdivision.schoolYearSubdivisionId, item.SchoolYearSchoolYearSubdivision.subdivisionNo, item.schoolYearEvaluationPeriodId, newSchoolYear.id);
                                         }
                                         catch { }
                                     }
@@ -254,7 +253,7 @@ namespace Shared.Business.Service
                                     // ToDictionary throws if two configs share a school class, and
                                     // the catch then skips the whole occupancy copy.
                                     var items = DbManager.GetOccupationClassConfigs(cloningSchoolYear.id).ToDictionary(x => x.SchoolClass.id, x => (int?)x.studentsMaxNumber);
-                                    _ = DbManager.UpdateOCCs(currentSchoolYear.id, items);
+                                    _ = DbManager.UpdateOCCs(newSchoolYear.id, items);
                                 }
                                 catch { }
                             }
