@@ -82,7 +82,7 @@ namespace Shared.DataAccess.Entity
                 else
                 {
                     BoardingBed other_ = other as BoardingBed;
-                    return (other_ != null) && !(other_.id > 0);
+                    return !ReferenceEquals(other_, null) && !(other_.id > 0);
                 }
             }
             else
