@@ -79,7 +79,7 @@ namespace Shared.DataAccess.Entity
                 else
                 {
                     BoardingBuilding other_ = other as BoardingBuilding;
-                    return (other_ != null) && !(other_.id > 0);
+                    return !ReferenceEquals(other_, null) && !(other_.id > 0);
                 }
             }
             else
