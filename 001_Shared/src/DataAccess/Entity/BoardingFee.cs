@@ -91,7 +91,7 @@ namespace Shared.DataAccess.Entity
                 else
                 {
                     BoardingFee other_ = other as BoardingFee;
-                    return (other_ != null) && !(other_.id > 0);
+                    return !ReferenceEquals(other_, null) && !(other_.id > 0);
                 }
             }
             else
