@@ -16,9 +16,8 @@ namespace Shared.DataAccess.Entity
 
         public BoardingFeeGeneralClass()
         {
-            // The set uses BoardingFeeInstallment's id-based Equals, so two unsaved instalments
-            // (both id 0) count as one entry and the second one added is dropped.
-            this.BoardingFeeInstallments = new HashSet<BoardingFeeInstallment>();
+            // A list keeps every instalment added, including unsaved ones that share id 0.
+            this.BoardingFeeInstallments = new List<BoardingFeeInstallment>();
         }
 
         public long id { get; set; }
