@@ -290,9 +290,14 @@ namespace Shared.DataAccess.Entity
             }
             set
             {
-                // Changes only the cached value. The stored gender text stays as it was and wins
-                // on the next read whenever it is "male" or "female".
+                // Male and Female also update the stored gender text. Any other value changes
+                // only the cached value, and the stored text stays as it was.
                 this._gender = value;
+                switch (value)
+                {
+                    case Gender.Male: this.gender = "male"; break;
+                    case Gender.Female: this.gender = "female"; break;
+                }
             }
         }
 
