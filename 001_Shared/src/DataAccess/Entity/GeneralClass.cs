@@ -142,7 +142,7 @@ namespace Shared.DataAccess.Entity {
                 if (other == null)
                     return true;
                 GeneralClass classe = other as GeneralClass;
-                return classe != null && classe.IsNull;
+                return !ReferenceEquals(classe, null) && classe.IsNull;
             }
             return gc.Equals(other);
         }
