@@ -88,7 +88,7 @@ namespace Shared.DataAccess.Entity {
                 if (other == null)
                     return true;
                 Guardian guardian = other as Guardian;
-                return guardian != null && guardian.IsNull;
+                return !ReferenceEquals(guardian, null) && guardian.IsNull;
             }
             return parent.Equals(other);
         }
