@@ -6,7 +6,7 @@ using System.Security.Policy;
 namespace Shared.DataAccess.Entity
 {
     /// <summary>
-    /// One dated entry of a register. Equality depends only on id, as for StudentAttendanceBook.
+    /// One dated entry of a register. Equality depends only on a positive id; an unsaved entry equals only itself.
     /// </summary>
     public  class StudentAttendanceBookDetail
     {
@@ -118,7 +118,7 @@ namespace Shared.DataAccess.Entity
             if (obj is null || this.GetType() != obj.GetType())
                 return false;
             var person = (StudentAttendanceBookDetail)obj;
-            return id == person.id;
+            return id > 0 && id == person.id;
         }
 
         /// <summary>
