@@ -90,6 +90,8 @@ namespace Tests.Expense
             Store(category, 500, new DateTime(2022, 6, 20));
             Store(category, 250, new DateTime(2022, 7, 1));
             using var form = Show(new fExpenseStat());
+            form.Get<ComboBox>("cbYearPeriodic").SelectedItem = 2022;
+            Assert.Equal((new DateTime(2022, 1, 1), new DateTime(2022, 12, 31)), (form.Get<DateTimePicker>("dtpStartDatePeriodic").MinDate, form.Get<DateTimePicker>("dtpEndDatePeriodic").MaxDate));
             form.Get<DateTimePicker>("dtpStartDatePeriodic").Value = new DateTime(2022, 6, 1);
             form.Get<DateTimePicker>("dtpEndDatePeriodic").Value = new DateTime(2022, 7, 31);
             form.Pick<DataRowView>("cbGroupingTypePeriodic", x => (GroupingType)x["value"] == GroupingType.Monthly);

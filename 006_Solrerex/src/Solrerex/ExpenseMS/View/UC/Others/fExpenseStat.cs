@@ -57,9 +57,9 @@ namespace Solrerex.ExpenseMS.View.UC.Others
         private void LoadCbYear(ComboBox comboBox)
         {
             var yearList = _years.ToList();
-            // With no expense years, the current year is offered alone, so the list is never empty
-            // and SelectedItem can match.
-            if (yearList.Count == 0) yearList.Add(_currentYear);
+            // The current year is always offered, first, so SelectedItem matches and the pickers,
+            // limited to the chosen year, can take today's date.
+            if (!yearList.Contains(_currentYear)) yearList.Insert(0, _currentYear);
             comboBox.DataSource = yearList;
             comboBox.SelectedItem = _currentYear;
         }
@@ -228,10 +228,12 @@ namespace Solrerex.ExpenseMS.View.UC.Others
 
         private void cbSchoolYearPeriodic_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var schoolYear = cbYearPeriodic.SelectedItem as SchoolYear;
+            var selectedYear = cbYearPeriodic.SelectedItem as int?;
 
-            if (schoolYear != null)
+            if (selectedYear != null)
             {
+                var startDate = new DateTime(selectedYear.Value, 1, 1);
+                var endDate = new DateTime(selectedYear.Value, 12, 31);
                 // Detached so that setting MinDate, MaxDate and Value does not reload on each
                 // change. One reload runs at the end instead.
                 dtpStartDatePeriodic.ValueChanged -= dtpDateDebutPer_ValueChanged;
@@ -245,14 +247,14 @@ namespace Solrerex.ExpenseMS.View.UC.Others
                     dtpStartDatePeriodic.MinDate = dtpEndDatePeriodic.MinDate = new DateTime(1753, 1, 1);
                     dtpStartDatePeriodic.MaxDate = dtpEndDatePeriodic.MaxDate = new DateTime(9998, 12, 31);
 
-                    dtpStartDatePeriodic.MinDate = schoolYear.startDate;
-                    dtpStartDatePeriodic.MaxDate = schoolYear.endDate;
+                    dtpStartDatePeriodic.MinDate = startDate;
+                    dtpStartDatePeriodic.MaxDate = endDate;
 
-                    dtpEndDatePeriodic.MinDate = schoolYear.startDate;
-                    dtpEndDatePeriodic.MaxDate = schoolYear.endDate;
+                    dtpEndDatePeriodic.MinDate = startDate;
+                    dtpEndDatePeriodic.MaxDate = endDate;
 
-                    dtpStartDatePeriodic.Value = schoolYear.startDate;
-                    dtpEndDatePeriodic.Value = schoolYear.endDate;
+                    dtpStartDatePeriodic.Value = startDate;
+                    dtpEndDatePeriodic.Value = endDate;
                 }
                 catch (Exception)
                 {
