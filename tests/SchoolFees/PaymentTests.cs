@@ -22,9 +22,9 @@ namespace Tests.SchoolFees
             int receipts = Application.OpenForms.OfType<pfFeePayment>().Count();
 
             var form = Sf.Show(new afFeePayment1());
+            form.Get<TextBox>("tbFeeCode").Text = "PAY1";
             form.Get<TextBox>("tbRegistNoStudent").Text = "PAY1-E";
             form.Get<TextBox>("tbRegistNoGuardian").Text = "PAY1-G";
-            form.Get<TextBox>("tbFeeCode").Text = "PAY1";
             form.Get<ComboBox>("cbInstallment").SelectedIndex = 1;
             Assert.Equal(100m, form.Get<NumericUpDown>("nudPaymentAmount").Value);
             Assert.Equal("Père", form.Get<TextBox>("tbRelationshipGuardian").Text);

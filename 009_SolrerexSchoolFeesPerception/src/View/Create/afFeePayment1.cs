@@ -215,6 +215,10 @@ namespace Solrerex.SchoolFeesPerception.View.Create
                 tbStudent.Clear();
                 tbSchoolClass.Clear();
             }
+            if (_fee != null)
+            {
+                LoadFeeInfos();
+            }
         }
 
         private void btnChooseEnrollment_Click(object sender, EventArgs e)
