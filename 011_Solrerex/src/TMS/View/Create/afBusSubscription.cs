@@ -56,7 +56,7 @@ namespace Solrerex.TMS.View.Create
                 // A missing rate shows as 0. The field is read-only and is not part of the save.
                 nudExchangeRate.Value = DbManager.GetCurrentExchangeRateUSD().GetValueOrDefault();
 
-                if (_student != null)
+                if (_student != null && _currentSchoolYear != null)
                 {
                     var enrollment = DbManager.GetEnrollments(schoolYearId: _currentSchoolYear.id, studentId: _student.id).FirstOrDefault();
                     if (enrollment != null)
