@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Shared.Common;
@@ -97,6 +98,7 @@ namespace Tests.TorsatixViews
             var enrollment = Enroll(student, schoolClass, guardian);
             var installment = Fee(schoolClass, "TV-GV", 100);
             Pay(enrollment, installment, 40, guardian);
+            var past = Add(new SchoolYear { code = "TV-GV", startYear = 1960, endYear = 1961, startDate = new DateTime(1960, 9, 1), endDate = new DateTime(1961, 7, 2), isActive = false, createdAt = Now });
             Add(new FeePaymentDerogation { code = "TV-GV", enrollmentId = enrollment.id, feeAssociationId = installment.feeAssociationId, guardianId = guardian.id, approvalDate = Now, expirationDate = Now.AddMonths(1), createdBy = Session.ConnectedUser.id, createdAt = Now });
 
             using var form = Show(new vfGuardian(guardian));
@@ -110,6 +112,10 @@ namespace Tests.TorsatixViews
             Assert.Equal(new[] { "TV-GV - Frais TV-GV" }, form.Column("lvDerogations", 1));
             tabs.SelectedTab = form.Get<TabPage>("tpEnrollment");
             Assert.Equal(new[] { student.FullName }, form.Column("lvEnrollments", 1));
+            var years = form.Get<ComboBox>("cbSchoolYearEnrollment");
+            years.SelectedIndex = 0;
+            years.SelectedItem = past;
+            Assert.Equal(past.id, (years.SelectedItem as SchoolYear)?.id);
         }
     }
 }

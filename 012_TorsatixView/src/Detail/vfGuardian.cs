@@ -156,6 +156,7 @@ namespace Torsatix.View.Detail
                 checkAllSchoolYearsStudent.Enabled = false;
             }
 
+            checkAllSchoolYearsStudent.CheckedChanged -= checkAllStudent_CheckedChanged;
             checkAllSchoolYearsStudent.CheckedChanged += checkAllStudent_CheckedChanged;
         }
 
@@ -808,6 +809,7 @@ namespace Torsatix.View.Detail
                 checkAllEnrollments.Enabled = false;
             }
 
+            checkAllEnrollments.CheckedChanged -= checkAllEnrollments_CheckedChanged;
             checkAllEnrollments.CheckedChanged += checkAllEnrollments_CheckedChanged;
         }
 
