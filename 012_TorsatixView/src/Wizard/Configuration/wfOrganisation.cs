@@ -44,6 +44,7 @@ namespace Torsatix.View.Wizard.Configuration
             Country country = cbCountry.SelectedItem as Country;
             Province province = cbProvince.SelectedItem as Province;
             byte[] schoolLogoBytes = GetImageBytesFromPictureBox(pbSchoolLogo);
+            if (schoolLogoBytes == null && pbSchoolLogo.Image != null) return;
             string msg = null;
             // The name is the only required field on this tab. The msg variable lets further
             // checks be added ahead of the single error display.
@@ -68,8 +69,8 @@ namespace Torsatix.View.Wizard.Configuration
 
         /// <summary>
         /// Re-encodes the image as PNG whatever the source file format was. Returns null when there
-        /// is no image, and also when encoding fails after the error has been shown. Callers treat
-        /// both cases as "no logo".
+        /// is no image, and also when encoding fails after the error has been shown. The saves tell
+        /// the two apart by whether the picture box holds an image, and stop on a failure.
         /// </summary>
         private byte[] GetImageBytesFromPictureBox(PictureBox pbImage)
         {
@@ -150,8 +151,9 @@ namespace Torsatix.View.Wizard.Configuration
                     try
                     {
                         using (var ms = new System.IO.MemoryStream(ScholarGroup.groupLogo))
+                        using (var img = System.Drawing.Image.FromStream(ms))
                         {
-                            this.pbGroupLogo.Image = System.Drawing.Image.FromStream(ms);
+                            this.pbGroupLogo.Image = new Bitmap(img);
                         }
                     }
                     catch
@@ -195,8 +197,9 @@ namespace Torsatix.View.Wizard.Configuration
                     try
                     {
                         using (var ms = new System.IO.MemoryStream(School.schoolLogo))
+                        using (var img = System.Drawing.Image.FromStream(ms))
                         {
-                            this.pbSchoolLogo.Image = System.Drawing.Image.FromStream(ms);
+                            this.pbSchoolLogo.Image = new Bitmap(img);
                         }
                     }
                     catch
@@ -237,6 +240,7 @@ namespace Torsatix.View.Wizard.Configuration
             string groupEmail = tbGroupEmail.Text.Trim();
             string groupSlogan = tbGroupSlogan.Text.Trim();
             byte[] groupLogoBytes = GetImageBytesFromPictureBox(pbGroupLogo);
+            if (groupLogoBytes == null && pbGroupLogo.Image != null) return;
 
             // This tab checks no field before saving. An empty group name is sent as an empty
             // string.
@@ -297,6 +301,7 @@ namespace Torsatix.View.Wizard.Configuration
             }
 
             byte[] boardingLogoBytes = GetImageBytesFromPictureBox(pbBoardingLogo);
+            if (boardingLogoBytes == null && pbBoardingLogo.Image != null) return;
             string msg = null;
             if (boardingName == string.Empty)
             {
@@ -385,8 +390,9 @@ namespace Torsatix.View.Wizard.Configuration
                     try
                     {
                         using (var ms = new System.IO.MemoryStream(Boarding.boardingLogo))
+                        using (var img = System.Drawing.Image.FromStream(ms))
                         {
-                            this.pbBoardingLogo.Image = System.Drawing.Image.FromStream(ms);
+                            this.pbBoardingLogo.Image = new Bitmap(img);
                         }
                     }
                     catch
