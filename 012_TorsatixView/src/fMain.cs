@@ -121,8 +121,9 @@ public partial class fMain : Form, IMyFormHandler {
             // MissingMethodException, because the Form constraint does not require one.
             frm = Activator.CreateInstance<T>();
 
-            // MdiParent is not set, so this form opens as a top-level window with its own taskbar
-            // button rather than inside this container.
+            // MdiParent is set, so this form opens as an MDI child inside this container and is
+            // found again by the MdiChildren lookup above.
+            frm.MdiParent = this;
             frm.ShowInTaskbar = true;
             frm.ShowIcon = false;
 
@@ -137,8 +138,7 @@ public partial class fMain : Form, IMyFormHandler {
                 } catch {
                 }
             }
-            // CenterScreen applies because this is a top-level window, not an MDI child placed by
-            // the container.
+            // CenterScreen asks for the new child to be centred when it is first shown.
             frm.StartPosition = FormStartPosition.CenterScreen;
 
             frm.Show();
