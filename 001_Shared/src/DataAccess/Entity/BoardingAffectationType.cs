@@ -65,7 +65,7 @@ namespace Shared.DataAccess.Entity
                 else
                 {
                     BoardingAffectationType other_ = other as BoardingAffectationType;
-                    return (other_ != null) && !(other_.id > 0);
+                    return !ReferenceEquals(other_, null) && !(other_.id > 0);
                 }
             }
             else

@@ -48,7 +48,7 @@ namespace Shared.DataAccess.Entity {
                 if (other == null)
                     return true;
                 JobPosition position = other as JobPosition;
-                return position != null && position.id <= 0;
+                return !ReferenceEquals(position, null) && position.id <= 0;
             }
             return job.Equals(other);
         }

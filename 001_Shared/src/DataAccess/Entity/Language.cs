@@ -46,7 +46,7 @@ namespace Shared.DataAccess.Entity {
                 if (other == null)
                     return true;
                 Language lang = other as Language;
-                return lang != null && !(lang.id > 0);
+                return !ReferenceEquals(lang, null) && !(lang.id > 0);
             }
             return language.Equals(other);
         }

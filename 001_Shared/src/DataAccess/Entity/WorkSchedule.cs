@@ -53,7 +53,7 @@ namespace Shared.DataAccess.Entity
                     return true;
 
                 var o = other as WorkSchedule;
-                return o != null && o.IsNull;
+                return !ReferenceEquals(o, null) && o.IsNull;
             }
 
             return workSchedule.Equals(other);
