@@ -57,7 +57,7 @@ namespace Torsatix.View.Detail
             this.tbFullName = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.tpStudents = new System.Windows.Forms.TabPage();
-            this.ffdfdfdf = new System.Windows.Forms.Panel();
+            this.panelStudents = new System.Windows.Forms.Panel();
             this.lvStudents = new SellaraListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
@@ -73,7 +73,7 @@ namespace Torsatix.View.Detail
             this.cbSchoolYearStudent = new System.Windows.Forms.ComboBox();
             this.label17 = new System.Windows.Forms.Label();
             this.tpPayments = new System.Windows.Forms.TabPage();
-            this.dsdssds = new System.Windows.Forms.Panel();
+            this.panelPayments = new System.Windows.Forms.Panel();
             this.siticoneVSeparator5 = new SiticoneVSeparator();
             this.lvPaymentRecords = new SellaraListView();
             this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
@@ -86,7 +86,7 @@ namespace Torsatix.View.Detail
             this.cbSchoolYearPay = new System.Windows.Forms.ComboBox();
             this.label18 = new System.Windows.Forms.Label();
             this.tpDerogations = new System.Windows.Forms.TabPage();
-            this.dsdsjd = new System.Windows.Forms.Panel();
+            this.panelDerogations = new System.Windows.Forms.Panel();
             this.checkOngoingDerogations = new System.Windows.Forms.CheckBox();
             this.lvDerogations = new SellaraListView();
             this.columnHeader8 = new System.Windows.Forms.ColumnHeader();
@@ -103,7 +103,7 @@ namespace Torsatix.View.Detail
             this.cbSchoolYearDerogation = new System.Windows.Forms.ComboBox();
             this.label19 = new System.Windows.Forms.Label();
             this.tpEnrollment = new System.Windows.Forms.TabPage();
-            this.dsdkjsdk = new System.Windows.Forms.Panel();
+            this.panelEnrollments = new System.Windows.Forms.Panel();
             this.checkAllEnrollments = new System.Windows.Forms.CheckBox();
             this.lvEnrollments = new SellaraListView();
             this.columnHeader12 = new System.Windows.Forms.ColumnHeader();
@@ -121,25 +121,25 @@ namespace Torsatix.View.Detail
             this.tabPage1.SuspendLayout();
             this.panel1.SuspendLayout();
             this.tpStudents.SuspendLayout();
-            this.ffdfdfdf.SuspendLayout();
+            this.panelStudents.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbAddStudent)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbPrintStudents)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbRefreshStudents)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbDetailStudent)).BeginInit();
             this.tpPayments.SuspendLayout();
-            this.dsdssds.SuspendLayout();
+            this.panelPayments.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbRefreshPayments)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbPrintPayments)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbDetailPayment)).BeginInit();
             this.tpDerogations.SuspendLayout();
-            this.dsdsjd.SuspendLayout();
+            this.panelDerogations.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbDetailsDerog)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbPrintDerog)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbAddDerogation)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbEditDerog)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbRefreshDerogation)).BeginInit();
             this.tpEnrollment.SuspendLayout();
-            this.dsdkjsdk.SuspendLayout();
+            this.panelEnrollments.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbRefreshEnrollments)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbDetailEnrollment)).BeginInit();
             this.SuspendLayout();
@@ -408,7 +408,7 @@ namespace Torsatix.View.Detail
             // 
             // tpStudents
             // 
-            this.tpStudents.Controls.Add(this.ffdfdfdf);
+            this.tpStudents.Controls.Add(this.panelStudents);
             this.tpStudents.Location = new System.Drawing.Point(4, 22);
             this.tpStudents.Name = "tpStudents";
             this.tpStudents.Padding = new System.Windows.Forms.Padding(3);
@@ -417,24 +417,24 @@ namespace Torsatix.View.Detail
             this.tpStudents.Text = "Elèves";
             this.tpStudents.UseVisualStyleBackColor = true;
             // 
-            // ffdfdfdf
+            // panelStudents
             // 
-            this.ffdfdfdf.Controls.Add(this.lvStudents);
-            this.ffdfdfdf.Controls.Add(this.siticoneVSeparator3);
-            this.ffdfdfdf.Controls.Add(this.siticoneVSeparator2);
-            this.ffdfdfdf.Controls.Add(this.pbAddStudent);
-            this.ffdfdfdf.Controls.Add(this.pbPrintStudents);
-            this.ffdfdfdf.Controls.Add(this.pbRefreshStudents);
-            this.ffdfdfdf.Controls.Add(this.pbDetailStudent);
-            this.ffdfdfdf.Controls.Add(this.checkAllSchoolYearsStudent);
-            this.ffdfdfdf.Controls.Add(this.siticoneVSeparator1);
-            this.ffdfdfdf.Controls.Add(this.cbSchoolYearStudent);
-            this.ffdfdfdf.Controls.Add(this.label17);
-            this.ffdfdfdf.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.ffdfdfdf.Location = new System.Drawing.Point(3, 3);
-            this.ffdfdfdf.Name = "ffdfdfdf";
-            this.ffdfdfdf.Size = new System.Drawing.Size(501, 252);
-            this.ffdfdfdf.TabIndex = 0;
+            this.panelStudents.Controls.Add(this.lvStudents);
+            this.panelStudents.Controls.Add(this.siticoneVSeparator3);
+            this.panelStudents.Controls.Add(this.siticoneVSeparator2);
+            this.panelStudents.Controls.Add(this.pbAddStudent);
+            this.panelStudents.Controls.Add(this.pbPrintStudents);
+            this.panelStudents.Controls.Add(this.pbRefreshStudents);
+            this.panelStudents.Controls.Add(this.pbDetailStudent);
+            this.panelStudents.Controls.Add(this.checkAllSchoolYearsStudent);
+            this.panelStudents.Controls.Add(this.siticoneVSeparator1);
+            this.panelStudents.Controls.Add(this.cbSchoolYearStudent);
+            this.panelStudents.Controls.Add(this.label17);
+            this.panelStudents.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelStudents.Location = new System.Drawing.Point(3, 3);
+            this.panelStudents.Name = "panelStudents";
+            this.panelStudents.Size = new System.Drawing.Size(501, 252);
+            this.panelStudents.TabIndex = 0;
             // 
             // lvStudents
             // 
@@ -588,7 +588,7 @@ namespace Torsatix.View.Detail
             // 
             // tpPayments
             // 
-            this.tpPayments.Controls.Add(this.dsdssds);
+            this.tpPayments.Controls.Add(this.panelPayments);
             this.tpPayments.Location = new System.Drawing.Point(4, 22);
             this.tpPayments.Name = "tpPayments";
             this.tpPayments.Padding = new System.Windows.Forms.Padding(3);
@@ -597,20 +597,20 @@ namespace Torsatix.View.Detail
             this.tpPayments.Text = "Paiements";
             this.tpPayments.UseVisualStyleBackColor = true;
             // 
-            // dsdssds
+            // panelPayments
             // 
-            this.dsdssds.Controls.Add(this.siticoneVSeparator5);
-            this.dsdssds.Controls.Add(this.lvPaymentRecords);
-            this.dsdssds.Controls.Add(this.pbRefreshPayments);
-            this.dsdssds.Controls.Add(this.pbPrintPayments);
-            this.dsdssds.Controls.Add(this.pbDetailPayment);
-            this.dsdssds.Controls.Add(this.cbSchoolYearPay);
-            this.dsdssds.Controls.Add(this.label18);
-            this.dsdssds.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dsdssds.Location = new System.Drawing.Point(3, 3);
-            this.dsdssds.Name = "dsdssds";
-            this.dsdssds.Size = new System.Drawing.Size(501, 252);
-            this.dsdssds.TabIndex = 0;
+            this.panelPayments.Controls.Add(this.siticoneVSeparator5);
+            this.panelPayments.Controls.Add(this.lvPaymentRecords);
+            this.panelPayments.Controls.Add(this.pbRefreshPayments);
+            this.panelPayments.Controls.Add(this.pbPrintPayments);
+            this.panelPayments.Controls.Add(this.pbDetailPayment);
+            this.panelPayments.Controls.Add(this.cbSchoolYearPay);
+            this.panelPayments.Controls.Add(this.label18);
+            this.panelPayments.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelPayments.Location = new System.Drawing.Point(3, 3);
+            this.panelPayments.Name = "panelPayments";
+            this.panelPayments.Size = new System.Drawing.Size(501, 252);
+            this.panelPayments.TabIndex = 0;
             // 
             // siticoneVSeparator5
             // 
@@ -729,7 +729,7 @@ namespace Torsatix.View.Detail
             // 
             // tpDerogations
             // 
-            this.tpDerogations.Controls.Add(this.dsdsjd);
+            this.tpDerogations.Controls.Add(this.panelDerogations);
             this.tpDerogations.Location = new System.Drawing.Point(4, 22);
             this.tpDerogations.Name = "tpDerogations";
             this.tpDerogations.Padding = new System.Windows.Forms.Padding(3);
@@ -738,24 +738,24 @@ namespace Torsatix.View.Detail
             this.tpDerogations.Text = "Dérogations";
             this.tpDerogations.UseVisualStyleBackColor = true;
             // 
-            // dsdsjd
+            // panelDerogations
             // 
-            this.dsdsjd.Controls.Add(this.checkOngoingDerogations);
-            this.dsdsjd.Controls.Add(this.lvDerogations);
-            this.dsdsjd.Controls.Add(this.pbDetailsDerog);
-            this.dsdsjd.Controls.Add(this.pbPrintDerog);
-            this.dsdsjd.Controls.Add(this.siticoneVSeparator6);
-            this.dsdsjd.Controls.Add(this.pbAddDerogation);
-            this.dsdsjd.Controls.Add(this.pbEditDerog);
-            this.dsdsjd.Controls.Add(this.pbRefreshDerogation);
-            this.dsdsjd.Controls.Add(this.siticoneVSeparator4);
-            this.dsdsjd.Controls.Add(this.cbSchoolYearDerogation);
-            this.dsdsjd.Controls.Add(this.label19);
-            this.dsdsjd.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dsdsjd.Location = new System.Drawing.Point(3, 3);
-            this.dsdsjd.Name = "dsdsjd";
-            this.dsdsjd.Size = new System.Drawing.Size(501, 252);
-            this.dsdsjd.TabIndex = 146;
+            this.panelDerogations.Controls.Add(this.checkOngoingDerogations);
+            this.panelDerogations.Controls.Add(this.lvDerogations);
+            this.panelDerogations.Controls.Add(this.pbDetailsDerog);
+            this.panelDerogations.Controls.Add(this.pbPrintDerog);
+            this.panelDerogations.Controls.Add(this.siticoneVSeparator6);
+            this.panelDerogations.Controls.Add(this.pbAddDerogation);
+            this.panelDerogations.Controls.Add(this.pbEditDerog);
+            this.panelDerogations.Controls.Add(this.pbRefreshDerogation);
+            this.panelDerogations.Controls.Add(this.siticoneVSeparator4);
+            this.panelDerogations.Controls.Add(this.cbSchoolYearDerogation);
+            this.panelDerogations.Controls.Add(this.label19);
+            this.panelDerogations.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelDerogations.Location = new System.Drawing.Point(3, 3);
+            this.panelDerogations.Name = "panelDerogations";
+            this.panelDerogations.Size = new System.Drawing.Size(501, 252);
+            this.panelDerogations.TabIndex = 146;
             // 
             // checkOngoingDerogations
             // 
@@ -922,7 +922,7 @@ namespace Torsatix.View.Detail
             // 
             // tpEnrollment
             // 
-            this.tpEnrollment.Controls.Add(this.dsdkjsdk);
+            this.tpEnrollment.Controls.Add(this.panelEnrollments);
             this.tpEnrollment.Location = new System.Drawing.Point(4, 22);
             this.tpEnrollment.Name = "tpEnrollment";
             this.tpEnrollment.Padding = new System.Windows.Forms.Padding(3);
@@ -931,21 +931,21 @@ namespace Torsatix.View.Detail
             this.tpEnrollment.Text = "Inscriptions";
             this.tpEnrollment.UseVisualStyleBackColor = true;
             // 
-            // dsdkjsdk
+            // panelEnrollments
             // 
-            this.dsdkjsdk.Controls.Add(this.checkAllEnrollments);
-            this.dsdkjsdk.Controls.Add(this.lvEnrollments);
-            this.dsdkjsdk.Controls.Add(this.siticoneVSeparator8);
-            this.dsdkjsdk.Controls.Add(this.pbRefreshEnrollments);
-            this.dsdkjsdk.Controls.Add(this.pbDetailEnrollment);
-            this.dsdkjsdk.Controls.Add(this.siticoneVSeparator7);
-            this.dsdkjsdk.Controls.Add(this.cbSchoolYearEnrollment);
-            this.dsdkjsdk.Controls.Add(this.label20);
-            this.dsdkjsdk.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dsdkjsdk.Location = new System.Drawing.Point(3, 3);
-            this.dsdkjsdk.Name = "dsdkjsdk";
-            this.dsdkjsdk.Size = new System.Drawing.Size(501, 252);
-            this.dsdkjsdk.TabIndex = 136;
+            this.panelEnrollments.Controls.Add(this.checkAllEnrollments);
+            this.panelEnrollments.Controls.Add(this.lvEnrollments);
+            this.panelEnrollments.Controls.Add(this.siticoneVSeparator8);
+            this.panelEnrollments.Controls.Add(this.pbRefreshEnrollments);
+            this.panelEnrollments.Controls.Add(this.pbDetailEnrollment);
+            this.panelEnrollments.Controls.Add(this.siticoneVSeparator7);
+            this.panelEnrollments.Controls.Add(this.cbSchoolYearEnrollment);
+            this.panelEnrollments.Controls.Add(this.label20);
+            this.panelEnrollments.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelEnrollments.Location = new System.Drawing.Point(3, 3);
+            this.panelEnrollments.Name = "panelEnrollments";
+            this.panelEnrollments.Size = new System.Drawing.Size(501, 252);
+            this.panelEnrollments.TabIndex = 136;
             // 
             // checkAllEnrollments
             // 
@@ -1084,29 +1084,29 @@ namespace Torsatix.View.Detail
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.tpStudents.ResumeLayout(false);
-            this.ffdfdfdf.ResumeLayout(false);
-            this.ffdfdfdf.PerformLayout();
+            this.panelStudents.ResumeLayout(false);
+            this.panelStudents.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbAddStudent)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbPrintStudents)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbRefreshStudents)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbDetailStudent)).EndInit();
             this.tpPayments.ResumeLayout(false);
-            this.dsdssds.ResumeLayout(false);
-            this.dsdssds.PerformLayout();
+            this.panelPayments.ResumeLayout(false);
+            this.panelPayments.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbRefreshPayments)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbPrintPayments)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbDetailPayment)).EndInit();
             this.tpDerogations.ResumeLayout(false);
-            this.dsdsjd.ResumeLayout(false);
-            this.dsdsjd.PerformLayout();
+            this.panelDerogations.ResumeLayout(false);
+            this.panelDerogations.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbDetailsDerog)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbPrintDerog)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbAddDerogation)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbEditDerog)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbRefreshDerogation)).EndInit();
             this.tpEnrollment.ResumeLayout(false);
-            this.dsdkjsdk.ResumeLayout(false);
-            this.dsdkjsdk.PerformLayout();
+            this.panelEnrollments.ResumeLayout(false);
+            this.panelEnrollments.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbRefreshEnrollments)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbDetailEnrollment)).EndInit();
             this.ResumeLayout(false);
@@ -1137,7 +1137,7 @@ namespace Torsatix.View.Detail
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox tbFullName;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Panel ffdfdfdf;
+        private System.Windows.Forms.Panel panelStudents;
         private SellaraListView lvStudents;
         private SiticoneVSeparator siticoneVSeparator3;
         private SiticoneVSeparator siticoneVSeparator2;
@@ -1149,7 +1149,7 @@ namespace Torsatix.View.Detail
         private SiticoneVSeparator siticoneVSeparator1;
         private System.Windows.Forms.ComboBox cbSchoolYearStudent;
         private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.Panel dsdssds;
+        private System.Windows.Forms.Panel panelPayments;
         private SellaraListView lvPaymentRecords;
         private SiticoneVSeparator siticoneVSeparator5;
         private System.Windows.Forms.PictureBox pbPrintPayments;
@@ -1157,7 +1157,7 @@ namespace Torsatix.View.Detail
         private System.Windows.Forms.PictureBox pbRefreshPayments;
         private System.Windows.Forms.ComboBox cbSchoolYearPay;
         private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.Panel dsdsjd;
+        private System.Windows.Forms.Panel panelDerogations;
         private SellaraListView lvDerogations;
         private System.Windows.Forms.PictureBox pbDetailsDerog;
         private System.Windows.Forms.PictureBox pbPrintDerog;
@@ -1168,7 +1168,7 @@ namespace Torsatix.View.Detail
         private SiticoneVSeparator siticoneVSeparator4;
         private System.Windows.Forms.ComboBox cbSchoolYearDerogation;
         private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.Panel dsdkjsdk;
+        private System.Windows.Forms.Panel panelEnrollments;
         private SellaraListView lvEnrollments;
         private SiticoneVSeparator siticoneVSeparator8;
         private System.Windows.Forms.PictureBox pbRefreshEnrollments;
