@@ -16,7 +16,7 @@ namespace Torsatix.View {
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.fichierToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.donnéesDeBaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.efjkfdToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gestionDesClassesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cycleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -245,15 +245,15 @@ namespace Torsatix.View {
             // donnéesDeBaseToolStripMenuItem
             // 
             this.donnéesDeBaseToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.efjkfdToolStripMenuItem,
+            this.gestionDesClassesToolStripMenuItem,
             this.autresToolStripMenuItem});
             this.donnéesDeBaseToolStripMenuItem.Name = "donnéesDeBaseToolStripMenuItem";
             this.donnéesDeBaseToolStripMenuItem.Size = new System.Drawing.Size(163, 22);
             this.donnéesDeBaseToolStripMenuItem.Text = "Données de base";
             // 
-            // efjkfdToolStripMenuItem
+            // gestionDesClassesToolStripMenuItem
             // 
-            this.efjkfdToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.gestionDesClassesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.sectionToolStripMenuItem,
             this.optionToolStripMenuItem,
             this.cycleToolStripMenuItem,
@@ -261,9 +261,9 @@ namespace Torsatix.View {
             this.toolStripSeparator10,
             this.salleDeClasseToolStripMenuItem,
             this.bâtimentToolStripMenuItem1});
-            this.efjkfdToolStripMenuItem.Name = "efjkfdToolStripMenuItem";
-            this.efjkfdToolStripMenuItem.Size = new System.Drawing.Size(174, 22);
-            this.efjkfdToolStripMenuItem.Text = "Gestion des classes";
+            this.gestionDesClassesToolStripMenuItem.Name = "gestionDesClassesToolStripMenuItem";
+            this.gestionDesClassesToolStripMenuItem.Size = new System.Drawing.Size(174, 22);
+            this.gestionDesClassesToolStripMenuItem.Text = "Gestion des classes";
             // 
             // sectionToolStripMenuItem
             // 
@@ -1758,7 +1758,7 @@ namespace Torsatix.View {
         private System.Windows.Forms.ToolStripMenuItem déconnexionToolStripMenuItem;
         private System.Windows.Forms.ToolStripStatusLabel tsslError;
         private System.Windows.Forms.ToolStripMenuItem donnéesDeBaseToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem efjkfdToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem gestionDesClassesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sectionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem optionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem cycleToolStripMenuItem;
