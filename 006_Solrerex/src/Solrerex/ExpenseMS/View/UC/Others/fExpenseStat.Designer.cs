@@ -242,7 +242,7 @@ namespace Solrerex.ExpenseMS.View.UC.Others
             this.cbYearPeriodic.Name = "cbYearPeriodic";
             this.cbYearPeriodic.Size = new System.Drawing.Size(72, 21);
             this.cbYearPeriodic.TabIndex = 134;
-            this.cbYearPeriodic.SelectedIndexChanged += new System.EventHandler(this.cbSchoolYearPeriodic_SelectedIndexChanged);
+            this.cbYearPeriodic.SelectedIndexChanged += new System.EventHandler(this.cbYearPeriodic_SelectedIndexChanged);
             // 
             // gunaLabel14
             // 
@@ -390,7 +390,7 @@ namespace Solrerex.ExpenseMS.View.UC.Others
             this.Name = "fExpenseStat";
             this.ShowIcon = false;
             this.Text = "Statistiques - [dépenses]";
-            this.Load += new System.EventHandler(this.PaymentUC_Load);
+            this.Load += new System.EventHandler(this.fExpenseStat_Load);
             this.tabControl.ResumeLayout(false);
             this.tpPeriodique.ResumeLayout(false);
             this.tableLayoutPanel4.ResumeLayout(false);

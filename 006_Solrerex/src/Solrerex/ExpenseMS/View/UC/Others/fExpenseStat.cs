@@ -34,7 +34,7 @@ namespace Solrerex.ExpenseMS.View.UC.Others
         }
         #endregion Constructors
 
-        private void PaymentUC_Load(object sender, EventArgs e)
+        private void fExpenseStat_Load(object sender, EventArgs e)
         {
             // Defers loading until the Load handler has returned, so the data is fetched and the
             // controls are bound on the UI thread after the form is set up.
@@ -226,7 +226,7 @@ namespace Solrerex.ExpenseMS.View.UC.Others
             LoadDataPeriodic();
         }
 
-        private void cbSchoolYearPeriodic_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbYearPeriodic_SelectedIndexChanged(object sender, EventArgs e)
         {
             var selectedYear = cbYearPeriodic.SelectedItem as int?;
 
