@@ -37,7 +37,7 @@ case "${1:-test}" in
     exit 1 ;;
   start)
     dotnet build Torsatix.slnx -v q -nologo
-    cd 012_TorsatixView/bin/Debug/net48
+    cd TorsatixView/bin/Debug/net48
     if [ -n "${DISPLAY:-}" ]; then mono Torsatix.exe; else xvfb-run -a mono Torsatix.exe; fi ;;
   *) echo "usage: $0 [test|start]" >&2; exit 2 ;;
 esac
